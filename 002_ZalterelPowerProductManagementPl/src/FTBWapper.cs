@@ -1,10 +1,9 @@
 using System;
 using System.Net.Sockets;
 using Math = System.Math;
-using CommEnumClass = Zalterel.Power.ProductManagementPlatform.CommEnumClass;
+using CommEnumClass;
 using System.Threading;
-using Zalterel.Power.ProductManagementPlatform.ModbusRTU;
-using Zalterel.Power.ProductManagementPlatform.ModbusUDP;
+using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 
 namespace Zalterel.Power.ProductManagementPlatform.FTBSDK

@@ -1,4 +1,4 @@
-using static Zalterel.Power.ProductManagementPlatform.CommEnumClass;
+using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
 {

@@ -1,11 +1,10 @@
-using Zalterel.Power.ProductManagementPlatform.MELRIRO.Methods;
 using System;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using static Zalterel.Power.ProductManagementPlatform.MELRIRO.CommEnumClass;
+using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
 {
