@@ -32,6 +32,25 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
         }
 
+        /// <summary>
+        /// 主界面的测试数据记录：保存目录下按设备号分文件夹，文件名
+        /// TestData&lt;yyyy-MM-dd-HHmmss&gt;_SD&lt;采样周期ms&gt;.cap
+        /// </summary>
+        public void InitFIFO_Write_FILE_Stream(string savePath, int deviceNumber, int periodMs)
+        {
+            try
+            {
+                string dir = Path.Combine(savePath, deviceNumber.ToString());
+                ExitOrCreate(dir);
+                fs = new FileStream(Path.Combine(dir, string.Format("TestData{0}_SD{1}.cap", DateTime.Now.ToString("yyyy-MM-dd-HHmmss"), periodMs)), FileMode.Create);
+                fifo_write = new PacketCaptureWriter(fs, LinkLayerType.User0);
+            }
+            catch (Exception error)
+            {
+                Console.WriteLine(error.Message);
+            }
+        }
+
         public void InitIRR_Write_FILE_Stream(string fileName)
         {
             try

@@ -37,7 +37,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         LineItem curve1;
         LineItem curve2;
         LineItem curve3;
-        FIFO_IO_BaseClass fifo_obj = new FIFO_IO_BaseClass();
+        PVFILE_IO_BaseClass fifo_obj = new PVFILE_IO_BaseClass();
         /// <summary>
         /// Static, so every instance of this form shares the last chosen file. The export reopens
         /// this path.
@@ -1272,7 +1272,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         /// Renames ZedGraph's built-in menu items by their fixed names. These labels are Chinese
         /// whatever Language holds.
         /// </summary>
-        void zedGraphControl1_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt)
+        void zedGraphControl1_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             foreach (ToolStripMenuItem item in menuStrip.Items)
             {

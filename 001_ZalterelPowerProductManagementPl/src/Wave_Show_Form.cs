@@ -1675,7 +1675,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         /// <param name="sender"></param>
         /// <param name="menuStrip"></param> 
         /// <param name="mousePt"></param> 
-        private void zedGraphControl1_ContextMenuBuilder(ZedGraph.ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt)
+        private void zedGraphControl1_ContextMenuBuilder(ZedGraph.ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraph.ZedGraphControl.ContextMenuObjectState objState)
         {
             // Items are matched by ZedGraph's built-in menu item names. For en-US the library's
             // own English text is kept, and set_default is hidden in both Chinese settings.

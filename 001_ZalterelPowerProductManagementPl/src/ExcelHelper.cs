@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+
+namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
+{
+    /// <summary>
+    /// Excel 导入导出（NPOI）。导出文件存放在程序目录的 excelExport 文件夹，按时间命名。
+    /// </summary>
+    public static class ExcelHelper
+    {
+        /// <summary>
+        /// 导出测试数据：序号、电压、电流、功率、时间
+        /// </summary>
+        public static string SaveDataTableToExcel2(List<MainDataEnty> list)
+        {
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = NewSheet(workbook, "No.", "Voltage(V)", "Current(A)", "Power(W)", "Time");
+            for (int i = 0; i < list.Count; i++)
+            {
+                IRow row = sheet.CreateRow(i + 1);
+                row.CreateCell(0).SetCellValue(list[i].Id);
+                row.CreateCell(1).SetCellValue(list[i].VolData);
+                row.CreateCell(2).SetCellValue(list[i].CurrData);
+                row.CreateCell(3).SetCellValue(list[i].PwrData);
+                row.CreateCell(4).SetCellValue(list[i].RecTime.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+            }
+            return SaveWorkbook(workbook);
+        }
+
+        /// <summary>
+        /// 导出 PV 曲线：电压、电流、功率
+        /// </summary>
+        public static string Save_PV_DataTableToExcel(List<float> volt, List<float> curr)
+        {
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = NewSheet(workbook, "Voltage(V)", "Current(A)", "Power(W)");
+            for (int i = 0; i < volt.Count && i < curr.Count; i++)
+            {
+                IRow row = sheet.CreateRow(i + 1);
+                row.CreateCell(0).SetCellValue(volt[i]);
+                row.CreateCell(1).SetCellValue(curr[i]);
+                row.CreateCell(2).SetCellValue(volt[i] * curr[i]);
+            }
+            return SaveWorkbook(workbook);
+        }
+
+        static ISheet NewSheet(HSSFWorkbook workbook, params string[] titles)
+        {
+            ISheet sheet = workbook.CreateSheet("Data");
+            IRow head = sheet.CreateRow(0);
+            for (int i = 0; i < titles.Length; i++)
+                head.CreateCell(i).SetCellValue(titles[i]);
+            return sheet;
+        }
+
+        static string SaveWorkbook(HSSFWorkbook workbook)
+        {
+            string dir = Path.Combine(Environment.CurrentDirectory, "excelExport");
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, DateTime.Now.ToString("yyyy-MM-dd-HHmmssfff") + ".xls");
+            using (FileStream fs = new FileStream(file, FileMode.Create))
+            {
+                workbook.Write(fs);
+            }
+            return file;
+        }
+    }
+}
