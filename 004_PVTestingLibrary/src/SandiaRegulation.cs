@@ -80,6 +80,7 @@ namespace PV_TestingLibrary
                     {
                         _PV_ParamObject.PMP = _PV_ParamObject.Power_point[i];
                         _PV_ParamObject.VMP = _PV_ParamObject.Volt_point[i];
+                        _PV_ParamObject.IMP = _PV_ParamObject.Current_point[i];
                     }
                 }
                 // Reports the input ISC and VOC as given, not the ends of the rescaled arrays.
