@@ -1,0 +1,270 @@
+namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
+{
+    partial class CH_TitleDisplayControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lb_chName_1 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.lb_Volt1 = new System.Windows.Forms.Label();
+            this.label29 = new System.Windows.Forms.Label();
+            this.lb_Current1 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.lb_power = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.lb_temp2 = new System.Windows.Forms.Label();
+            this.label45 = new System.Windows.Forms.Label();
+            this.lb_capa1 = new System.Windows.Forms.Label();
+            this.textBox8 = new System.Windows.Forms.TextBox();
+            this.button1 = new System.Windows.Forms.Button();
+            this.comboBox3 = new System.Windows.Forms.ComboBox();
+            this.textBox7 = new System.Windows.Forms.TextBox();
+            this.button2 = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
+            this.button4 = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
+            this.button6 = new System.Windows.Forms.Button();
+            this.button7 = new System.Windows.Forms.Button();
+            this.button8 = new System.Windows.Forms.Button();
+            this.button9 = new System.Windows.Forms.Button();
+            this.button10 = new System.Windows.Forms.Button();
+            this.button11 = new System.Windows.Forms.Button();
+            this.button12 = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.checkBox1.Location = new System.Drawing.Point(3, 3);
+            this.checkBox1.Name = "checkBox1";
+            this.checkBox1.Size = new System.Drawing.Size(16, 18);
+            this.label2.Location = new System.Drawing.Point(20, 3);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(24, 18);
+            this.label2.Text = "1";
+            this.label3.Location = new System.Drawing.Point(46, 3);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(70, 18);
+            this.label3.Text = "设备IP:";
+            this.label1.Location = new System.Drawing.Point(116, 3);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(139, 18);
+            this.label7.Location = new System.Drawing.Point(3, 22);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(85, 18);
+            this.label7.Text = "设备型号:";
+            this.lb_chName_1.Location = new System.Drawing.Point(90, 22);
+            this.lb_chName_1.Name = "lb_chName_1";
+            this.lb_chName_1.Size = new System.Drawing.Size(165, 18);
+            this.label33.Location = new System.Drawing.Point(3, 42);
+            this.label33.Name = "label33";
+            this.label33.Size = new System.Drawing.Size(85, 18);
+            this.label33.Text = "回显电压(V):";
+            this.lb_Volt1.BackColor = System.Drawing.Color.Black;
+            this.lb_Volt1.ForeColor = System.Drawing.Color.Lime;
+            this.lb_Volt1.Location = new System.Drawing.Point(90, 42);
+            this.lb_Volt1.Name = "lb_Volt1";
+            this.lb_Volt1.Size = new System.Drawing.Size(165, 18);
+            this.lb_Volt1.Text = "0.000";
+            this.label29.Location = new System.Drawing.Point(3, 62);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(85, 18);
+            this.label29.Text = "回显电流(A):";
+            this.lb_Current1.BackColor = System.Drawing.Color.Black;
+            this.lb_Current1.ForeColor = System.Drawing.Color.Lime;
+            this.lb_Current1.Location = new System.Drawing.Point(90, 62);
+            this.lb_Current1.Name = "lb_Current1";
+            this.lb_Current1.Size = new System.Drawing.Size(165, 18);
+            this.lb_Current1.Text = "0.000";
+            this.label32.Location = new System.Drawing.Point(3, 82);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(85, 18);
+            this.label32.Text = "回显功率(W):";
+            this.lb_power.BackColor = System.Drawing.Color.Black;
+            this.lb_power.ForeColor = System.Drawing.Color.Lime;
+            this.lb_power.Location = new System.Drawing.Point(90, 82);
+            this.lb_power.Name = "lb_power";
+            this.lb_power.Size = new System.Drawing.Size(165, 18);
+            this.lb_power.Text = "0.000";
+            this.label31.Location = new System.Drawing.Point(3, 102);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(40, 18);
+            this.label31.Text = "模式:";
+            this.lb_temp2.BackColor = System.Drawing.Color.Black;
+            this.lb_temp2.ForeColor = System.Drawing.Color.Lime;
+            this.lb_temp2.Location = new System.Drawing.Point(45, 102);
+            this.lb_temp2.Name = "lb_temp2";
+            this.lb_temp2.Size = new System.Drawing.Size(80, 18);
+            this.label45.Location = new System.Drawing.Point(130, 102);
+            this.label45.Name = "label45";
+            this.label45.Size = new System.Drawing.Size(40, 18);
+            this.label45.Text = "状态:";
+            this.lb_capa1.BackColor = System.Drawing.Color.Black;
+            this.lb_capa1.ForeColor = System.Drawing.Color.White;
+            this.lb_capa1.Location = new System.Drawing.Point(172, 102);
+            this.lb_capa1.Name = "lb_capa1";
+            this.lb_capa1.Size = new System.Drawing.Size(83, 18);
+            this.lb_capa1.Text = "OFF";
+            this.textBox8.Location = new System.Drawing.Point(3, 126);
+            this.textBox8.Name = "textBox8";
+            this.textBox8.Size = new System.Drawing.Size(60, 21);
+            this.button1.Location = new System.Drawing.Point(66, 125);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(72, 23);
+            this.button1.Text = "设置电压";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.comboBox3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox3.Items.AddRange(new object[] { "VI", "CP", "SEQ", "IRES", "RAMP", "DYNA", "Wave", "CHG" });
+            this.comboBox3.Location = new System.Drawing.Point(141, 126);
+            this.comboBox3.Name = "comboBox3";
+            this.comboBox3.Size = new System.Drawing.Size(114, 20);
+            this.comboBox3.SelectionChangeCommitted += new System.EventHandler(this.comboBox3_SelectionChangeCommitted);
+            this.textBox7.Location = new System.Drawing.Point(3, 151);
+            this.textBox7.Name = "textBox7";
+            this.textBox7.Size = new System.Drawing.Size(60, 21);
+            this.button2.Location = new System.Drawing.Point(66, 150);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(72, 23);
+            this.button2.Text = "设置电流";
+            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.button3.Location = new System.Drawing.Point(141, 150);
+            this.button3.Name = "button3";
+            this.button3.Size = new System.Drawing.Size(56, 23);
+            this.button3.Text = "模式编辑";
+            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.button4.Location = new System.Drawing.Point(199, 150);
+            this.button4.Name = "button4";
+            this.button4.Size = new System.Drawing.Size(56, 23);
+            this.button4.Text = "波形编辑";
+            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.button5.Location = new System.Drawing.Point(3, 177);
+            this.button5.Name = "button5";
+            this.button5.Size = new System.Drawing.Size(61, 23);
+            this.button5.Text = "启动";
+            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.button6.Location = new System.Drawing.Point(66, 177);
+            this.button6.Name = "button6";
+            this.button6.Size = new System.Drawing.Size(61, 23);
+            this.button6.Text = "停止";
+            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.button7.Location = new System.Drawing.Point(129, 177);
+            this.button7.Name = "button7";
+            this.button7.Size = new System.Drawing.Size(61, 23);
+            this.button7.Text = "清除保护";
+            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.button8.Location = new System.Drawing.Point(192, 177);
+            this.button8.Name = "button8";
+            this.button8.Size = new System.Drawing.Size(61, 23);
+            this.button8.Text = "触发";
+            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.button9.Location = new System.Drawing.Point(3, 202);
+            this.button9.Name = "button9";
+            this.button9.Size = new System.Drawing.Size(61, 23);
+            this.button9.Text = "详细信息";
+            this.button9.Click += new System.EventHandler(this.button9_Click);
+            this.button10.Location = new System.Drawing.Point(66, 202);
+            this.button10.Name = "button10";
+            this.button10.Size = new System.Drawing.Size(61, 23);
+            this.button10.Text = "设备设置";
+            this.button10.Click += new System.EventHandler(this.button10_Click);
+            this.button11.Location = new System.Drawing.Point(129, 202);
+            this.button11.Name = "button11";
+            this.button11.Size = new System.Drawing.Size(61, 23);
+            this.button11.Text = "波形显示";
+            this.button11.Click += new System.EventHandler(this.button11_Click);
+            this.button12.Location = new System.Drawing.Point(192, 202);
+            this.button12.Name = "button12";
+            this.button12.Size = new System.Drawing.Size(61, 23);
+            this.button12.Text = "PV";
+            this.button12.Click += new System.EventHandler(this.button12_Click);
+            // 
+            // CH_TitleDisplayControl
+            // 
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.checkBox1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.lb_chName_1);
+            this.Controls.Add(this.label33);
+            this.Controls.Add(this.lb_Volt1);
+            this.Controls.Add(this.label29);
+            this.Controls.Add(this.lb_Current1);
+            this.Controls.Add(this.label32);
+            this.Controls.Add(this.lb_power);
+            this.Controls.Add(this.label31);
+            this.Controls.Add(this.lb_temp2);
+            this.Controls.Add(this.label45);
+            this.Controls.Add(this.lb_capa1);
+            this.Controls.Add(this.textBox8);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.comboBox3);
+            this.Controls.Add(this.textBox7);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.button4);
+            this.Controls.Add(this.button5);
+            this.Controls.Add(this.button6);
+            this.Controls.Add(this.button7);
+            this.Controls.Add(this.button8);
+            this.Controls.Add(this.button9);
+            this.Controls.Add(this.button10);
+            this.Controls.Add(this.button11);
+            this.Controls.Add(this.button12);
+            this.Name = "CH_TitleDisplayControl";
+            this.Size = new System.Drawing.Size(260, 230);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label lb_chName_1;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label lb_Volt1;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label lb_Current1;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label lb_power;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Label lb_temp2;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.Label lb_capa1;
+        private System.Windows.Forms.TextBox textBox8;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.ComboBox comboBox3;
+        private System.Windows.Forms.TextBox textBox7;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button button7;
+        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.Button button9;
+        private System.Windows.Forms.Button button10;
+        private System.Windows.Forms.Button button11;
+        private System.Windows.Forms.Button button12;
+    }
+}
