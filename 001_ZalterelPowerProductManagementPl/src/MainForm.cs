@@ -545,16 +545,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         if (device.FTGObject.GET_STATE_REGSITER1() != -1)
                         {
                             serverIds.Add((int)device.ServerId);
-                        }
-                        string s2 = device.FTGObject.GET_MACHINE_VERSION();
-                        if (!s2.ToUpper().Trim().Contains("FTG") && s2.ToUpper().Trim().Contains("FTB"))
-                        {
-                            device.PowerDeviceType = 1;
-                            device.FTBObject = new FTBWapper();
-                            device.FTBObject.ServerId = (byte)(i + beginId);
-                            device.FTBObject.SetConnType(0);
-                            device.ConnType = 0;
-                            device.FTBObject.EnableDebugLog = true;
+                            string s2 = device.FTGObject.GET_MACHINE_VERSION();
+                            if (!s2.ToUpper().Trim().Contains("FTG") && s2.ToUpper().Trim().Contains("FTB"))
+                            {
+                                device.PowerDeviceType = 1;
+                                device.FTBObject = new FTBWapper();
+                                device.FTBObject.ServerId = (byte)(i + beginId);
+                                device.FTBObject.SetConnType(0);
+                                device.ConnType = 0;
+                                device.FTBObject.EnableDebugLog = true;
+                            }
                         }
                     }
 
@@ -1145,7 +1145,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                this._deviceObj[chIndex].FTGObject.SET_WAVE_RUN_FILEID(fileId);
+                if (this._deviceObj[chIndex].PowerDeviceType == 1) this._deviceObj[chIndex].FTBObject.SET_WAVE_RUN_FILEID(fileId);
+                else this._deviceObj[chIndex].FTGObject.SET_WAVE_RUN_FILEID(fileId);
             }
             catch
             {
@@ -1157,7 +1158,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                this._deviceObj[chIndex].FTGObject.SET_SEQ_RUN_FILE(fileId);
+                if (this._deviceObj[chIndex].PowerDeviceType == 1) this._deviceObj[chIndex].FTBObject.SET_SEQ_RUN_FILE(fileId);
+                else this._deviceObj[chIndex].FTGObject.SET_SEQ_RUN_FILE(fileId);
             }
             catch
             {
@@ -1348,9 +1350,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         client = new UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0));
                     }
                 }
-                // Discovery goes to the limited broadcast address on port 7000, the same port the
-                // device connections open to below.
-                IPEndPoint iep = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 7000);
+                // Discovery goes to the search address of Link_config.xml (shipped: the limited
+                // broadcast address) on port 7000, the same port the device connections open to below.
+                IPEndPoint iep = new IPEndPoint(IPAddress.Parse(XmlReadWriteClass.GetXmlAttributeValueByXPath("Link_config.xml", "//root//SearchAddress", "Ip")), 7000);
                 byte[] tBuff = null;
 
                 //开始接收搜索设备
@@ -1608,8 +1610,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = 0; i < _deviceObj.Length; i++)
                 {
                     _deviceObj[i].OnlineState = false;
-                    _deviceObj[i].FTGObject.DisConnection();
-                    _deviceObj[i].FTGObject.FreeObject();
+                    if (_deviceObj[i].PowerDeviceType == 1) { _deviceObj[i].FTBObject.DisConnection(); _deviceObj[i].FTBObject.FreeObject(); }
+                    else { _deviceObj[i].FTGObject.DisConnection(); _deviceObj[i].FTGObject.FreeObject(); }
                     this.tabPage1.Controls.Remove(this.ch_titleControls[i]);
                 }
                 this.toolStripButton6.Enabled = false;
@@ -1654,7 +1656,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                                 // data; a first read that succeeds leaves it untouched.
                                 while (displayValue == null && _deviceObj[i].RetryTime < 5)
                                 {
-                                    displayValue = _deviceObj[i].FTGObject.GET_DISPLAY_DATA();
+                                    displayValue = _deviceObj[i].PowerDeviceType == 1 ? _deviceObj[i].FTBObject.GET_DISPLAY_DATA() : _deviceObj[i].FTGObject.GET_DISPLAY_DATA();
                                     if (displayValue == null)
                                     {
                                         _deviceObj[i].RetryTime++;

@@ -1904,7 +1904,7 @@ namespace Zalterel.Power.ProductManagementPlatform.FTBSDK
         //[SCPI硬件设置命令]：MIN/MAX 
         public float[] GET_VI_LOAD_CURRENT_DOWNSLOPE_RANGER()
         {
-            return GetRegsiterRanger(98);
+            return GetRegsiterRanger(102);
         }
         //[SCPI硬件设置命令]：MIN/MAX 
         public float[] GET_VI_LOAD_CURRENT_UPSLOPE_RANGER()
@@ -1914,7 +1914,7 @@ namespace Zalterel.Power.ProductManagementPlatform.FTBSDK
         //[SCPI硬件设置命令]：MIN/MAX 
         public float[] GET_VI_CURRENT_DOWNSLOPE_RANGER()
         {
-            return GetRegsiterRanger(102);
+            return GetRegsiterRanger(98);
         }
 
         //[SCPI硬件设置命令]：MIN/MAX
