@@ -1431,7 +1431,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void button13_Click(object sender, EventArgs e)
         {
-            VWCar8000From vwCarFrm = new VWCar8000From(this.listBox2, this.doubleBufferListView1,ref this._subCount);
+            VWCar8000_300From vwCarFrm = new VWCar8000_300From(this.listBox2, this.doubleBufferListView1);
             vwCarFrm.ShowDialog();
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using System.Windows.Forms;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -45,6 +46,41 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 row.CreateCell(2).SetCellValue(volt[i] * curr[i]);
             }
             return SaveWorkbook(workbook);
+        }
+
+        /// <summary>
+        /// 导入波形工步（.xls/.xlsx 首个工作表，首行为标题）：每行 序号、工步名称、工步参数、类型(ItemTag)，
+        /// 按编辑器列表的列追加到 listView，序号从 subCount 续编
+        /// </summary>
+        public static void ReadExcelToDataTable(ListView listView, ProgressBar bar, Label label, ref int subCount)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Excel(*.xls;*.xlsx)|*.xls;*.xlsx";
+            if (dialog.ShowDialog() != DialogResult.OK)
+                return;
+            IWorkbook workbook;
+            using (FileStream fs = File.OpenRead(dialog.FileName))
+            {
+                workbook = WorkbookFactory.Create(fs);
+            }
+            ISheet sheet = workbook.GetSheetAt(0);
+            bar.Maximum = Math.Max(1, sheet.LastRowNum);
+            for (int i = 1; i <= sheet.LastRowNum; i++)
+            {
+                IRow row = sheet.GetRow(i);
+                if (row != null && row.GetCell(3) != null)
+                {
+                    ListViewItem item = new ListViewItem(subCount.ToString());
+                    item.SubItems.Add(row.GetCell(1).ToString());
+                    item.SubItems.Add(row.GetCell(2).ToString());
+                    item.Tag = int.Parse(row.GetCell(3).ToString());
+                    listView.Items.Add(item);
+                    subCount++;
+                }
+                bar.Value = i;
+                label.Text = i + "/" + sheet.LastRowNum;
+                Application.DoEvents();
+            }
         }
 
         static ISheet NewSheet(HSSFWorkbook workbook, params string[] titles)

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -1445,11 +1446,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         this.listBox2.Items.Insert(0, str1);
                     }
                     string item = "设置电流";
-                    string attrib = string.Format("设置电流={0}A;延时=1ms", voltage);
+                    string attrib = string.Format("设置电流={0}A;延時=1ms", voltage);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox32.Text, 10000);
+                    attrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox32.Text, 10000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
@@ -1457,7 +1458,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox33.Text, num6);
+                    attrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox33.Text, num6);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
@@ -1465,7 +1466,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox32.Text, 10000);
+                    attrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox32.Text, 10000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);

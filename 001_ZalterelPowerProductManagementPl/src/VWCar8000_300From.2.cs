@@ -140,12 +140,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 						listBox2.Items.Insert(0, projectname);
 					}
 					string cmdname = "设置电流";
-					string cmdvalue = string.Format("设置电流={0}A;延时=100ms", (setCurrent)); ;
+					string cmdvalue = string.Format("设置电流={0}A;延時=100ms", (setCurrent)); ;
 
 					int cmdtype = 2;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					cmdname = "设置电压";
-					cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox11.Text, textBox78.Text); ;
+					cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox11.Text, textBox78.Text); ;
 
 					cmdtype = 1;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
@@ -154,7 +154,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 				    cmdtype = 3;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 				    cmdname = "设置电压";
-				    cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox4.Text, 60000); ;
+				    cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox4.Text, 60000); ;
 
 				    cmdtype = 1;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
@@ -163,7 +163,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 					cmdtype = 3;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					cmdname = "设置电压";
-					cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox3.Text, 60000); ;
+					cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox3.Text, 60000); ;
 
 					cmdtype = 1;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
@@ -172,7 +172,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 				    cmdtype = 3;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 				    cmdname = "设置电压";
-				    cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox4.Text, 60000); ;
+				    cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox4.Text, 60000); ;
 
 				    cmdtype = 1;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype); 
@@ -181,7 +181,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 				    cmdtype = 3;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 				    cmdname = "设置电压";
-				    cmdvalue = string.Format("设置电压={0}V;延时={1}ms", UmidEquVal, 60000); ;
+				    cmdvalue = string.Format("设置电压={0}V;延時={1}ms", UmidEquVal, 60000); ;
 
 				    cmdtype = 1;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype); 
@@ -190,7 +190,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 					cmdtype = 3;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					cmdname = "设置电压";
-					cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox11.Text, 60000); ;
+					cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox11.Text, 60000); ;
 
 					cmdtype = 1;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype); 
@@ -394,12 +394,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 						listBox2.Items.Insert(0, projectname);
 					}
 					string cmdname = "设置电流";
-					string cmdvalue = string.Format("设置电流={0}A;延时=100ms", (setCurrent)); ;
+					string cmdvalue = string.Format("设置电流={0}A;延時=100ms", (setCurrent)); ;
 
 					int cmdtype = 2;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					cmdname = "设置电压";
-					cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox17.Text, textBox16.Text); ;
+					cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox17.Text, textBox16.Text); ;
 
 					cmdtype = 1;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
@@ -408,7 +408,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 				    cmdtype = 3;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 				    cmdname = "设置电压";
-				    cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox15.Text, 60000); ;
+				    cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox15.Text, 60000); ;
 
 				    cmdtype = 1;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
@@ -417,7 +417,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 					cmdtype = 3;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					cmdname = "设置电压";
-					cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox14.Text, 60000); ;
+					cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox14.Text, 60000); ;
 
 					cmdtype = 1;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
@@ -426,7 +426,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 				    cmdtype = 3;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 				    cmdname = "设置电压";
-				    cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox15.Text, 60000); ;
+				    cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox15.Text, 60000); ;
 
 				    cmdtype = 1;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
@@ -435,7 +435,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 				    cmdtype = 3;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 				    cmdname = "设置电压";
-				    cmdvalue = string.Format("设置电压={0}V;延时={1}ms", UlasEquVal, 60000); ;
+				    cmdvalue = string.Format("设置电压={0}V;延時={1}ms", UlasEquVal, 60000); ;
 
 				    cmdtype = 1;
 				    TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype); 
@@ -444,7 +444,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 					cmdtype = 3;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					cmdname = "设置电压";
-					cmdvalue = string.Format("设置电压={0}V;延时={1}ms", textBox17.Text, 60000); ;
+					cmdvalue = string.Format("设置电压={0}V;延時={1}ms", textBox17.Text, 60000); ;
 
 					cmdtype = 1;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype); 
@@ -613,27 +613,27 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 						listBox2.Items.Insert(0, projectname);
 					}
 					string cmdname = "设置电流";
-					string cmdvalue = string.Format("设置电流={0}A;延时=100ms", (setCurrent)); ;
+					string cmdvalue = string.Format("设置电流={0}A;延時=100ms", (setCurrent)); ;
 
 					int cmdtype = 2;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					for (int i = 2; i <= 50; i++)
 					{
 						cmdname = "设置电压";
-						cmdvalue = string.Format("设置电压={0}V;延时={1}ms",(UendVal/5*Math.Log((i+1)/(50/Math.Exp(UendVal/(UendVal/5))),Math.E)).ToString(), ((U_nextVal / 50)).ToString());
+						cmdvalue = string.Format("设置电压={0}V;延時={1}ms",(UendVal/5*Math.Log((i+1)/(50/Math.Exp(UendVal/(UendVal/5))),Math.E)).ToString(), ((U_nextVal / 50)).ToString());
 
 						cmdtype = 1;
 						TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					}
 					cmdname = "设置电压";
-					cmdvalue = string.Format("设置电压={0}V;延时={1}ms",textBox26.Text , textBox25.Text );
+					cmdvalue = string.Format("设置电压={0}V;延時={1}ms",textBox26.Text , textBox25.Text );
 
 					cmdtype = 1;
 					TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					for (int J = 52; J <= 101; J++)
 					{
 						cmdname = "设置电压";
-						cmdvalue = string.Format("设置电压={0}V;延时={1}ms",( UendVal * Math.Exp(-0.02 * (J-52+1))).ToString(), 5);
+						cmdvalue = string.Format("设置电压={0}V;延時={1}ms",( UendVal * Math.Exp(-0.02 * (J-52+1))).ToString(), 5);
 						cmdtype = 1;
 						TestProjectDBHelper.InertTestList(projectid, cmdname, cmdvalue, cmdtype);
 					}

@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FTGSDK.TestProject.ProductParameter;
-using Zalterel.Power.ProductManagementPlatform.CommunicationUnit;
-using Zalterel.Power.ProductManagementPlatform.Testing;
-using Zalterel.Power.ProductManagementPlatform.PlatformConfigParam;
-using Zalterel.Power.ProductManagementPlatform.TestDevice.CEM_HWHSCAN;
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
     public partial class VWCar8000_300From : Form
@@ -196,7 +191,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
 
                     string testName = "设置电流";
-                    string testContent = string.Format("设置电流={0}A;延时=100ms", this.setCurrent);
+                    string testContent = string.Format("设置电流={0}A;延時=100ms", this.setCurrent);
                     int TestType = 2;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -207,82 +202,82 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vH, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vH, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 2 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 2 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 8 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 8 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 2 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 2 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 4 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 4 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 10 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 10 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 4 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 4 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 8 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 8 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 4 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 4 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 6 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 6 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 4 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 4 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl + 2 * vStep, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl + 2 * vStep, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", vl, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", vl, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -571,12 +566,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     }
 
                     string testName = "设置电流";
-                    string testContent = string.Format("设置电流={0}A;延时=100ms", this.setCurrent);
+                    string testContent = string.Format("设置电流={0}A;延時=100ms", this.setCurrent);
                     int TestType = 2;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", high, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", high, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -586,7 +581,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", dis, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", dis, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -596,7 +591,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", start, delay);  //step down 1
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", start, delay);  //step down 1
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -606,7 +601,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", dis, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", dis, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -616,7 +611,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", high, delay);  //step up 1
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", high, delay);  //step up 1
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -626,7 +621,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", runningDown, delay);  //step running down
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", runningDown, delay);  //step running down
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -636,7 +631,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", high, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", high, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -646,7 +641,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", end, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", end, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -656,7 +651,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "设置电压";
-                    testContent = string.Format("设置电压={0}V;延时={1}ms", high, delay);
+                    testContent = string.Format("设置电压={0}V;延時={1}ms", high, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -689,7 +684,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed ={1}ms", high, delay);
+                    testContent = string.Format("Volt={0}V;Delayed ={1}ms", high, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -699,7 +694,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", dis, delay);
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", dis, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -709,7 +704,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", start, delay);  //step down 1
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", start, delay);  //step down 1
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -719,7 +714,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", dis, delay);
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", dis, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -729,7 +724,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", high, delay);  //step up 1
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", high, delay);  //step up 1
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -739,7 +734,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", runningDown, delay);  //step running down
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", runningDown, delay);  //step running down
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -749,7 +744,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", high, delay);
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", high, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -759,7 +754,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", end, delay);
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", end, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
@@ -769,7 +764,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 
                     testName = "Volt";
-                    testContent = string.Format("Volt={0}V;delayed={1}ms", high, delay);
+                    testContent = string.Format("Volt={0}V;Delayed={1}ms", high, delay);
                     TestType = 1;
                     TestProjectDBHelper.InertTestList(nginxsc, testName, testContent, TestType);
 

@@ -568,12 +568,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         this.listBox2.Items.Insert(0, testItemName);
                     }
                     string stepName = "设置电流";
-                    string stepAttrib = string.Format("设置电流={0}A;延时=100ms", this.setCurrent);
+                    string stepAttrib = string.Format("设置电流={0}A;延時=100ms", this.setCurrent);
                     int sortNum = 2;
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
 
                     stepName = "设置电压";
-                    stepAttrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox81.Text, this.txtTh1.Text);
+                    stepAttrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox81.Text, this.txtTh1.Text);
                     sortNum = 1;
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
 
@@ -583,7 +583,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
 
                     stepName = "设置电压";
-                    stepAttrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox83.Text, txtTh2.Text);
+                    stepAttrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox83.Text, txtTh2.Text);
                     sortNum = 1;
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
 
@@ -593,7 +593,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
 
                     stepName = "设置电压";
-                    stepAttrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox84.Text, txtTh2.Text);
+                    stepAttrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox84.Text, txtTh2.Text);
                     sortNum = 1;
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
 
@@ -603,7 +603,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
 
                     stepName = "设置电压";
-                    stepAttrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox81.Text, txtTh2.Text);
+                    stepAttrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox81.Text, txtTh2.Text);
                     sortNum = 1;
                     TestProjectDBHelper.InertTestList(pId, stepName, stepAttrib, sortNum);
                     LoadTestListByPid(pId);
