@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
+using AccessPVDBHelper = Zalterel.Power.ProductManagementPlatform.PlatformUI.AccessDBHelper;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 { 
