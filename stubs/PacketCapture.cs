@@ -1,82 +1,56 @@
-// Stand-in for the pcap-style capture classes that the data files use (no package serves
-// them): writes and reads classic libpcap files, one record per packet.
+// Stand-in for the pcap-style capture file classes (no package is served): writes and reads classic
+// libpcap files, little-endian: a 24-byte file header, then per record a 16-byte header (seconds,
+// microseconds, captured and original length) and the data.
 using System;
 using System.IO;
 
-namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
+public enum LinkLayerType { User0 = 147 }
+
+public class PacketCapture
 {
-    public enum LinkLayerType : uint
+    public PacketCapture(byte[] data) { Packet = new ArraySegment<byte>(data); }
+    public ArraySegment<byte> Packet { get; }
+}
+
+public class PacketCaptureWriter
+{
+    readonly BinaryWriter w;
+
+    public PacketCaptureWriter(Stream stream, LinkLayerType linkType)
     {
-        User0 = 147
+        w = new BinaryWriter(stream);
+        w.Write(0xa1b2c3d4); w.Write((ushort)2); w.Write((ushort)4); w.Write(0); w.Write(0); w.Write(65535); w.Write((int)linkType);
     }
 
-    public class PacketCapture
+    public void Write(PacketCapture packet)
     {
-        public PacketCapture(byte[] packet)
-        {
-            Packet = new ArraySegment<byte>(packet);
-        }
-
-        public ArraySegment<byte> Packet { get; private set; }
+        long us = (DateTime.UtcNow.Ticks - 621355968000000000L) / 10;
+        w.Write((uint)(us / 1000000)); w.Write((uint)(us % 1000000));
+        w.Write(packet.Packet.Count); w.Write(packet.Packet.Count);
+        w.Write(packet.Packet.Array, packet.Packet.Offset, packet.Packet.Count);
     }
 
-    public class PacketCaptureWriter
+    public void Flush() => w.Flush();
+}
+
+public class PacketCaptureReader
+{
+    readonly BinaryReader r;
+
+    public PacketCaptureReader(Stream stream)
     {
-        readonly BinaryWriter writer;
-
-        public PacketCaptureWriter(Stream stream, LinkLayerType linkType)
-        {
-            writer = new BinaryWriter(stream);
-            writer.Write(0xA1B2C3D4u);
-            writer.Write((ushort)2);
-            writer.Write((ushort)4);
-            writer.Write(0);
-            writer.Write(0u);
-            writer.Write(65535u);
-            writer.Write((uint)linkType);
-        }
-
-        public void Write(PacketCapture packet)
-        {
-            TimeSpan t = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            writer.Write((uint)t.TotalSeconds);
-            writer.Write((uint)(t.Ticks % TimeSpan.TicksPerSecond / 10));
-            writer.Write((uint)packet.Packet.Count);
-            writer.Write((uint)packet.Packet.Count);
-            writer.Write(packet.Packet.Array, packet.Packet.Offset, packet.Packet.Count);
-        }
-
-        public void Flush()
-        {
-            writer.Flush();
-        }
+        r = new BinaryReader(stream);
+        if (r.ReadUInt32() != 0xa1b2c3d4) throw new InvalidDataException();
+        r.ReadBytes(20);
     }
 
-    public class PacketCaptureReader
+    // Null at the end of the file (or of a cut-off record).
+    public PacketCapture Read()
     {
-        readonly BinaryReader reader;
-        readonly bool swapped;
-
-        public PacketCaptureReader(Stream stream)
-        {
-            reader = new BinaryReader(stream);
-            uint magic = reader.ReadUInt32();
-            if (magic != 0xA1B2C3D4u && magic != 0xD4C3B2A1u)
-                throw new InvalidDataException("not a capture file");
-            swapped = magic == 0xD4C3B2A1u;
-            reader.ReadBytes(20);
-        }
-
-        public PacketCapture Read()
-        {
-            byte[] head = reader.ReadBytes(16);
-            if (head.Length < 16)
-                return null;
-            if (swapped)
-                Array.Reverse(head, 8, 4);
-            int length = BitConverter.ToInt32(head, 8);
-            byte[] data = reader.ReadBytes(length);
-            return data.Length < length ? null : new PacketCapture(data);
-        }
+        byte[] head = r.ReadBytes(16);
+        if (head.Length < 16) return null;
+        int len = BitConverter.ToInt32(head, 8);
+        byte[] data = r.ReadBytes(len);
+        return data.Length < len ? null : new PacketCapture(data);
     }
 }

@@ -11,7 +11,7 @@ using NPOI.SS.Util;
 using NPOI.SS;
 using NPOI;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
-using Zalterel.Power.ProductManagementPlatform.PlatformUI.DBAccessLayer;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 {
@@ -98,9 +98,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             sfd.FileName = string.Format(DateTime.Now.ToString("yyyyMMdd") + "-" + "PV_TestReport");
             sfd.ShowDialog();
             string strPath = sfd.FileName;
-            // A cancelled dialog leaves the file name without a drive colon, so an empty or
-            // relative path ends the export silently with no message.
-            if (strPath.IndexOf(":") < 0) return; //被点了取消
+            // A cancelled dialog leaves the file name relative (no drive or root), which ends
+            // the export silently with no message.
+            if (!System.IO.Path.IsPathRooted(strPath)) return; //被点了取消
             if (strPath != "")
             {
                 try
@@ -492,7 +492,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             sfd.FileName = string.Format(DateTime.Now.ToString("yyyyMMdd-HHmmss") + "-" + "PV_TestReport");
             sfd.ShowDialog();
             string strPath = sfd.FileName;
-            if (strPath.IndexOf(":") < 0) return; //被点了取消
+            if (!System.IO.Path.IsPathRooted(strPath)) return; //被点了取消
             if (strPath != "")
             {
                 try
