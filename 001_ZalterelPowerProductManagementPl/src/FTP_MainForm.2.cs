@@ -4,9 +4,6 @@ using CommEnumClass;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Zalterel.Power.ProductManagementPlatform.MELRIRO.FTGSDK;
-using Zalterel.Power.ProductManagementPlatform.FTBSDK.FTBSDKLIB;
-using Zalterel.Power.ProductManagementPlatform.PlatformManager;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {

@@ -4,7 +4,6 @@ using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using ZedGraph;
 using System.Drawing;
 using System.Threading;
-using EnumCommData;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -419,7 +418,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         /// <summary>
         /// 提示
         /// </summary>
-        private void zedGraphControl2_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt)
+        private void zedGraphControl2_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             // Renames ZedGraph's built-in menu items by their Name keys. set_default is hidden
             // instead, and items with any other name keep their default text.

@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Zalterel.Power.ProductManagementPlatform.DeviceCommunicationLibs.ZalterelWorldDRMCommSystem;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using Zalterel.Power.ProductManagementPlatform.DeviceCommunicationLibs.ZalterelWorldDRMCommSystem.ZalterelWorldComm;
 using ZedGraph;
 using System.Resources;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PV_TestingLibrary.SampleTestProcess;
 using System.Threading;
 using System.Drawing;
 using System.Management;
@@ -269,16 +268,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 int stateData = devObject.FTGObject.GET_STATE_REGSITER1();
                 string dataValue = stateData.ToString();
-                string str_convert = Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert.ConvertString(dataValue, 10, 2);//转成二进制、
+                string str_convert = Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.ConvertString(dataValue, 10, 2);//转成二进制、
                 if (str_convert.Length > 32)
                 {
                     str_convert = str_convert.Substring(str_convert.Length - 16, 16);
                 }
-                str_convert = Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert.PatingStr(str_convert, 32);
+                str_convert = Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.PatingStr(str_convert, 32);
 
                 // This uses the same bits 8–4 as ChangeDisply, so the tab choice and the mode
                 // label agree.
-                int modeNum = int.Parse(Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert.ConvertString(str_convert.Substring(str_convert.Length - 9, 5), 2, 10));
+                int modeNum = int.Parse(Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.ConvertString(str_convert.Substring(str_convert.Length - 9, 5), 2, 10));
                 return modeNum;
             }
             catch
@@ -346,7 +345,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 string dataValue = stateData.ToString();
-                string str_convert = Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert.ConvertString(dataValue, 10, 2);//转成二进制、
+                string str_convert = Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.ConvertString(dataValue, 10, 2);//转成二进制、
                 // A binary string longer than 32 digits is cut to its lowest 16 bits before
                 // padding.
                 if (str_convert.Length > 32)
@@ -355,7 +354,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 }
                 // The fixed offsets below expect a 32-character string with the most significant
                 // bit first.
-                str_convert = Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert.PatingStr(str_convert, 32);
+                str_convert = Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.PatingStr(str_convert, 32);
 
                 // Bit 0, the last character of the string, is the output on/off flag.
                 _devObject.OnOffState = (str_convert.Substring(str_convert.Length - 1, 1) == "1" ? true : false);
@@ -365,11 +364,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 {
                     // ProctedState comes from string positions 16–20, which are bits 15 down to 11
                     // counted from bit 0 at the right, so its range is 0–31.
-                    _devObject.ProctedState = int.Parse(Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert.ConvertString(str_convert.Substring(16, 5), 2, 10));
+                    _devObject.ProctedState = int.Parse(Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.ConvertString(str_convert.Substring(16, 5), 2, 10));
                     // TestMode comes from bits 8 down to 4 (string positions 23–27), so the mode
                     // range is 0–31. For example, a state of 49 is binary 110001: these five bits
                     // are 00011, so the mode is 3 (RESI), and bit 0 is 1, so the output is ON.
-                    _devObject.TestMode = int.Parse(Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert.ConvertString(str_convert.Substring(str_convert.Length - 9, 5), 2, 10));
+                    _devObject.TestMode = int.Parse(Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.ConvertString(str_convert.Substring(str_convert.Length - 9, 5), 2, 10));
                     // A mode with no entry in FTG_testModeDic (8–31) throws here. The catch below
                     // only writes to the console, so the labels keep their previous text.
                     lb_StateTestMode.Text = FTG_testModeDic[_devObject.TestMode];
