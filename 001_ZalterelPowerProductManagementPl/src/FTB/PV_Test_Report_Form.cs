@@ -9,9 +9,6 @@ using System.Collections.Generic;
 
 using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
-using Zalterel.Power.ProductManagementPlatform.PlatformUI.DAL;
-using Zalterel.Power.ProductManagementPlatform.PlatformUI.UserManager;
-using DatabaseAccess.SQLServerTableDataServices;
 using NPlot;
 using NPlot.Windows;
 using CommEnumClass;
