@@ -14,8 +14,8 @@ using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using CommEnumClass;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI.Properties;
-using Zalterel.Power.ProductManagementPlatform.SequenceWave;
-using DataConvert = Zalterel.Power.ProductManagementPlatform.FTBSDK.DataConvert;
+using DataConvert = Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert;
+using FTGWapper = Zalterel.Power.ProductManagementPlatform.MELRIRO.JALVODEXWapper;
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
     public partial class MainForm : Form
