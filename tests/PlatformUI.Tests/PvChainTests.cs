@@ -21,8 +21,10 @@ namespace PlatformUI.Tests
 
         public PvChainTests() { Environment.CurrentDirectory = dir; }
 
+        // AccessDBHelper keeps the DB path of the first test that used it: leave no curve behind.
         public void Dispose()
         {
+            PV_Line_ListDBHelper.GetPVLine_List().ForEach(l => PV_Line_ListDBHelper.Delete_PVLine_ById(l.Id));
             Environment.CurrentDirectory = oldDir;
             Directory.Delete(dir, true);
         }
@@ -52,7 +54,7 @@ namespace PlatformUI.Tests
             Get<NumericUpDown>(form, "numericUpDown1").Value = 50;
             Get<NumericUpDown>(form, "numericUpDown2").Value = 3;
             Click(form, "button1_Click");
-            Get<ListView>(form, "doubleBufferListView1").Items.Cast<ListViewItem>().Single().Selected = true;
+            Get<ListView>(form, "doubleBufferListView1").Items.Cast<ListViewItem>().Last().Selected = true;
             return form;
         }
 
@@ -63,7 +65,7 @@ namespace PlatformUI.Tests
             using (var form = FormWithCurve(b))
             {
                 Click(form, "button4_Click");
-                Assert.Equal("Panel", PV_Line_ListDBHelper.GetPVLine_List().Single().PV_Name);
+                Assert.Equal("Panel", PV_Line_ListDBHelper.GetPVLine_List().Last().PV_Name);
                 Assert.Equal(new[] { 3, 0, 1 }, new[] { b.GET_PV_EDIT_FILEID(), b.GET_PV_CURVE_STATUTE(), b.GET_PV_FILL_FACTOR() });
                 Assert.Equal(200f, b.GET_PV_MAX_POWER(), 2);
                 Assert.Equal(30f, b.GET_PV_MAX_POWER_VOLT(), 2);
@@ -87,7 +89,7 @@ namespace PlatformUI.Tests
             Assert.Equal(0, b.GET_TEST_ON_OFF());
             b.DisConnection();
 
-            PV_TestItem test = PV_TestListDBHelper.GetPVTestListItem().Single();
+            PV_TestItem test = PV_TestListDBHelper.GetPVTestListItem().Last();
             var io = new PVFILE_IO_BaseClass();
             Assert.True(io.InitFIFO_Read_FILE_Stream(Path.Combine(dir, "PV_TEST_Data", test.LinkTestFileName + ".cap")));
             byte[] record = io.Rrite_FIFO_DATA();
@@ -96,7 +98,7 @@ namespace PlatformUI.Tests
             using (var history = new PV_Test_History_Form())
             {
                 history.Show();
-                Assert.Equal(test.TestName, Get<ListView>(history, "doubleBufferListView1").Items[0].SubItems[1].Text);
+                Assert.Equal(test.TestName, Get<ListView>(history, "doubleBufferListView1").Items.Cast<ListViewItem>().Last().SubItems[1].Text);
             }
         }
 

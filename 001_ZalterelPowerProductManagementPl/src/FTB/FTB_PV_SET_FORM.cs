@@ -33,16 +33,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             _ftb = ftb;
         }
 
-        static string Lang(string zh, string cht, string en)
-        {
-            string language = Properties.Settings.Default.DefaultLanguage;
-            return language == "en-US" ? en : language == "zh-CHT" ? cht : zh;
-        }
-
         void ShowState(bool ok, string zh, string cht, string en)
         {
             lb_State.ForeColor = ok ? Color.Green : Color.Red;
-            lb_State.Text = Lang(zh, cht, en);
+            lb_State.Text = FTBSetLog.Text(zh, cht, en);
         }
 
         static bool AllOk(params ModBusReturnResult[] results)
