@@ -3,7 +3,7 @@
 answering the Modbus-over-UDP protocol of shared/PROTOCOL.md on port 7000 of two loopback
 addresses. Readings follow the written set points (VI voltage 82, current 84) while the output is on.
 Search frames (FC3 of register 8) sent to the --search addresses are answered by every unit
-holding that id, each from its own address. Usage: python3 stubs/units.py [--seconds N]"""
+holding that id, each from its own address. A write outside a listed range gets exception reply 0x90. Usage: python3 stubs/units.py [--seconds N]"""
 import argparse, select, signal, socket, struct, sys, time
 
 # FC65 ranges: [0] = 0, [1] = the rating's V, I or P for these registers, 1000 otherwise.
@@ -77,6 +77,13 @@ class Unit:
         top = next((s.top[k] for k, regs in RANGES[s.kind].items() if a in regs), 1000.0)
         return struct.pack('>ff', 0.0, top)
 
+    def refused(s, a, v):
+        f = '>i' if a in INT_RANGES else '>f'
+        if a not in INT_RANGES and not any(a in regs for regs in RANGES[s.kind].values()):
+            return False
+        lo, hi = struct.unpack(f + f[1], s.range(a))
+        return not lo <= struct.unpack(f, v)[0] <= hi
+
     def handle(s, d):
         if len(d) < 4 or crc(d[:-2]) != d[-2:]:
             if not d.endswith(b'\n'):
@@ -91,9 +98,12 @@ class Unit:
             body = b''.join(s.mem.get(a + 2 * k, bytes(4)) for k in range((d[4] << 8 | d[5]) // 2))
             r = bytes([s.sid, 3, len(body) & 255]) + body
         elif fc == 16:
-            for k in range(d[6] // 4):
-                s.mem[a + 2 * k] = d[7 + 4 * k:11 + 4 * k]
-            r = d[:6]
+            w = {a + 2 * k: d[7 + 4 * k:11 + 4 * k] for k in range(d[6] // 4)}
+            if any(s.refused(k, v) for k, v in w.items()):
+                r = bytes([s.sid, 0x90, 3])
+            else:
+                s.mem.update(w)
+                r = d[:6]
         elif fc == 64:
             s.blocks[a], r = d[5:5 + d[4]], d[:4]
         elif fc == 65:
