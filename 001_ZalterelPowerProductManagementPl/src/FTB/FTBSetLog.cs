@@ -12,14 +12,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     {
         public static string Text(string cn, string cht, string en)
         {
-            string language = Properties.Settings.Default.DefaultLanguage;
-            if (language == "zh-CN")
-                return cn;
-            else if (language == "zh-CHT")
-                return cht;
-            else if (language == "en-US")
-                return en;
-            return string.Empty;
+            return ModeSetLog.Text(cn, cht, en) ?? string.Empty;
         }
 
         // 写入成功返回空串；失败时框内填回设备给出的范围 [1]（range 为 null 则不填），返回失败行
@@ -35,12 +28,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         // 空串记“设置完成”，否则以红色记下失败行
         public static void Show(RichTextBox log, string infoMsg)
         {
-            if (log.Lines.Length > 30)
-                log.Clear();
-            log.Select(log.TextLength, 0);
-            log.SelectionColor = string.IsNullOrEmpty(infoMsg) ? Color.Black : Color.Red;
-            log.AppendText(string.IsNullOrEmpty(infoMsg) ? Text("设置完成", "設定完成", "Setup complete") + Environment.NewLine : infoMsg);
-            log.ScrollToCaret();
+            if (string.IsNullOrEmpty(infoMsg))
+                ModeSetLog.Done(log);
+            else
+                ModeSetLog.Add(log, infoMsg.TrimEnd(), Color.Red);
         }
     }
 }
