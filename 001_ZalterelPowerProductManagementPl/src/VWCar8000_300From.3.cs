@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FTGSDK.TestProject.ProductParameter;
-using Zalterel.Power.ProductManagementPlatform.CommunicationUnit;
-using Zalterel.Power.ProductManagementPlatform.Testing;
-using Zalterel.Power.ProductManagementPlatform.PlatformConfigParam;
-using Zalterel.Power.ProductManagementPlatform.TestDevice.CEM_HWHSCAN;
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
     public partial class VWCar8000_300From : Form

@@ -4,7 +4,6 @@ using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 using System.Data.SqlClient;
 using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using ZedGraph;
-using NPlotClass;
 
 #pragma warning disable 1591
 

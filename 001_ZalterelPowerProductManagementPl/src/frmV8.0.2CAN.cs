@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System.IO.Ports;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI

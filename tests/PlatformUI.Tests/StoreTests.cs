@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI;
 
@@ -37,6 +38,31 @@ namespace PlatformUI.Tests
             Assert.Equal(3, project.LoopTimes);
             Assert.Equal(new[] { 6, 5, 4, 3, 2, 1 }, TestProjectDBHelper.GeTestListByProjectId(pid).Select(s => s.ItemTag));
             Assert.True(TestProjectDBHelper.GetProjectIdByProjectName("Wave A ") < 1);
+        }
+
+        [Fact]
+        public void VwFormWritesTheDynamicVoltageProjectFromItsDefaults()
+        {
+            var names = new ListBox();
+            var steps = new DoubleBufferListView();
+            using (var form = new VWCar8000_300From(names, steps))
+            using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                form.Show();
+                ((TabControl)form.Controls.Find("tabControl1", true)[0]).SelectedIndex = 4;
+                // Every write ends in a message box: close it (or an error box) when it opens.
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray()) f.Close(); };
+                closer.Start();
+                ((Button)form.Controls.Find("button9", true)[0]).PerformClick();
+
+                int pid = TestProjectDBHelper.GetProjectIdByProjectName("WM80300_EHV05HV动态电压生成");
+                var list = TestProjectDBHelper.GeTestListByProjectId(pid);
+                Assert.Equal(18, list.Count);
+                Assert.Equal(new[] { 2, 3, 1 }, list.Take(3).Select(x => x.ItemTag));
+                Assert.Equal("设置电压=450V;延时=500ms", list[3].StepAttrib);
+                Assert.Equal(18, steps.Items.Count);
+                Assert.Equal("WM80300_EHV05HV动态电压生成", names.Items[0]);
+            }
         }
 
         [Fact]
