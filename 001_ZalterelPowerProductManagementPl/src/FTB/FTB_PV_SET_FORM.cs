@@ -36,7 +36,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         void ShowState(bool ok, string zh, string cht, string en)
         {
             lb_State.ForeColor = ok ? Color.Green : Color.Red;
-            lb_State.Text = FTBSetLog.Text(zh, cht, en);
+            lb_State.Text = ModeSetLog.Text(zh, cht, en);
         }
 
         static bool AllOk(params ModBusReturnResult[] results)
