@@ -17,6 +17,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PV_Test_History_Form));
             this.button17 = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
             this.doubleBufferListView1 = new DoubleBufferListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
@@ -39,6 +40,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             this.button17.Name = "button17";
             this.button17.UseVisualStyleBackColor = false;
             this.button17.Click += new System.EventHandler(this.button17_Click);
+            // 
+            // button1
+            // 
+            this.button1.Anchor = this.button17.Anchor;
+            this.button1.Location = new System.Drawing.Point(this.button17.Left - this.button17.Width - 10, this.button17.Top);
+            this.button1.Name = "button1";
+            this.button1.Size = this.button17.Size;
+            this.button1.Text = ModeSetLog.Text("报表", "報表", "Report");
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // doubleBufferListView1
             // 
@@ -84,6 +95,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.doubleBufferListView1);
             this.Controls.Add(this.button17);
+            this.Controls.Add(this.button1);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "PV_Test_History_Form";
@@ -103,6 +115,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         private System.Windows.Forms.ColumnHeader columnHeader8;
         private System.Windows.Forms.ColumnHeader columnHeader9;
         private System.Windows.Forms.Button button17;
+        private System.Windows.Forms.Button button1;
         private System.Windows.Forms.ColumnHeader columnHeader10;
         private System.Windows.Forms.ColumnHeader columnHeader11;
     }

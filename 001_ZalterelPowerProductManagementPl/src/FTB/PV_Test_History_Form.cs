@@ -225,6 +225,26 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             }
         }
 
+        // 报表：the picked test's report (values parsed as the double-click export parses them)
+        private void button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (doubleBufferListView1.SelectedItems.Count > 0)
+                {
+                    ListViewItem item = doubleBufferListView1.SelectedItems[0];
+                    string tag = item.Tag.ToString().Split('|')[0];
+                    new PV_Test_Report_Form(item.SubItems[1].Text, int.Parse(tag.Substring(0, 1)), double.Parse(item.SubItems[3].Text), double.Parse(item.SubItems[4].Text),
+                        double.Parse(item.SubItems[5].Text), double.Parse(item.SubItems[6].Text), double.Parse(item.SubItems[7].Text),
+                        int.Parse(tag.Substring(1, 1)), tag.Substring(2), int.Parse(item.SubItems[9].Text)).ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                FormSysMessage.ShowException(ex);
+            }
+        }
+
         private void doubleBufferListView1_SelectedIndexChanged(object sender, EventArgs e)
         {
 
