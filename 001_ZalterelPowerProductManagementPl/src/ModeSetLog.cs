@@ -11,14 +11,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     {
         public static string Text(string cn, string cht, string en)
         {
-            string language = Properties.Settings.Default.DefaultLanguage;
-            if (language == "zh-CN")
-                return cn;
-            else if (language == "zh-CHT")
-                return cht;
-            else if (language == "en-US")
-                return en;
-            return null;
+            return LanguageText.Get(cn, cht, en);
         }
 
         public static void Add(RichTextBox box, string value, Color color)

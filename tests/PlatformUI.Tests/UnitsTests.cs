@@ -17,7 +17,7 @@ namespace PlatformUI.Tests
             while (!File.Exists(Path.Combine(dir, "PlatformUI.csproj"))) dir = Path.GetDirectoryName(dir);
             p = Process.Start(new ProcessStartInfo("python3", "stubs/units.py --seconds 120")
             { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
-            p.StandardOutput.ReadLine();
+            if (p.StandardOutput.ReadLine() == null) throw new InvalidOperationException("stubs/units.py did not start (port 7000 of its addresses in use?)");
         }
 
         public void Dispose()

@@ -12,7 +12,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     {
         public static string Text(string cn, string cht, string en)
         {
-            return ModeSetLog.Text(cn, cht, en) ?? string.Empty;
+            return LanguageText.Get(cn, cht, en);
         }
 
         // 写入成功返回空串；失败时框内填回设备给出的范围 [1]（range 为 null 则不填），返回失败行

@@ -43,10 +43,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             // 
             // button1
             // 
-            this.button1.Anchor = this.button17.Anchor;
-            this.button1.Location = new System.Drawing.Point(this.button17.Left - this.button17.Width - 10, this.button17.Top);
+            this.button1.Location = new System.Drawing.Point(678, 440);
             this.button1.Name = "button1";
-            this.button1.Size = this.button17.Size;
+            this.button1.Size = new System.Drawing.Size(100, 30);
             this.button1.Text = ModeSetLog.Text("报表", "報表", "Report");
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
