@@ -1,12 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Zalterel.Power.ProductManagementPlatform.Entity;
 using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using ZedGraph;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 using System.Management;
-using Zalterel.Power.ProductManagementPlatform.ScriptTestingLibrary;
 using System.Resources;
 using CommEnumClass;
 using PV_TestingLibrary;

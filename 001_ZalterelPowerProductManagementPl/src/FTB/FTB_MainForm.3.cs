@@ -1,10 +1,8 @@
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
-using NPlot;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using PV_TestingLibrary;
-using NPOI.HPSF;
 using System.Drawing.Drawing2D;
 using CommEnumClass;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI;

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using ZedGraph;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
+using DataConvert = Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 {
@@ -739,7 +740,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 
 
         #region 自定义菜单
-        private void zedGraphControl2_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt)
+        private void zedGraphControl2_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             // The cases match the names of ZedGraph's built-in context menu items. Only the
             // display text changes, except "set_default", which is hidden.
