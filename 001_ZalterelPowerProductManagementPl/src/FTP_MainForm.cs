@@ -136,20 +136,19 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         if (devObject.TestMode == 3)//RESI
                         {
                             lbPower.Text = devObject.FTGObject.GET_CR_DISPLAY_RISE().ToString("f3");
-                            lbPower.Text = "Ω";
+                            label73.Text = "Ω";
                         }
                         else if (devObject.TestMode == 7)
                         {
-                            lbPower.Text = result[3].ToString("f3");
+                            lbPower.Text = result[4].ToString("f3");
                             label73.Text = "Ah";
                         }
                         else
                         {
                             lbPower.Text = result[2].ToString("f3");
 
-                            lbPower.Text = "W";
+                            label73.Text = "W";
                         }
-                        lbPower.Text = result[2].ToString("f3");
                         #endregion
                         // The state register is also polled by ThreadGetDeviceStateFunction, so
                         // ChangeDisply runs from both threads.
@@ -571,8 +570,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 textBox20.Text = devObject.FTGObject.GET_CR_MAX_VOLT().ToString("f3");
-                textBox3.Text = devObject.FTGObject.GET_CR_MAX_CURRENT().ToString("f3");
-                textBox4.Text = devObject.FTGObject.GET_CR_RISE().ToString("f3");
+                textBox4.Text = devObject.FTGObject.GET_CR_MAX_CURRENT().ToString("f3");
+                textBox3.Text = devObject.FTGObject.GET_CR_RISE().ToString("f3");
             }
             catch (Exception ex)
             {
