@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -105,6 +106,29 @@ namespace PlatformUI.Tests
             Ok(wave);
             Assert.Equal(1, ch);
             Assert.Equal(1, id);
+        }
+
+        [Fact]
+        public void ConnectionSettingsSavedAreWhatIsReadNext()
+        {
+            Connection_Set_Form form = new Connection_Set_Form(null);
+            form.Show();
+            Assert.Equal("8000", Ctl<TextBox>(form, "textBox2").Text);
+            Ctl<ComboBox>(form, "comboBox1").SelectedIndex = 1;
+            Ctl<TextBox>(form, "textBox1").Text = "127.0.0.1";
+            Ctl<TextBox>(form, "textBox2").Text = "47700";
+            Ctl<ComboBox>(form, "comboBox2").Text = "/dev/ttyS1";
+            Ctl<ComboBox>(form, "comboBox3").Text = "115200";
+            // Saving always ends with a "saved" message box; a timer closes it.
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                t.Start();
+                Ok(form);
+            }
+            Assert.True(form.IsDisposed);
+            AppConectionConfig c = ConfigSerialzation.GetAppConfig();
+            Assert.Equal("0 127.0.0.1 47700 /dev/ttyS1 115200", string.Join(" ", c.ConnType, c.LocalAddress, c.LocalPort, c.LocalCommName, c.LocalCommBute));
         }
 
         [Fact]

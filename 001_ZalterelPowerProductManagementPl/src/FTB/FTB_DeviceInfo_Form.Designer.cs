@@ -96,7 +96,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             this.comboBox1.Items.AddRange(new object[] { LanguageText.Get("关闭", "關閉", "Off"), LanguageText.Get("开启", "開啟", "On") });
             AddRow(this.groupBox2, 4, LanguageText.Get("反接检测:", "反接檢測:", "Reverse detection:"), this.comboBox1);
             this.comboBox5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox5.Items.AddRange(new object[] { "0", "1", "2" });
+            this.comboBox5.Items.AddRange(new object[] { LanguageText.Get("关闭", "關閉", "Off"), LanguageText.Get("开启", "開啟", "On") });
             AddRow(this.groupBox2, 5, LanguageText.Get("模式改变保护:", "模式改變保護:", "Mode change protection:"), this.comboBox5);
             AddRow(this.groupBox2, 6, LanguageText.Get("报警后继续带载次数:", "報警後繼續帶載次數:", "Continued load times:"), this.textBox6);
             this.button11.Location = new System.Drawing.Point(220, 215);
@@ -113,14 +113,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             AddRow(this.groupBox3, 0, LanguageText.Get("IP地址:", "IP地址:", "IP address:"), this.textBox47);
             AddRow(this.groupBox3, 1, LanguageText.Get("子网掩码:", "子網路遮罩:", "Subnet mask:"), this.textBox49);
             this.comboBox6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox6.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200" });
+            this.comboBox6.Items.AddRange(new object[] { "4800", "9600", "56000", "115200" });
             AddRow(this.groupBox3, 2, LanguageText.Get("串口波特率:", "串口串列傳輸速率:", "Baud rate:"), this.comboBox6);
             this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox2.Items.AddRange(new object[] { LanguageText.Get("无校验", "無校驗", "None"), LanguageText.Get("奇校验", "奇校驗", "Odd"), LanguageText.Get("偶校验", "偶校驗", "Even") });
             AddRow(this.groupBox3, 3, LanguageText.Get("串口校验:", "串口校驗:", "Parity:"), this.comboBox2);
             AddRow(this.groupBox3, 4, LanguageText.Get("GPIB地址:", "GPIB地址:", "GPIB address:"), this.textBox48);
             this.comboBox3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox3.Items.AddRange(new object[] { "MODBUS", "SCPI" });
+            this.comboBox3.Items.AddRange(new object[] { "SCPI", "Modbus-TCP" });
             AddRow(this.groupBox3, 5, LanguageText.Get("通信协议:", "通信協定:", "Protocol:"), this.comboBox3);
             AddRow(this.groupBox3, 6, LanguageText.Get("MODBUS地址:", "MODBUS地址:", "MODBUS address:"), this.textBox50);
             this.button13.Location = new System.Drawing.Point(220, 215);
