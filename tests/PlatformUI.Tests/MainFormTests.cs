@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Zalterel.Power.ProductManagementPlatform.PlatformUI;
+
+namespace PlatformUI.Tests
+{
+    // MainForm keeps static dictionaries that may be filled once per process: one window serves
+    // every test, in the order the jobs happen.
+    [Collection("units")]
+    public class MainFormTests
+    {
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        static void Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+
+        static void Pump(Func<bool> done, int ms)
+        {
+            for (int t = 0; t < ms / 50 && !done(); t++) { Application.DoEvents(); Thread.Sleep(50); }
+        }
+
+        [Fact]
+        public void SearchStartLogSetVoltageAndDisconnect()
+        {
+            string oldDir = Environment.CurrentDirectory;
+            string dir = Path.Combine(Path.GetTempPath(), "main-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (var f in new[] { "Link_config.xml", "AppConectionConfig.xml" })
+                File.Copy(Path.Combine(root, f), Path.Combine(dir, f));
+            Environment.CurrentDirectory = dir;
+            XmlReadWriteClass.SetXmlAttributeValueByXPath("Link_config.xml", "//root//SearchAddress", "Ip", "127.0.0.1");
+            XmlReadWriteClass.SetXmlAttributeValueByXPath("Link_config.xml", "//root//FIFO_Speed", "Speed", "0");
+            // Both units start off, in RAMP mode (earlier tests share the stand-in).
+            var g = new Zalterel.Power.ProductManagementPlatform.MELRIRO.JALVODEXWapper { ServerId = 1 };
+            var b = new Zalterel.Power.ProductManagementPlatform.FTBSDK.FTBWapper { ServerId = 1 };
+            g.SetConnType(1);
+            b.SetConnType(1);
+            Assert.True(g.OpenConn("127.0.0.1", 47801, "127.0.0.2", 7000) && b.OpenConn("127.0.0.1", 47802, "127.0.0.3", 7000));
+            g.SET_TEST_ON_OFF(0); g.SET_TEST_FUNCTION(4); g.DisConnection();
+            b.SET_TEST_ON_OFF(0); b.SET_TEST_FUNCTION(5); b.DisConnection();
+            var form = new MainForm();
+            try
+            {
+                form.Show();
+                // The search button asks for the server id in a modal dialog first: close it unchanged.
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += delegate { Application.OpenForms.OfType<Search_ServerID_Set_Form>().FirstOrDefault()?.Close(); };
+                timer.Start();
+                Call(form, "toolStripButton1_Click", form, EventArgs.Empty);
+                timer.Dispose();
+                Pump(() => Field(form, "_deviceObj") is DeviceObject[] d && d.Length == 2 && form.Controls.Find("lb_Volt1", true).Length == 2, 8000);
+                var units = (DeviceObject[])Field(form, "_deviceObj");
+                Assert.Equal(new[] { 0, 1 }, units.Select(u => u.PowerDeviceType));
+                Assert.All(units, u => Assert.True(u.OnlineState));
+
+                // A tile's mode event switches the unit (VI), and its set-voltage event reaches it.
+                Call(form, "MainForm_SetTestModeEvent", 0, 0);
+                Call(form, "MainForm_SetTestModeEvent", 1, 0);
+                Assert.Equal(0, units[0].FTGObject.GET_TEST_FUNCTION());
+                Assert.Equal(0, units[1].FTBObject.GET_TEST_FUNCTION());
+                Call(form, "MainForm_SetVoltEvent", 0, 15f);
+                Assert.Equal(15f, units[0].FTGObject.GET_VI_VOLT());
+
+                // Start: output goes on and a capture is logged while it is on.
+                Call(form, "MainForm_StartTestEvent", 0);
+                Pump(() => false, 1500);
+                Call(form, "MainForm_StopTestEvent", 0);
+                var cap = Directory.GetFiles(Path.Combine("FIFO_Data", "1"), "TestData*_SD100.cap").Single();
+                var reader = new PVFILE_IO_BaseClass();
+                // The display thread closes the capture on its first pass after the unit is off.
+                Pump(() => reader.InitFIFO_Read_FILE_Stream(cap), 3000);
+                var first = reader.Rrite_FIFO_DATA();
+                reader.CloseFile();
+                Assert.Equal(15f, BitConverter.ToSingle(first.Take(4).Reverse().ToArray(), 0));
+
+                // Disconnect closes both units and removes their tiles.
+                Call(form, "toolStripButton6_Click", form, EventArgs.Empty);
+                Assert.All(units, u => Assert.False(u.OnlineState));
+                Assert.Empty(form.Controls.Find("lb_Volt1", true));
+            }
+            finally
+            {
+                // Closing MainForm ends the process (Environment.Exit): the units are disconnected,
+                // then its idle poll threads stop.
+                Call(form, "toolStripButton6_Click", form, EventArgs.Empty);
+                Thread.Sleep(300);
+                ((Thread)Field(form, "GetDeviceDisplayThread")).Abort();
+                ((Thread)Field(form, "GetDeviceStateThread")).Abort();
+                form.Hide();
+                Environment.CurrentDirectory = oldDir;
+            }
+        }
+    }
+}
