@@ -80,19 +80,22 @@ namespace PlatformUI.Tests
                 reader.CloseFile();
                 Assert.Equal(15f, BitConverter.ToSingle(first.Take(4).Reverse().ToArray(), 0));
 
-                // Disconnect closes both units and removes their tiles.
+                // Disconnect closes both units and removes their tiles. The poll threads finish a
+                // pass already begun with the closed units (and report it): let them idle first.
+                form.GetType().GetField("GetDisplaySwitch", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+                Thread.Sleep(500);
                 Call(form, "toolStripButton6_Click", form, EventArgs.Empty);
                 Assert.All(units, u => Assert.False(u.OnlineState));
                 Assert.Empty(form.Controls.Find("lb_Volt1", true));
             }
             finally
             {
-                // Closing MainForm ends the process (Environment.Exit): the units are disconnected,
-                // then its idle poll threads stop.
-                Call(form, "toolStripButton6_Click", form, EventArgs.Empty);
-                Thread.Sleep(300);
-                ((Thread)Field(form, "GetDeviceDisplayThread")).Abort();
-                ((Thread)Field(form, "GetDeviceStateThread")).Abort();
+                // Closing MainForm ends the process (Environment.Exit), and aborting its poll threads
+                // shows a message box: with the units disconnected the threads only idle, and they
+                // no longer keep the process alive.
+                form.GetType().GetField("GetDisplaySwitch", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+                ((Thread)Field(form, "GetDeviceDisplayThread")).IsBackground = true;
+                ((Thread)Field(form, "GetDeviceStateThread")).IsBackground = true;
                 form.Hide();
                 Environment.CurrentDirectory = oldDir;
             }
