@@ -29,6 +29,9 @@ namespace PlatformUI.Tests
             Directory.Delete(dir, true);
         }
 
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
         static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
 
         static void Click(Form f, string handler) =>
@@ -98,7 +101,35 @@ namespace PlatformUI.Tests
             using (var history = new PV_Test_History_Form())
             {
                 history.Show();
-                Assert.Equal(test.TestName, Get<ListView>(history, "doubleBufferListView1").Items.Cast<ListViewItem>().Last().SubItems[1].Text);
+                var list = Get<ListView>(history, "doubleBufferListView1");
+                Assert.Equal(test.TestName, list.Items.Cast<ListViewItem>().Last().SubItems[1].Text);
+
+                // A double click saves the test's Excel report: the save dialog gets a full path,
+                // and the closing message box is closed.
+                string report = Path.Combine(dir, "report.csv");
+                list.Items.Cast<ListViewItem>().Last().Selected = true;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                        {
+                            var all = Descendants(f).ToList();
+                            var name = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                            if (name == null) { f.Close(); continue; }
+                            name.Text = report;
+                            all.OfType<Button>().First(x => x.Text == "Save").PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    history.GetType().GetMethod("doubleBufferListView1_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, new object[] { list, null });
+                }
+                using (var fs = File.OpenRead(report))
+                {
+                    var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+                    var rows = Enumerable.Range(9, sheet.LastRowNum - 8).Select(r => sheet.GetRow(r));
+                    Assert.Contains(rows, r => r.GetCell(1).StringCellValue == "20" && r.GetCell(2).StringCellValue == "2" && r.GetCell(3).StringCellValue == "40");
+                }
             }
         }
 
