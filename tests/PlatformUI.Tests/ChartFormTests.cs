@@ -83,9 +83,7 @@ namespace PlatformUI.Tests
         [Fact]
         public void WaveWindowPlotsTheUnitLiveAndExportsThePoints()
         {
-            var ftg = new JALVODEXWapper { ServerId = 1 };
-            ftg.SetConnType(1);
-            Assert.True(ftg.OpenConn("127.0.0.1", 47201, "127.0.0.2", 7000));
+            var ftg = UnitsTests.Ftg(47201);
             ftg.SET_VI_VOLT(24f);
             ftg.SET_VI_CURRENT(1.5f);
             ftg.SET_TEST_ON_OFF(1);

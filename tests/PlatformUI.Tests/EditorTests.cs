@@ -103,10 +103,7 @@ namespace PlatformUI.Tests
 
         static DeviceObject Ftg(int port)
         {
-            var ftg = new JALVODEXWapper { ServerId = 1 };
-            ftg.SetConnType(1);
-            Assert.True(ftg.OpenConn("127.0.0.1", port, "127.0.0.2", 7000));
-            return new DeviceObject { FTGObject = ftg, PowerDeviceType = 0 };
+            return new DeviceObject { FTGObject = UnitsTests.Ftg(port), PowerDeviceType = 0 };
         }
 
         static string[] Rows(CreateNowTestProject form) => Steps(form).Items.Cast<ListViewItem>()

@@ -11,10 +11,7 @@ namespace PlatformUI.Tests
     {
         static DeviceObject Unit(int port)
         {
-            var w = new FTBWapper { ServerId = 1 };
-            w.SetConnType(1);
-            Assert.True(w.OpenConn("127.0.0.1", port, "127.0.0.3", 7000));
-            return new DeviceObject { ServerId = 1, PowerDeviceIp = "127.0.0.3", ConnType = 1, PowerDeviceType = 1, FTBObject = w };
+            return new DeviceObject { ServerId = 1, PowerDeviceIp = "127.0.0.3", ConnType = 1, PowerDeviceType = 1, FTBObject = UnitsTests.Ftb(port) };
         }
 
         static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];

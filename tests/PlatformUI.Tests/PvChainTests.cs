@@ -37,14 +37,6 @@ namespace PlatformUI.Tests
         static void Click(Form f, string handler) =>
             f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
 
-        static FTBWapper Ftb(int port)
-        {
-            var w = new FTBWapper { ServerId = 1 };
-            w.SetConnType(1);
-            Assert.True(w.OpenConn("127.0.0.1", port, "127.0.0.3", 7000));
-            return w;
-        }
-
         // A curve added in the form, selected from the reloaded list and downloaded.
         static FTB_PV_SET_FORM FormWithCurve(FTBWapper b)
         {
@@ -64,7 +56,7 @@ namespace PlatformUI.Tests
         [Fact]
         public void CurveIsSavedAndDownloadedToTheUnit()
         {
-            var b = Ftb(47301);
+            var b = UnitsTests.Ftb(47301);
             using (var form = FormWithCurve(b))
             {
                 Click(form, "button4_Click");
@@ -79,7 +71,7 @@ namespace PlatformUI.Tests
         [Fact]
         public void RunIsRecordedAndListedInTheHistory()
         {
-            var b = Ftb(47302);
+            var b = UnitsTests.Ftb(47302);
             b.SET_VI_VOLT(20f);
             b.SET_VI_CURRENT(2f);
             using (var form = FormWithCurve(b))

@@ -33,7 +33,7 @@ namespace PlatformUI.Tests
     [Collection("units")]
     public class UnitsTests
     {
-        static JALVODEXWapper Ftg(int port)
+        internal static JALVODEXWapper Ftg(int port)
         {
             var w = new JALVODEXWapper { ServerId = 1 };
             w.SetConnType(1);
@@ -41,7 +41,7 @@ namespace PlatformUI.Tests
             return w;
         }
 
-        static FTBWapper Ftb(int port)
+        internal static FTBWapper Ftb(int port)
         {
             var w = new FTBWapper { ServerId = 1 };
             w.SetConnType(1);
