@@ -74,10 +74,15 @@ namespace PlatformUI.Tests
                 Call(form, "MainForm_StopTestEvent", 0);
                 var cap = Directory.GetFiles(Path.Combine("FIFO_Data", "1"), "TestData*_SD100.cap").Single();
                 var reader = new PVFILE_IO_BaseClass();
-                // The display thread closes the capture on its first pass after the unit is off.
-                Pump(() => reader.InitFIFO_Read_FILE_Stream(cap), 3000);
-                var first = reader.Rrite_FIFO_DATA();
-                reader.CloseFile();
+                // The display thread closes the capture on its first pass after the unit is off;
+                // on a loaded machine its first record may come later still.
+                byte[] first = null;
+                Pump(() =>
+                {
+                    if (reader.InitFIFO_Read_FILE_Stream(cap)) { first = reader.Rrite_FIFO_DATA(); reader.CloseFile(); }
+                    return first != null;
+                }, 3000);
+                Assert.NotNull(first);
                 Assert.Equal(15f, BitConverter.ToSingle(first.Take(4).Reverse().ToArray(), 0));
 
                 // Disconnect closes both units and removes their tiles. The poll threads finish a
