@@ -43,10 +43,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(678, 440);
+            resources.ApplyResources(this.button1, "button1");
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(100, 30);
-            this.button1.Text = ModeSetLog.Text("报表", "報表", "Report");
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
