@@ -49,32 +49,101 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         private void button1_Click(object sender, EventArgs e)
         {
             float volt;
-            if (float.TryParse(textBox8.Text, out volt)) SetVoltEvent?.Invoke(_ChIndex, volt);
+            if (float.TryParse(textBox8.Text, out volt) && SetVoltEvent != null)
+            {
+                SetVoltEvent(_ChIndex, volt);
+            }
         }
 
         //设置电流
         private void button2_Click(object sender, EventArgs e)
         {
             float current;
-            if (float.TryParse(textBox7.Text, out current)) SetCurrentEvent?.Invoke(_ChIndex, current);
+            if (float.TryParse(textBox7.Text, out current) && SetCurrentEvent != null)
+            {
+                SetCurrentEvent(_ChIndex, current);
+            }
         }
 
         // Item position = mode code. Only a user's pick raises the event: MainForm resets
         // SelectedIndex itself when it refuses a change, and that must not come back here.
         private void comboBox3_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            SetTestModeEvent?.Invoke(_ChIndex, comboBox3.SelectedIndex);
+            if (SetTestModeEvent != null)
+            {
+                SetTestModeEvent(_ChIndex, comboBox3.SelectedIndex);
+            }
         }
 
-        private void button3_Click(object sender, EventArgs e) { ShowSEQEDITEvent?.Invoke(_ChIndex); }
-        private void button4_Click(object sender, EventArgs e) { ShowWAVEEDITEvent?.Invoke(_ChIndex); }
-        private void button5_Click(object sender, EventArgs e) { StartTestEvent?.Invoke(_ChIndex); }
-        private void button6_Click(object sender, EventArgs e) { StopTestEvent?.Invoke(_ChIndex); }
-        private void button7_Click(object sender, EventArgs e) { ClearProtecedEvent?.Invoke(_ChIndex); }
-        private void button8_Click(object sender, EventArgs e) { TrrigeEvent?.Invoke(_ChIndex); }
-        private void button9_Click(object sender, EventArgs e) { ShowDeviceInfoEvent?.Invoke(_ChIndex); }
-        private void button10_Click(object sender, EventArgs e) { DeviceSetEvent?.Invoke(_ChIndex); }
-        private void button11_Click(object sender, EventArgs e) { ShowWaveEvent?.Invoke(_ChIndex); }
-        private void button12_Click(object sender, EventArgs e) { PV_Event?.Invoke(_ChIndex); }
+        private void button3_Click(object sender, EventArgs e)
+        {
+            if (ShowSEQEDITEvent != null)
+            {
+                ShowSEQEDITEvent(_ChIndex);
+            }
+        }
+        private void button4_Click(object sender, EventArgs e)
+        {
+            if (ShowWAVEEDITEvent != null)
+            {
+                ShowWAVEEDITEvent(_ChIndex);
+            }
+        }
+        private void button5_Click(object sender, EventArgs e)
+        {
+            if (StartTestEvent != null)
+            {
+                StartTestEvent(_ChIndex);
+            }
+        }
+        private void button6_Click(object sender, EventArgs e)
+        {
+            if (StopTestEvent != null)
+            {
+                StopTestEvent(_ChIndex);
+            }
+        }
+        private void button7_Click(object sender, EventArgs e)
+        {
+            if (ClearProtecedEvent != null)
+            {
+                ClearProtecedEvent(_ChIndex);
+            }
+        }
+        private void button8_Click(object sender, EventArgs e)
+        {
+            if (TrrigeEvent != null)
+            {
+                TrrigeEvent(_ChIndex);
+            }
+        }
+        private void button9_Click(object sender, EventArgs e)
+        {
+            if (ShowDeviceInfoEvent != null)
+            {
+                ShowDeviceInfoEvent(_ChIndex);
+            }
+        }
+        private void button10_Click(object sender, EventArgs e)
+        {
+            if (DeviceSetEvent != null)
+            {
+                DeviceSetEvent(_ChIndex);
+            }
+        }
+        private void button11_Click(object sender, EventArgs e)
+        {
+            if (ShowWaveEvent != null)
+            {
+                ShowWaveEvent(_ChIndex);
+            }
+        }
+        private void button12_Click(object sender, EventArgs e)
+        {
+            if (PV_Event != null)
+            {
+                PV_Event(_ChIndex);
+            }
+        }
     }
 }

@@ -717,6 +717,17 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 ck.Checked = false;
             }
         }
+
+        // 电压/电流/功率复选框：最多两条曲线，显示所选的曲线
+        private void checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            CheckChangeState((CheckBox)sender);
+            CheckCheckBoxState();
+            curve1.IsVisible = checkBox1.Checked;
+            curve2.IsVisible = checkBox2.Checked;
+            curve3.IsVisible = checkBox4.Checked;
+            zedGraphControl2.Invalidate();
+        }
         /// <summary>
         /// 返回整数到十位
         /// </summary>

@@ -530,6 +530,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             resources.ApplyResources(checkBox4, "checkBox4");
             checkBox4.BackColor = System.Drawing.Color.DarkViolet;
             checkBox4.Name = "checkBox4";
+            checkBox4.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             checkBox4.UseVisualStyleBackColor = false;
             // 
             // checkBox1
@@ -539,6 +540,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             checkBox1.Checked = true;
             checkBox1.CheckState = System.Windows.Forms.CheckState.Checked;
             checkBox1.Name = "checkBox1";
+            checkBox1.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             checkBox1.UseVisualStyleBackColor = false;
             // 
             // label1
@@ -553,6 +555,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             checkBox2.Checked = true;
             checkBox2.CheckState = System.Windows.Forms.CheckState.Checked;
             checkBox2.Name = "checkBox2";
+            checkBox2.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             checkBox2.UseVisualStyleBackColor = false;
             // 
             // label2

@@ -668,6 +668,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         float voltBackTemp = _deviceObj[i - 1].FTGObject.GET_VI_VOLT();
                         float currentBackTemp = _deviceObj[i - 1].FTGObject.GET_VI_CURRENT();
                         int testModeTemp = _deviceObj[i - 1].FTGObject.GET_TEST_FUNCTION();
+                        this.FindComBoxConrolSetitem_FTG(ch_titleControls[i - 1], "comboBox3");
+                        this.FindComBoxConrolChangeDisplay(ch_titleControls[i - 1], "comboBox3", testModeTemp);
                         FindConrolChangeDisplay(ch_titleControls[i - 1], "label1", _deviceObj[i - 1].FTGObject.GET_DEVICE_IPADDRESS());
                     }
                     else if (_deviceObj[i - 1].PowerDeviceType == 1)
@@ -676,6 +678,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         float voltBackTemp = _deviceObj[i - 1].FTBObject.GET_VI_VOLT();
                         float currentBackTemp = _deviceObj[i - 1].FTBObject.GET_VI_CURRENT();
                         int testModeTemp = _deviceObj[i - 1].FTBObject.GET_TEST_FUNCTION();
+                        this.FindComBoxConrolSetitem(ch_titleControls[i - 1], "comboBox3");
+                        this.FindComBoxConrolChangeDisplay(ch_titleControls[i - 1], "comboBox3", testModeTemp);
                         FindConrolChangeDisplay(ch_titleControls[i - 1], "label1", _deviceObj[i - 1].FTBObject.GET_DEVICE_IPADDRESS());
                     }
                     FindConrolChangeDisplay(ch_titleControls[i - 1], "lb_chName_1", deviceModel);
@@ -1145,8 +1149,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                if (this._deviceObj[chIndex].PowerDeviceType == 1) this._deviceObj[chIndex].FTBObject.SET_WAVE_RUN_FILEID(fileId);
-                else this._deviceObj[chIndex].FTGObject.SET_WAVE_RUN_FILEID(fileId);
+                if (this._deviceObj[chIndex].PowerDeviceType == 0)
+                {
+                    this._deviceObj[chIndex].FTGObject.SET_WAVE_RUN_FILEID(fileId);
+                }
+                else if (this._deviceObj[chIndex].PowerDeviceType == 1)
+                {
+                    this._deviceObj[chIndex].FTBObject.SET_WAVE_RUN_FILEID(fileId);
+                }
             }
             catch
             {
@@ -1158,8 +1168,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                if (this._deviceObj[chIndex].PowerDeviceType == 1) this._deviceObj[chIndex].FTBObject.SET_SEQ_RUN_FILE(fileId);
-                else this._deviceObj[chIndex].FTGObject.SET_SEQ_RUN_FILE(fileId);
+                if (this._deviceObj[chIndex].PowerDeviceType == 0)
+                {
+                    this._deviceObj[chIndex].FTGObject.SET_SEQ_RUN_FILE(fileId);
+                }
+                else if (this._deviceObj[chIndex].PowerDeviceType == 1)
+                {
+                    this._deviceObj[chIndex].FTBObject.SET_SEQ_RUN_FILE(fileId);
+                }
             }
             catch
             {
@@ -1610,8 +1626,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = 0; i < _deviceObj.Length; i++)
                 {
                     _deviceObj[i].OnlineState = false;
-                    if (_deviceObj[i].PowerDeviceType == 1) { _deviceObj[i].FTBObject.DisConnection(); _deviceObj[i].FTBObject.FreeObject(); }
-                    else { _deviceObj[i].FTGObject.DisConnection(); _deviceObj[i].FTGObject.FreeObject(); }
+                    if (_deviceObj[i].PowerDeviceType == 0)
+                    {
+                        _deviceObj[i].FTGObject.DisConnection();
+                        _deviceObj[i].FTGObject.FreeObject();
+                    }
+                    else if (_deviceObj[i].PowerDeviceType == 1)
+                    {
+                        _deviceObj[i].FTBObject.DisConnection();
+                        _deviceObj[i].FTBObject.FreeObject();
+                    }
                     this.tabPage1.Controls.Remove(this.ch_titleControls[i]);
                 }
                 this.toolStripButton6.Enabled = false;
@@ -1656,7 +1680,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                                 // data; a first read that succeeds leaves it untouched.
                                 while (displayValue == null && _deviceObj[i].RetryTime < 5)
                                 {
-                                    displayValue = _deviceObj[i].PowerDeviceType == 1 ? _deviceObj[i].FTBObject.GET_DISPLAY_DATA() : _deviceObj[i].FTGObject.GET_DISPLAY_DATA();
+                                    if (_deviceObj[i].PowerDeviceType == 0)
+                                    {
+                                        displayValue = _deviceObj[i].FTGObject.GET_DISPLAY_DATA();
+                                    }
+                                    else if (_deviceObj[i].PowerDeviceType == 1)
+                                    {
+                                        displayValue = _deviceObj[i].FTBObject.GET_DISPLAY_DATA();
+                                    }
                                     if (displayValue == null)
                                     {
                                         _deviceObj[i].RetryTime++;

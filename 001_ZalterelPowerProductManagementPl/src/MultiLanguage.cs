@@ -32,7 +32,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 resources.ApplyResources(ctl, ctl.Name);
                 if (ctl is ToolStrip)
                     ApplyItems(((ToolStrip)ctl).Items, resources);
-                if (!(ctl is UserControl))
+                // A user control (a unit tile) takes its children's texts from its own resources.
+                if (ctl is UserControl)
+                    ApplyControls(ctl, new ComponentResourceManager(ctl.GetType()));
+                else
                     ApplyControls(ctl, resources);
             }
         }

@@ -13,10 +13,11 @@ namespace PlatformUI.Tests
 {
     // The unit window of an FTB unit against the stand-in unit (127.0.0.3), run from a folder holding Link_config.xml.
     [Collection("units")]
-    public class FtbMainFormTests
+    public class FtbMainFormTests : IDisposable
     {
         static int port = 47500;
-        FTBWapper w;
+        readonly FTBWapper w = UnitsTests.Ftb(port++);
+        readonly string oldDir = Environment.CurrentDirectory;
 
         static T F<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -39,11 +40,9 @@ namespace PlatformUI.Tests
             return f;
         }
 
-        public FtbMainFormTests()
+        public void Dispose()
         {
-            w = new FTBWapper { ServerId = 1 };
-            w.SetConnType(1);
-            Assert.True(w.OpenConn("127.0.0.1", port++, "127.0.0.3", 7000));
+            Environment.CurrentDirectory = oldDir;
         }
 
         [Fact]
@@ -71,6 +70,20 @@ namespace PlatformUI.Tests
             w.DisConnection();
         }
 
+        // Opened on CR mode, the CR page is selected and shows the unit's CR values.
+        [Fact]
+        public void OpensOnTheUnitsModePageWithItsValues()
+        {
+            w.SET_TEST_FUNCTION(1);
+            w.SET_CR_VOLT(33f);
+            var f = Open();
+            Assert.Equal(1, F<TabControl>(f, "tabControl2").SelectedIndex);
+            Assert.Equal("33.000", F<TextBox>(f, "textBox55").Text);
+            f.Close();
+            w.SET_TEST_FUNCTION(0);
+            w.DisConnection();
+        }
+
         [Theory]
         [InlineData("button7", "textBox15", "GET_VI_VOLT")]
         [InlineData("button8", "textBox55", "GET_CR_VOLT")]
@@ -82,11 +95,11 @@ namespace PlatformUI.Tests
         public void ButtonWritesItsSettings(string button, string box, string getter)
         {
             var f = Open();
+            var b = F<Button>(f, button);
+            ((TabControl)b.Parent.Parent).SelectedTab = (TabPage)b.Parent;
             foreach (var fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
                 if (fi.GetValue(f) is TextBox t && t.Text == "") t.Text = "1";
             if (F<Control>(f, box) is ComboBox c) c.SelectedIndex = 1; else F<Control>(f, box).Text = "7";
-            var b = F<Button>(f, button);
-            ((TabControl)b.Parent.Parent).SelectedTab = (TabPage)b.Parent;
             b.PerformClick();
             Assert.Equal(box == "comboBox7" ? 1f : 7f, Convert.ToSingle(typeof(FTBWapper).GetMethod(getter).Invoke(w, null)));
             if (button != "button14") Assert.Contains("设置完成", F<RichTextBox>(f, "richTextBox2").Text);

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using ZedGraph;
 using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI;
 
@@ -16,15 +17,13 @@ namespace PlatformUI.Tests
     public class FtpMainFormTests : IDisposable
     {
         static int port = 47600;
-        readonly JALVODEXWapper w = new JALVODEXWapper { ServerId = 1 };
+        readonly JALVODEXWapper w = UnitsTests.Ftg(port++);
         readonly string oldDir = Environment.CurrentDirectory;
         readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ftp-" + Guid.NewGuid().ToString("N"))).FullName;
         FTP_MainForm f;
 
         public FtpMainFormTests()
         {
-            w.SetConnType(1);
-            Assert.True(w.OpenConn("127.0.0.1", port++, "127.0.0.2", 7000));
             w.SET_TEST_ON_OFF(0);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Link_config.xml"), Path.Combine(dir, "Link_config.xml"));
             Environment.CurrentDirectory = dir;
@@ -83,6 +82,11 @@ namespace PlatformUI.Tests
             Pump(() => Text("lbPower") == "24.000" && Text("label73") == "W");
             Assert.Equal(new[] { "12.000", "2.000", "24.000", "W", "ON", "VI" },
                 new[] { Text("lbVolt"), Text("lbCurrent"), Text("lbPower"), Text("label73"), Text("lb_StateInput"), Text("lb_StateTestMode") });
+            // Voltage off, power on: the power curve shows, on the second axis beside current.
+            F<CheckBox>("checkBox1").Checked = false;
+            F<CheckBox>("checkBox4").Checked = true;
+            Assert.False(F<LineItem>("curve1").IsVisible);
+            Assert.True(F<LineItem>("curve3").IsVisible && F<LineItem>("curve3").IsY2Axis);
             var threads = new[] { F<Thread>("GetDeviceDisplayThread"), F<Thread>("GetDeviceStateThread") };
             f.Close();
             Assert.DoesNotContain(threads, t => t.IsAlive);

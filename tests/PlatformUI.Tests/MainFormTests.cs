@@ -25,6 +25,48 @@ namespace PlatformUI.Tests
             for (int t = 0; t < ms / 50 && !done(); t++) { Application.DoEvents(); Thread.Sleep(50); }
         }
 
+        // The language menu saves the language, and Program.Main reads it at the next start: each
+        // start runs the program in a new domain with its own config file.
+        [Fact]
+        public void SavedLanguageIsReadAtTheNextStart()
+        {
+            string Start(string menu)
+            {
+                var bin = AppDomain.CurrentDomain.BaseDirectory;
+                var domain = AppDomain.CreateDomain("PlatformUI", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "PlatformUI.exe.config") });
+                var run = new Thread(() => domain.ExecuteAssembly(Path.Combine(bin, "PlatformUI.exe")));
+                run.Start();
+                domain.SetData("menu", menu);
+                for (int t = 0; t < 100 && domain.GetData("caption") == null; t++)
+                {
+                    Thread.Sleep(100);
+                    domain.DoCallBack(InProgram);
+                }
+                Assert.True(run.Join(10000));
+                var caption = (string)domain.GetData("caption");
+                AppDomain.Unload(domain);
+                return caption;
+            }
+            Assert.Equal("电源产品管理平台", Start("英语EnglishToolStripMenuItem_Click"));
+            Assert.Equal("Power Product Management Platform", Start("中文ChineseToolStripMenuItem_Click"));
+            Assert.Equal("电源产品管理平台", Start(null));
+        }
+
+        // In the program's domain: reads the caption, uses the language menu and closes the window
+        // (without its FormClosing handler, which ends the process).
+        static void InProgram()
+        {
+            var form = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
+            if (form == null) return;
+            form.Invoke((MethodInvoker)delegate
+            {
+                AppDomain.CurrentDomain.SetData("caption", form.Text);
+                if (AppDomain.CurrentDomain.GetData("menu") is string menu) Call(form, menu, form, EventArgs.Empty);
+                form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "MainForm_FormClosing");
+                form.Close();
+            });
+        }
+
         [Fact]
         public void SearchStartLogSetVoltageAndDisconnect()
         {
@@ -38,11 +80,8 @@ namespace PlatformUI.Tests
             XmlReadWriteClass.SetXmlAttributeValueByXPath("Link_config.xml", "//root//SearchAddress", "Ip", "127.0.0.1");
             XmlReadWriteClass.SetXmlAttributeValueByXPath("Link_config.xml", "//root//FIFO_Speed", "Speed", "0");
             // Both units start off, in RAMP mode (earlier tests share the stand-in).
-            var g = new Zalterel.Power.ProductManagementPlatform.MELRIRO.JALVODEXWapper { ServerId = 1 };
-            var b = new Zalterel.Power.ProductManagementPlatform.FTBSDK.FTBWapper { ServerId = 1 };
-            g.SetConnType(1);
-            b.SetConnType(1);
-            Assert.True(g.OpenConn("127.0.0.1", 47801, "127.0.0.2", 7000) && b.OpenConn("127.0.0.1", 47802, "127.0.0.3", 7000));
+            var g = UnitsTests.Ftg(47801);
+            var b = UnitsTests.Ftb(47802);
             g.SET_TEST_ON_OFF(0); g.SET_TEST_FUNCTION(4); g.DisConnection();
             b.SET_TEST_ON_OFF(0); b.SET_TEST_FUNCTION(5); b.DisConnection();
             var form = new MainForm();
@@ -59,6 +98,26 @@ namespace PlatformUI.Tests
                 var units = (DeviceObject[])Field(form, "_deviceObj");
                 Assert.Equal(new[] { 0, 1 }, units.Select(u => u.PowerDeviceType));
                 Assert.All(units, u => Assert.True(u.OnlineState));
+
+                // Each tile lists its unit type's modes and shows the unit's mode; a pick on the
+                // FTB tile sends the FTB code (CHARGE = 3).
+                var tiles = (CH_TitleDisplayControl[])Field(form, "ch_titleControls");
+                var ftgModes = (ComboBox)tiles[0].Controls.Find("comboBox3", false)[0];
+                var ftbModes = (ComboBox)tiles[1].Controls.Find("comboBox3", false)[0];
+                Assert.Equal(new[] { "RAMP", "RAMP" }, new[] { ftgModes.Text, ftbModes.Text });
+                Assert.Equal("DYNA", ftgModes.Items[5]);
+                ftbModes.SelectedIndex = 3;
+                Call(tiles[1], "comboBox3_SelectionChangeCommitted", ftbModes, EventArgs.Empty);
+                Assert.Equal("CHARGE", ftbModes.Text);
+                Assert.Equal(3, units[1].FTBObject.GET_TEST_FUNCTION());
+
+                // English reaches the tiles' buttons and windows opened after the switch.
+                Call(form, "英语EnglishToolStripMenuItem_Click", form, EventArgs.Empty);
+                Assert.Equal("Start", tiles[0].Controls.Find("button5", false)[0].Text);
+                using (var history = new Show_Device_History_Form())
+                    Assert.Equal("History Data", history.Text);
+                Call(form, "中文ChineseToolStripMenuItem_Click", form, EventArgs.Empty);
+                Assert.Equal("启动", tiles[0].Controls.Find("button5", false)[0].Text);
 
                 // A tile's mode event switches the unit (VI), and its set-voltage event reaches it.
                 Call(form, "MainForm_SetTestModeEvent", 0, 0);

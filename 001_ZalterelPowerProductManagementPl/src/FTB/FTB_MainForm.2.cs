@@ -155,6 +155,17 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             }
         }
 
+        // 电压/电流/功率复选框：最多两条曲线，显示所选的曲线
+        private void checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            CheckChangeState((CheckBox)sender);
+            CheckCheckBoxState();
+            curve1.IsVisible = checkBox1.Checked;
+            curve2.IsVisible = checkBox2.Checked;
+            curve3.IsVisible = checkBox4.Checked;
+            zedGraphControl2.Invalidate();
+        }
+
         /// <summary>
         /// 对数据转换为大于120%的整10数
         /// </summary>

@@ -1,8 +1,10 @@
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
+using NPlot;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using PV_TestingLibrary;
+using NPOI.HPSF;
 using System.Drawing.Drawing2D;
 using CommEnumClass;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI;
@@ -193,6 +195,20 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 // device before the exception stays in effect.
                 SetrichTextBox(er.Message);
                 SetTextLighColor(er.Message, Color.Red);
+            }
+        }
+        // 显示的模式页读取设备的设置值（页的 Tag 为其模式码）
+        private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch ((FTBConst.FTB_testMode)int.Parse(tabControl2.SelectedTab.Tag.ToString()))
+            {
+                case FTBConst.FTB_testMode.Static: Load_VIP_SET_DATA(); break;
+                case FTBConst.FTB_testMode.CR: Load_CR_SET_DATA(); break;
+                case FTBConst.FTB_testMode.CHAR: Load_CHAR_SET_DATA(); break;
+                case FTBConst.FTB_testMode.DISC: Load_DISH_SET_DATA(); break;
+                case FTBConst.FTB_testMode.RAMP: Load_RAMP_SET_DATA(); break;
+                case FTBConst.FTB_testMode.PVINIT: Load_PV_SET_DATA(); break;
+                case FTBConst.FTB_testMode.BATINIT: Load_BAT_SET_DATA(); break;
             }
         }
         /// <summary>

@@ -251,15 +251,18 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             this.checkBox1.Text = "电压";
             this.checkBox1.Checked = true;
             this.checkBox1.Name = "checkBox1";
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             this.checkBox2.AutoSize = true;
             this.checkBox2.Location = new Point(83, 3);
             this.checkBox2.Text = "电流";
             this.checkBox2.Checked = true;
             this.checkBox2.Name = "checkBox2";
+            this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             this.checkBox4.AutoSize = true;
             this.checkBox4.Location = new Point(163, 3);
             this.checkBox4.Text = "功率";
             this.checkBox4.Name = "checkBox4";
+            this.checkBox4.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             this.label153.Location = new Point(3, 3);
             this.label153.Size = new Size(250, 20);
             this.label153.Name = "label153";
@@ -497,6 +500,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             this.tabControl2.Location = new Point(3, 645);
             this.tabControl2.Size = new Size(700, 210);
             this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             this.tabPage5.Tag = "0";
             this.tabPage5.Text = "Static";
             this.tabPage5.UseVisualStyleBackColor = true;
@@ -1030,14 +1034,5 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         private bool GetDisplaySwitch;
         private double xtag;
         private ZedGraph.LineItem curve1, curve2, curve3;
-
-        // 关闭窗体：停止显示线程（与 FTP_MainForm 相同）；等过一个刷新周期，线程离开读数后再中止
-        private void FTB_MainForm_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            this.GetDisplaySwitch = false;
-            System.Threading.Thread.Sleep(this.sleepAllTime + 500);
-            this.GetDeviceDisplayThread.Abort();
-            this.GetDeviceDisplayThread.Join();
-        }
     }
 }

@@ -132,6 +132,15 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             ShowFunction();
         }
 
+        // 关闭窗体：停止显示线程（与 FTP_MainForm 相同）；等过一个刷新周期，线程离开读数后再中止
+        private void FTB_MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.GetDisplaySwitch = false;
+            System.Threading.Thread.Sleep(this.sleepAllTime + 500);
+            this.GetDeviceDisplayThread.Abort();
+            this.GetDeviceDisplayThread.Join();
+        }
+
         private void ShowFunction()
         {
             string hText = devObject.FTBObject.GET_POWER_FUNCTION().ToString();
