@@ -120,7 +120,8 @@ namespace PlatformUI.Tests
                 {
                     var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
                     var rows = Enumerable.Range(9, sheet.LastRowNum - 8).Select(r => sheet.GetRow(r));
-                    Assert.Contains(rows, r => r.GetCell(1).StringCellValue == "20" && r.GetCell(2).StringCellValue == "2" && r.GetCell(3).StringCellValue == "40");
+                    Assert.Contains(rows, r => r.GetCell(1).StringCellValue == "20" && r.GetCell(2).StringCellValue == "2" && r.GetCell(3).StringCellValue == "40"
+                        && r.GetCell(6).StringCellValue == "20" && r.GetCell(7).StringCellValue == "2" && r.GetCell(9).StringCellValue == "1000");
                 }
             }
         }

@@ -36,12 +36,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         void ShowState(bool ok, string zh, string cht, string en)
         {
             lb_State.ForeColor = ok ? Color.Green : Color.Red;
-            lb_State.Text = ModeSetLog.Text(zh, cht, en);
+            lb_State.Text = LanguageText.Get(zh, cht, en);
         }
 
         static bool AllOk(params ModBusReturnResult[] results)
         {
-            return Array.TrueForAll(results, r => r == ModBusReturnResult.RT_SUCCESS);
+            return Array.TrueForAll(results, r => r == ModBusReturnResult.RESPONS_CORRECT);
         }
 
         private void FTB_PV_SET_FORM_Load(object sender, EventArgs e)
@@ -135,6 +135,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 LoadPVLines();
         }
 
+        // Irradiance (W/m2) and temperature (°C) the curves are computed at: EN50530 at these
+        // standard test conditions; the SANDIA curves take none and are the rated curves.
+        const float CurveIrradiance = 1000, CurveTemperature = 25;
+
         // Regulation codes as PV_Test_Report_Form draws them: 0 SANDIA standard, 1 EN50530 (at
         // 1000 W/m2, 25 °C), 2 user defined (SANDIA basic from VMP, IMP, VOC, ISC).
         static PV_ParamObject PV_Curve(PV_LineItem l)
@@ -142,7 +146,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             if (l.TestRegul == 0)
                 return SandiaRegulation.SANDIA_STANDARD_REGULATION(l.PvLineLen, l.PMP, l.VMP, l.FillFctor);
             if (l.TestRegul == 1)
-                return EN50530Regulation.EN50530_SENIOR_REGULATION(l.PvLineLen, l.PMP, l.VMP, l.FillFctor, 1000, 1000, 25, 25, 1);
+                return EN50530Regulation.EN50530_SENIOR_REGULATION(l.PvLineLen, l.PMP, l.VMP, l.FillFctor, CurveIrradiance, 1000, CurveTemperature, 25, 1);
             return SandiaRegulation.SANDIA_BASIC_REGULATION(l.PvLineLen, l.VMP, l.IMP, l.VOC, l.ISC);
         }
 
@@ -213,7 +217,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             }
         }
 
-        // One 12-byte record (V, I, P, big-endian floats) per second, the rate the report plays back.
+        // One 44-byte record per second (the rate the report plays back), big-endian floats in the
+        // order TestReportHelper reads them: measured V, I, P; the curve's VOC, ISC; measured V, I
+        // (the report multiplies them for Power); 0 (bytes 28-31, unread); the curve's irradiance and
+        // temperature; MPPT efficiency, measured P over the curve's PMP in %.
         void RecordFunction()
         {
             do
@@ -221,10 +228,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 float[] display = _ftb.GET_DISPLAY_DATA();
                 if (display != null)
                 {
-                    byte[] record = new byte[12];
-                    for (int k = 0; k < 3; k++)
+                    float[] fields = { display[0], display[1], display[2], (float)_pp.VOC, (float)_pp.ISC, display[0], display[1], 0,
+                        CurveIrradiance, CurveTemperature, (float)(display[2] / _pp.PMP * 100) };
+                    byte[] record = new byte[44];
+                    for (int k = 0; k < fields.Length; k++)
                     {
-                        byte[] value = BitConverter.GetBytes(display[k]);
+                        byte[] value = BitConverter.GetBytes(fields[k]);
                         Array.Reverse(value);
                         value.CopyTo(record, k * 4);
                     }

@@ -171,7 +171,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                                 }
                                 else
                                 {
-                                    Array.Resize(ref results, 44); // records hold V, I, P (12 bytes); the other fields read 0
                                     // Each field is a 4-byte value read from a fixed offset in the
                                     // record and converted by DataConvert.ByteToFloat2. Offsets
                                     // run 0, 4, 8, 12, 16, 20 and 24, then 32, 36 and 40; bytes 28
