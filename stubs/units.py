@@ -1,9 +1,12 @@
 #!/usr/bin/env python3
-"""Stand-in for the FTG/FTB power units (not the devices' firmware): one FTG and one FTB unit
-answering the Modbus-over-UDP protocol of shared/PROTOCOL.md on port 7000 of two loopback
-addresses. Readings follow the written set points (VI voltage 82, current 84) while the output is on.
-Search frames (FC3 of register 8) sent to the --search addresses are answered by every unit
-holding that id, each from its own address. A write outside a listed range gets exception reply 0x90. Usage: python3 stubs/units.py [--seconds N]"""
+"""Stand-in for the FTG/FTB power units (not the devices' firmware): one FTG unit at 127.0.0.2 and
+one FTB unit at 127.0.0.3, server id 1, answering Modbus frames (CRC-16, big-endian 32-bit registers)
+over UDP port 7000: FC3 reads and FC16 writes of the register memory, FC64 data blocks, FC65 ranges,
+FC66 identity texts and FC68 FIFO data. The state register follows the written output and mode, and
+readings follow the written set points (VI voltage 82, current 84) while the output is on. Search
+frames (FC3 of register 8) sent to 127.0.0.1 or 127.255.255.255 are answered by every unit holding
+that id, each from its own address. A write outside a listed range gets exception reply 0x90.
+Usage: python3 stubs/units.py [--seconds N]"""
 import argparse, select, signal, socket, struct, sys, time
 
 # FC65 ranges: [0] = 0, [1] = the rating's V, I or P for these registers, 1000 otherwise.
@@ -28,7 +31,7 @@ def crc(b):
 
 class Unit:
     def __init__(s, kind, addr, sid):
-        s.kind, s.sid, s.mem, s.blocks, s.run = kind, sid, {}, {}, 0.0
+        s.kind, s.sid, s.mem, s.run = kind, sid, {}, 0.0
         s.top = dict(zip('VIP', (float(x[:-1]) for x in RATING[kind].split('/'))))
         s.text = [RATING[kind], 'MB V1.0', 'CB V1.0', 'Stand-in', kind + '-C V1.0', kind + '0001', '2024-01-01']
         s.sock = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
@@ -85,12 +88,7 @@ class Unit:
         return not lo <= struct.unpack(f, v)[0] <= hi
 
     def handle(s, d):
-        if len(d) < 4 or crc(d[:-2]) != d[-2:]:
-            if not d.endswith(b'\n'):
-                return None
-            line = d.decode('utf-8', 'replace').strip().upper()
-            return (','.join(s.text[3:6]) if line.startswith('*IDN?') else 'OK').encode() + b'\n'
-        if d[0] != s.sid:
+        if len(d) < 4 or crc(d[:-2]) != d[-2:] or d[0] != s.sid:
             return None
         fc, a = d[1], d[2] << 8 | d[3]
         s.update()
@@ -105,7 +103,7 @@ class Unit:
                 s.mem.update(w)
                 r = d[:6]
         elif fc == 64:
-            s.blocks[a], r = d[5:5 + d[4]], d[:4]
+            r = d[:4]
         elif fc == 65:
             r = d[:2] + s.range(a)
         elif fc == 66:
@@ -120,22 +118,17 @@ class Unit:
 
 def main():
     p = argparse.ArgumentParser(description='Stand-in FTG/FTB units on UDP port 7000')
-    p.add_argument('--ftg', default='127.0.0.2')
-    p.add_argument('--ftb', default='127.0.0.3')
-    p.add_argument('--ftg-id', type=int, default=1)
-    p.add_argument('--ftb-id', type=int, default=1)
-    p.add_argument('--search', default='127.0.0.1,127.255.255.255')
     p.add_argument('--seconds', type=float)
     a = p.parse_args()
-    units = [Unit('FTG', a.ftg, a.ftg_id), Unit('FTB', a.ftb, a.ftb_id)]
+    units = [Unit('FTG', '127.0.0.2', 1), Unit('FTB', '127.0.0.3', 1)]
     own = {u.sock: u for u in units}
     search = []
-    for addr in filter(None, a.search.split(',')):
+    for addr in ('127.0.0.1', '127.255.255.255'):
         search.append(socket.socket(socket.AF_INET, socket.SOCK_DGRAM))
         search[-1].bind((addr, 7000))
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     signal.signal(signal.SIGINT, lambda *_: sys.exit(0))
-    print('FTG %s id %d, FTB %s id %d, search %s' % (a.ftg, a.ftg_id, a.ftb, a.ftb_id, a.search), flush=True)
+    print('FTG 127.0.0.2 id 1, FTB 127.0.0.3 id 1, search 127.0.0.1 and 127.255.255.255', flush=True)
     end = time.time() + a.seconds if a.seconds else None
     while end is None or time.time() < end:
         for so in select.select(list(own) + search, [], [], 0.2)[0]:

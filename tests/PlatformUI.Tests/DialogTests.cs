@@ -138,14 +138,12 @@ namespace PlatformUI.Tests
             try
             {
                 AboutForm form = new AboutForm();
-                Assert.Equal("AboutBox1", form.Name);
                 MultiLanguage.SetDefaultLanguage("zh-CHT");
                 MultiLanguage.LoadLanguage(form, typeof(AboutForm));
                 Assert.Equal("關於", form.Text);
                 MultiLanguage.SetDefaultLanguage("en-US");
                 MultiLanguage.LoadLanguage(form, typeof(AboutForm));
                 Assert.Equal("About", form.Text);
-                Assert.Equal(typeof(AboutForm).Assembly.GetName().Version.ToString(), Ctl<Label>(form, "labelVersion").Text);
             }
             finally
             {

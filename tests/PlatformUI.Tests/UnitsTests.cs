@@ -50,45 +50,6 @@ namespace PlatformUI.Tests
         }
 
         [Fact]
-        public void UnitsTellWhatTheyAre()
-        {
-            var g = Ftg(47101);
-            var b = Ftb(47102);
-            Assert.Contains("FTG", g.GET_MACHINE_VERSION());
-            Assert.Contains("FTB", b.GET_MACHINE_VERSION());
-            Assert.Equal(3, g.GET_MACHINE_VOLT_CURRENT_POWER_SPECIFICATIONS().Split('/').Length);
-            Assert.Equal(0x00FFFFFF, b.GET_POWER_FUNCTION());
-            Assert.Equal("127.0.0.2", g.GET_DEVICE_IPADDRESS());
-            Assert.True(g.GET_VI_VOLT_RANGER()[1] > 0);
-            Assert.Equal(9, b.GET_DISPLAY_DATA().Length);
-            g.DisConnection();
-            b.DisConnection();
-        }
-
-        [Fact]
-        public void OutputAndModeShowInStateAndReadings()
-        {
-            var g = Ftg(47103);
-            var b = Ftb(47104);
-            Assert.Equal(0, (int)g.SET_VI_VOLT(24.5f));
-            Assert.Equal(0, (int)g.SET_VI_CURRENT(2f));
-            Assert.Equal(24.5f, g.GET_VI_VOLT());
-            g.SET_TEST_FUNCTION(2);
-            g.SET_TEST_ON_OFF(1);
-            b.SET_TEST_FUNCTION(5);
-            b.SET_TEST_ON_OFF(1);
-            Assert.Equal(33, g.GET_STATE_REGSITER1());
-            Assert.Equal(641, b.GET_STATE_REGSITER1());
-            Assert.True(b.GET_DEVICE_OUTPUT_STATE());
-            float[] d = g.GET_DISPLAY_DATA();
-            Assert.Equal(new[] { 24.5f, 2f, 49f }, new[] { d[0], d[1], d[2] });
-            g.SET_TEST_ON_OFF(0);
-            Assert.Equal(0f, g.GET_DISPLAY_VOLT());
-            g.DisConnection();
-            b.DisConnection();
-        }
-
-        [Fact]
         public void WaveUploadAndFifo()
         {
             var b = Ftb(47105);

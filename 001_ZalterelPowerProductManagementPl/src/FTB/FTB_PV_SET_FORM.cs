@@ -135,8 +135,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 LoadPVLines();
         }
 
-        // Irradiance (W/m2) and temperature (°C) the curves are computed at: EN50530 at these
-        // standard test conditions; the SANDIA curves take none and are the rated curves.
+        // Irradiance (W/m2) and temperature (°C) the EN50530 curve is computed at. The SANDIA
+        // curves take none: their records carry the conditions the report's header gives them
+        // (1000 W/m2; 50 °C for the SANDIA standard curve, 25 °C for the user-defined one).
         const float CurveIrradiance = 1000, CurveTemperature = 25;
 
         // Regulation codes as PV_Test_Report_Form draws them: 0 SANDIA standard, 1 EN50530 (at
@@ -229,7 +230,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 if (display != null)
                 {
                     float[] fields = { display[0], display[1], display[2], (float)_pp.VOC, (float)_pp.ISC, display[0], display[1], 0,
-                        CurveIrradiance, CurveTemperature, (float)(display[2] / _pp.PMP * 100) };
+                        CurveIrradiance, _line.TestRegul == 0 ? 50 : CurveTemperature, (float)(display[2] / _pp.PMP * 100) };
                     byte[] record = new byte[44];
                     for (int k = 0; k < fields.Length; k++)
                     {
