@@ -38,10 +38,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 float currentDAC = float.Parse(textBox1.Text);
-                if (!WaveStepRange.Check(currentDAC, float.MaxValue))
-                {
-                    return;
-                }
                 if (ChangeWaveCurrentDACEvent != null)
                 {
                     ChangeWaveCurrentDACEvent(currentDAC.ToString());

@@ -45,7 +45,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 float current = float.Parse(textBox1.Text);
                 int delayTime = int.Parse(textBox2.Text);
-                if (!WaveStepRange.Check(current, maxCurrent) || !WaveStepRange.Check(delayTime, float.MaxValue))
+                if (!WaveStepRange.Check(current, maxCurrent))
                 {
                     return;
                 }

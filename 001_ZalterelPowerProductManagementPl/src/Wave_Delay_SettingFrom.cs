@@ -38,10 +38,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 int delayTime = int.Parse(textBox1.Text);
-                if (!WaveStepRange.Check(delayTime, float.MaxValue))
-                {
-                    return;
-                }
                 if (ChangeWaveDelayEvent != null)
                 {
                     ChangeWaveDelayEvent(delayTime.ToString());

@@ -42,10 +42,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 int startStep = int.Parse(textBox1.Text);
                 int loopTimes = int.Parse(textBox2.Text);
-                if (!WaveStepRange.Check(startStep, ushort.MaxValue) || !WaveStepRange.Check(loopTimes, ushort.MaxValue))
-                {
-                    return;
-                }
                 if (ChangeWaveJumpEvent != null)
                 {
                     ChangeWaveJumpEvent(startStep.ToString(), loopTimes.ToString());

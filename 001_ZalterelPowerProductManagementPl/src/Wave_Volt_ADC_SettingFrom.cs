@@ -38,10 +38,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 float voltDAC = float.Parse(textBox1.Text);
-                if (!WaveStepRange.Check(voltDAC, float.MaxValue))
-                {
-                    return;
-                }
                 if (ChangeWaveVoltDACEvent != null)
                 {
                     ChangeWaveVoltDACEvent(voltDAC.ToString());

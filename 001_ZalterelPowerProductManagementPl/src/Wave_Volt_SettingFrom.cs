@@ -45,7 +45,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 float volt = float.Parse(textBox1.Text);
                 int delayTime = int.Parse(textBox2.Text);
-                if (!WaveStepRange.Check(volt, maxVolt) || !WaveStepRange.Check(delayTime, float.MaxValue))
+                if (!WaveStepRange.Check(volt, maxVolt))
                 {
                     return;
                 }
