@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -9,13 +8,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     /// </summary>
     public partial class CHARGE_SET_Form : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public CHARGE_SET_Form(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -46,36 +43,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 float d = Single.Parse(textBox4.Text);
                 float e1 = Single.Parse(textBox5.Text);
                 int f1 = Int32.Parse(textBox6.Text);
-                if (devObject.FTGObject.SET_CHARGE_CHAR_VOLT(a) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox1.Text = devObject.FTGObject.GET_CHARGE_CHAR_VOLT_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置充电电压失败", "設定充電電壓失敗", "Failed to set charging voltage");
-                }
-                if (devObject.FTGObject.SET_CHARGE_CHAR_CURRENT(b) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox2.Text = devObject.FTGObject.GET_CHARGE_CHAR_CURRENT_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置充电电流失败", "設定充電電流失敗", "Failed to set charging current");
-                }
-                if (devObject.FTGObject.SET_CHARGE_STOP_VOLT(c) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox3.Text = devObject.FTGObject.GET_CHARGE_STOP_VOLT_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置终止电压失败", "設定終止電壓失敗", "Failed to set termination voltage");
-                }
-                if (devObject.FTGObject.SET_CHARGE_STOP_CURRENT(d) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox4.Text = devObject.FTGObject.GET_CHARGE_STOP_CURRENT_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置终止电流失败", "設定終止電流失敗", "Failed to set termination current");
-                }
-                if (devObject.FTGObject.SET_CHARGE_STOP_QUANTITY(e1) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox5.Text = devObject.FTGObject.GET_CHARGE_STOP_QUANTITY_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置终止电量失败", "設定終止電量失敗", "Failed to set termination capacity");
-                }
-                if (devObject.FTGObject.SET_CHARGE_STOP_TIMES(f1) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox6.Text = devObject.FTGObject.GET_CHARGE_STOP_TIMES_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置终止时间失败", "設定終止時間失敗", "Failed to set end time");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CHARGE_CHAR_VOLT(a), textBox1, () => devObject.FTGObject.GET_CHARGE_CHAR_VOLT_RANGE()[1], "设置充电电压失败", "設定充電電壓失敗", "Failed to set charging voltage");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CHARGE_CHAR_CURRENT(b), textBox2, () => devObject.FTGObject.GET_CHARGE_CHAR_CURRENT_RANGE()[1], "设置充电电流失败", "設定充電電流失敗", "Failed to set charging current");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CHARGE_STOP_VOLT(c), textBox3, () => devObject.FTGObject.GET_CHARGE_STOP_VOLT_RANGE()[1], "设置终止电压失败", "設定終止電壓失敗", "Failed to set termination voltage");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CHARGE_STOP_CURRENT(d), textBox4, () => devObject.FTGObject.GET_CHARGE_STOP_CURRENT_RANGE()[1], "设置终止电流失败", "設定終止電流失敗", "Failed to set termination current");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CHARGE_STOP_QUANTITY(e1), textBox5, () => devObject.FTGObject.GET_CHARGE_STOP_QUANTITY_RANGE()[1], "设置终止电量失败", "設定終止電量失敗", "Failed to set termination capacity");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CHARGE_STOP_TIMES(f1), textBox6, () => devObject.FTGObject.GET_CHARGE_STOP_TIMES_RANGE()[1], "设置终止时间失败", "設定終止時間失敗", "Failed to set end time");
                 ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -9,13 +8,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     /// </summary>
     public partial class CP_SET_Form : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public CP_SET_Form(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -42,26 +39,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 float b = Single.Parse(textBox2.Text);
                 float c = Single.Parse(textBox3.Text);
                 int d = Int32.Parse(textBox4.Text);
-                if (devObject.FTGObject.SET_CP_MAX_VOLT(a) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox1.Text = devObject.FTGObject.GET_CP_MAX_VOLT_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置CP最大电压失败", "設定CP最大電壓失敗", "Failed to set CP maximum voltage");
-                }
-                if (devObject.FTGObject.SET_CP_MAX_CURRENT(b) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox2.Text = devObject.FTGObject.GET_CP_MAX_CURRENT_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置CP最大电流失败", "設定CP最大電流失敗", "Failed to set CP maximum current");
-                }
-                if (devObject.FTGObject.SET_CP_POWER(c) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox3.Text = devObject.FTGObject.GET_CP_POWER_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置CP功率失败", "設定CP功率失敗", "Failed to set CP power");
-                }
-                if (devObject.FTGObject.SET_CP_SPEED(d) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox4.Text = devObject.FTGObject.GET_CP_SPEED_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置CP响应速度失败", "設定CP響應速度失敗", "Failed to set CP response speed");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CP_MAX_VOLT(a), textBox1, () => devObject.FTGObject.GET_CP_MAX_VOLT_RANGER()[1], "设置CP最大电压失败", "設定CP最大電壓失敗", "Failed to set CP maximum voltage");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CP_MAX_CURRENT(b), textBox2, () => devObject.FTGObject.GET_CP_MAX_CURRENT_RANGER()[1], "设置CP最大电流失败", "設定CP最大電流失敗", "Failed to set CP maximum current");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CP_POWER(c), textBox3, () => devObject.FTGObject.GET_CP_POWER_RANGER()[1], "设置CP功率失败", "設定CP功率失敗", "Failed to set CP power");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CP_SPEED(d), textBox4, () => devObject.FTGObject.GET_CP_SPEED_RANGER()[1], "设置CP响应速度失败", "設定CP響應速度失敗", "Failed to set CP response speed");
                 ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -9,13 +8,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     /// </summary>
     public partial class DYNA_SET_Form : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public DYNA_SET_Form(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -49,45 +46,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 float e1 = Single.Parse(textBox5.Text);
                 float f1 = Single.Parse(textBox6.Text);
                 float g = Single.Parse(textBox7.Text);
-                if (devObject.FTGObject.SET_DYNA_RUN_MODE(comboBox1.SelectedIndex) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置运行方式失败", "設定運行方式失敗", "Failed to set operation mode");
-                }
-                if (devObject.FTGObject.SET_DYNA_VOLT1(a) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox1.Text = devObject.FTGObject.GET_DYNA_VOLT1_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电压-1失败", "設定電壓-1失敗", "Failed to set voltage - 1");
-                }
-                if (devObject.FTGObject.SET_DYNA_VOLT2(b) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox2.Text = devObject.FTGObject.GET_DYNA_VOLT2_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电压-2失败", "設定電壓-2失敗", "Failed to set voltage - 2");
-                }
-                if (devObject.FTGObject.SET_DYNA_RISINGSLOPE(c) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox3.Text = devObject.FTGObject.GET_DYNA_RISINGSLOPE_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置上升斜率失败", "設定上升斜率失敗", "Failed to set rising slope");
-                }
-                if (devObject.FTGObject.SET_DYNA_DESCENTSLOPE(d) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox4.Text = devObject.FTGObject.GET_DYNA_DESCENTSLOPE_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置下降斜率失败", "設定下降斜率失敗", "Failed to set descent slope");
-                }
-                if (devObject.FTGObject.SET_DYNA_PULSEWIDTH1(e1) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox5.Text = devObject.FTGObject.GET_DYNA_PULSEWIDTH1_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置脉宽1失败", "設定脈寬1失敗", "Failed to set pulse width 1");
-                }
-                if (devObject.FTGObject.SET_DYNA_PULSEWIDTH2(f1) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox6.Text = devObject.FTGObject.GET_DYNA_PULSEWIDTH2_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置脉宽2失败", "設定脈寬2失敗", "Failed to set pulse width 2");
-                }
-                if (devObject.FTGObject.SET_DYNA_CURRENT(g) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox7.Text = devObject.FTGObject.GET_DYNA_CURRENT_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电流失败", "設定電流失敗", "Failed to set current");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_RUN_MODE(comboBox1.SelectedIndex), null, null, "设置运行方式失败", "設定運行方式失敗", "Failed to set operation mode");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_VOLT1(a), textBox1, () => devObject.FTGObject.GET_DYNA_VOLT1_RANGE()[1], "设置电压-1失败", "設定電壓-1失敗", "Failed to set voltage - 1");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_VOLT2(b), textBox2, () => devObject.FTGObject.GET_DYNA_VOLT2_RANGE()[1], "设置电压-2失败", "設定電壓-2失敗", "Failed to set voltage - 2");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_RISINGSLOPE(c), textBox3, () => devObject.FTGObject.GET_DYNA_RISINGSLOPE_RANGE()[1], "设置上升斜率失败", "設定上升斜率失敗", "Failed to set rising slope");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_DESCENTSLOPE(d), textBox4, () => devObject.FTGObject.GET_DYNA_DESCENTSLOPE_RANGE()[1], "设置下降斜率失败", "設定下降斜率失敗", "Failed to set descent slope");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_PULSEWIDTH1(e1), textBox5, () => devObject.FTGObject.GET_DYNA_PULSEWIDTH1_RANGE()[1], "设置脉宽1失败", "設定脈寬1失敗", "Failed to set pulse width 1");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_PULSEWIDTH2(f1), textBox6, () => devObject.FTGObject.GET_DYNA_PULSEWIDTH2_RANGE()[1], "设置脉宽2失败", "設定脈寬2失敗", "Failed to set pulse width 2");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_DYNA_CURRENT(g), textBox7, () => devObject.FTGObject.GET_DYNA_CURRENT_RANGE()[1], "设置电流失败", "設定電流失敗", "Failed to set current");
                 ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -25,13 +24,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             ctl.Location = new Point(180, 22 + row * 28);
             ctl.Size = new Size(120, 21);
             group.Controls.Add(ctl);
-        }
-
-        private void SetrichTextBox(string value, Color color)
-        {
-            richTextBox1.Select(richTextBox1.TextLength, 0);
-            richTextBox1.SelectionColor = color;
-            richTextBox1.AppendText(value + Environment.NewLine);
         }
 
         private void DeviceConfigForm_Load(object sender, EventArgs e)
@@ -84,40 +76,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 float c = Single.Parse(textBox7.Text);
                 float d = Single.Parse(textBox42.Text);
                 float f1 = Single.Parse(textBox6.Text);
-                if (devObject.FTGObject.SET_OVERVOLTAGE_PROTECTION(a) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox40.Text = devObject.FTGObject.GET_OVERVOLTAGE_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入保护电压失败!", "寫入保護電壓失敗!", "Write protection voltage failed!"), Color.Red);
-                }
-                if (devObject.FTGObject.SET_OVERCURRENT_PROTECTION(b) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox41.Text = devObject.FTGObject.GET_OVERCURRENT_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入保护电流失败!", "寫入保護電流失敗!", "Write protection current failed!"), Color.Red);
-                }
-                if (devObject.FTGObject.SET_OVERPOWER_PROTECTION(c) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox7.Text = devObject.FTGObject.GET_OVERPOWER_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入保护功率失败!", "寫入保護功率失敗!", "Write protection power failed!"), Color.Red);
-                }
-                if (devObject.FTGObject.SET_LOWVOLTAGE_PROTECTION(d) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox42.Text = devObject.FTGObject.GET_LOWVOLTAGE_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入低压保护失败!", "寫入低壓保護失敗!", "Write low voltage protection failed!"), Color.Red);
-                }
-                if (devObject.FTGObject.SET_REVERSE_CONNECTION_DETECTION_SWITCH(comboBox1.SelectedIndex) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    SetrichTextBox(LanguageText.Get("写入反接检测失败!", "寫入反接檢測失敗!", "Write reverse connection detection failed!"), Color.Red);
-                }
-                if (devObject.FTGObject.SET_MODE_CHANGE_PROTECTION(comboBox5.SelectedIndex) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    SetrichTextBox(LanguageText.Get("写入模式改变保护失败!", "寫入模式改變保護失敗!", "Write mode change protection failed!"), Color.Red);
-                }
-                if (devObject.FTGObject.SET_MODE_CHANGE_PROTECTION_TIMES(f1) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox6.Text = devObject.FTGObject.GET_MODE_CHANGE_PROTECTION_TIMES_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入模式改变保护时间失败!", "寫入模式改變保護時間失敗!", "Write mode change protection time failed!"), Color.Red);
-                }
-                SetrichTextBox(LanguageText.Get("设置完成", "設定完成", "Setup complete"), Color.Black);
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_OVERVOLTAGE_PROTECTION(a), textBox40, () => devObject.FTGObject.GET_OVERVOLTAGE_PROTECTION_RANGER()[1], "写入保护电压失败!", "寫入保護電壓失敗!", "Write protection voltage failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_OVERCURRENT_PROTECTION(b), textBox41, () => devObject.FTGObject.GET_OVERCURRENT_PROTECTION_RANGER()[1], "写入保护电流失败!", "寫入保護電流失敗!", "Write protection current failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_OVERPOWER_PROTECTION(c), textBox7, () => devObject.FTGObject.GET_OVERPOWER_PROTECTION_RANGER()[1], "写入保护功率失败!", "寫入保護功率失敗!", "Write protection power failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_LOWVOLTAGE_PROTECTION(d), textBox42, () => devObject.FTGObject.GET_LOWVOLTAGE_PROTECTION_RANGER()[1], "写入低压保护失败!", "寫入低壓保護失敗!", "Write low voltage protection failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_REVERSE_CONNECTION_DETECTION_SWITCH(comboBox1.SelectedIndex), null, null, "写入反接检测失败!", "寫入反接檢測失敗!", "Write reverse connection detection failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_MODE_CHANGE_PROTECTION(comboBox5.SelectedIndex), null, null, "写入模式改变保护失败!", "寫入模式改變保護失敗!", "Write mode change protection failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_MODE_CHANGE_PROTECTION_TIMES(f1), textBox6, () => devObject.FTGObject.GET_MODE_CHANGE_PROTECTION_TIMES_RANGER()[1], "写入模式改变保护时间失败!", "寫入模式改變保護時間失敗!", "Write mode change protection time failed!");
+                ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
@@ -141,7 +107,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 devObject.FTGObject.SET_DEVICE_GPIB_ADDRESS(gpibadd);
                 devObject.FTGObject.SET_DEVICE_COMMUNICATION_PROTOCOL(comboBox3.SelectedIndex);
                 devObject.FTGObject.SET_DEVICE_MODBUS_ADDRESS(modadd);
-                SetrichTextBox(LanguageText.Get("设置完成,请重新启动设备", "設定完成，請重新啟動設備", "Setup complete, please restart the device!"), Color.Black);
+                ModeSetLog.Add(richTextBox1, LanguageText.Get("设置完成,请重新启动设备", "設定完成，請重新啟動設備", "Setup complete, please restart the device!"), Color.Black);
             }
             catch (Exception ex)
             {
@@ -156,14 +122,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                if (devObject.FTGObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    SetrichTextBox(LanguageText.Get("写入输出优先失败!", "寫入輸出優先失敗!", "Write output priority failed!"), Color.Red);
-                }
-                else
-                {
-                    SetrichTextBox(LanguageText.Get("设置完成", "設定完成", "Setup complete"), Color.Black);
-                }
+                if (ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex), null, null, "写入输出优先失败!", "寫入輸出優先失敗!", "Write output priority failed!"))
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -40,32 +39,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 float a = Single.Parse(textBox1.Text);
                 float b = Single.Parse(textBox2.Text);
-                if (devObject.FTGObject.SET_PV_EDIT_FILEID((int)numericUpDown1.Value) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置PV曲线文件号失败", "設定PV曲線文件號失敗", "Failed to set PV curve file number");
-                }
-                if (devObject.FTGObject.SET_PV_MAX_POWER(a) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox1.Text = devObject.FTGObject.GET_PV_MAX_POWER_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置PV最大功率失败", "設定PV最大功率失敗", "Failed to set PV maximum power");
-                }
-                if (devObject.FTGObject.SET_PV_MAX_POWER_VOLT(b) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox2.Text = devObject.FTGObject.GET_PV_MAX_POWER_VOLT_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置PV最大功率点电压失败", "設定PV最大功率點電壓失敗", "Failed to set PV maximum power voltage");
-                }
-                if (devObject.FTGObject.SET_PV_CURVE_STATUTE(comboBox1.SelectedIndex) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置PV曲线特征失败", "設定PV曲線特徵失敗", "Failed to set PV curve rule");
-                }
-                if (devObject.FTGObject.SET_PV_FILL_FACTOR(comboBox2.SelectedIndex) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置PV填充因子失败", "設定PV填充因子失敗", "Failed to set PV fill factor");
-                }
-                if (devObject.FTGObject.SET_PV_FILE_SAVE() != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "保存PV曲线文件失败", "儲存PV曲線文件失敗", "Failed to save PV curve file");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_PV_EDIT_FILEID((int)numericUpDown1.Value), null, null, "设置PV曲线文件号失败", "設定PV曲線文件號失敗", "Failed to set PV curve file number");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_PV_MAX_POWER(a), textBox1, () => devObject.FTGObject.GET_PV_MAX_POWER_RANGER()[1], "设置PV最大功率失败", "設定PV最大功率失敗", "Failed to set PV maximum power");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_PV_MAX_POWER_VOLT(b), textBox2, () => devObject.FTGObject.GET_PV_MAX_POWER_VOLT_RANGER()[1], "设置PV最大功率点电压失败", "設定PV最大功率點電壓失敗", "Failed to set PV maximum power voltage");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_PV_CURVE_STATUTE(comboBox1.SelectedIndex), null, null, "设置PV曲线特征失败", "設定PV曲線特徵失敗", "Failed to set PV curve rule");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_PV_FILL_FACTOR(comboBox2.SelectedIndex), null, null, "设置PV填充因子失败", "設定PV填充因子失敗", "Failed to set PV fill factor");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_PV_FILE_SAVE(), null, null, "保存PV曲线文件失败", "儲存PV曲線文件失敗", "Failed to save PV curve file");
                 ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)

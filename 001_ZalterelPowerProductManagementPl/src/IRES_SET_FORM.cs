@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -9,13 +8,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     /// </summary>
     public partial class IRES_SET_FORM : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public IRES_SET_FORM(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -40,21 +37,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 float a = Single.Parse(textBox1.Text);
                 float b = Single.Parse(textBox2.Text);
                 float c = Single.Parse(textBox3.Text);
-                if (devObject.FTGObject.SET_CR_MAX_VOLT(a) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox1.Text = devObject.FTGObject.GET_CR_MAX_VOLT_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置CR最大电压失败", "設定CR最大電壓失敗", "Failed to set CR maximum voltage");
-                }
-                if (devObject.FTGObject.SET_CR_MAX_CURRENT(b) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox2.Text = devObject.FTGObject.GET_CR_MAX_CURRENT_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置CR最大电流失败", "設定CR最大電流失敗", "Failed to set CR maximum current");
-                }
-                if (devObject.FTGObject.SET_CR_RISE(c) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox3.Text = devObject.FTGObject.GET_CR_RISE_RANGER()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置CR电阻失败", "設定CR電阻失敗", "Failed to set CR resistance");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CR_MAX_VOLT(a), textBox1, () => devObject.FTGObject.GET_CR_MAX_VOLT_RANGER()[1], "设置CR最大电压失败", "設定CR最大電壓失敗", "Failed to set CR maximum voltage");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CR_MAX_CURRENT(b), textBox2, () => devObject.FTGObject.GET_CR_MAX_CURRENT_RANGER()[1], "设置CR最大电流失败", "設定CR最大電流失敗", "Failed to set CR maximum current");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_CR_RISE(c), textBox3, () => devObject.FTGObject.GET_CR_RISE_RANGER()[1], "设置CR电阻失败", "設定CR電阻失敗", "Failed to set CR resistance");
                 ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)

@@ -1,14 +1,16 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
     /// <summary>
-    /// 模式设置窗口的日志行（同 FTP_MainForm 的 SetrichTextBox / SetTextLighColor）
+    /// 设置窗口的日志行（同 FTP_MainForm / FTB_MainForm 的 SetrichTextBox / SetTextLighColor）
     /// </summary>
     internal static class ModeSetLog
     {
+        // 仅供 FTB_PV_SET_FORM 与 PV_Test_History_Form，其余用 LanguageText.Get
         public static string Text(string cn, string cht, string en)
         {
             return LanguageText.Get(cn, cht, en);
@@ -16,8 +18,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         public static void Add(RichTextBox box, string value, Color color)
         {
-            if (value == null)
-                return;
             if (box.Lines.Length > 30)
                 box.Clear();
             box.Select(box.TextLength, 0);
@@ -26,14 +26,25 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             box.ScrollToCaret();
         }
 
-        public static void Fail(RichTextBox box, string cn, string cht, string en)
+        // 写入被拒时框内填回设备给出的范围 [1]（range 为 null 则不填）并以红色记下失败行；写入成功返回 true（FTG、FTB 的成功值都是 0）
+        public static bool Check(RichTextBox log, ModBusReturnResult ret, TextBox box, Func<object> range, string cn, string cht, string en)
         {
-            Add(box, Text(cn, cht, en), Color.Red);
+            if (ret == ModBusReturnResult.OPC_MODBUS_SUCCESS)
+                return true;
+            if (range != null)
+                box.Text = range().ToString();
+            Fail(log, cn, cht, en);
+            return false;
         }
 
-        public static void Done(RichTextBox box)
+        public static void Fail(RichTextBox log, string cn, string cht, string en)
         {
-            Add(box, Text("设置完成", "設定完成", "Setup complete"), Color.Black);
+            Add(log, LanguageText.Get(cn, cht, en), Color.Red);
+        }
+
+        public static void Done(RichTextBox log)
+        {
+            Add(log, LanguageText.Get("设置完成", "設定完成", "Setup complete"), Color.Black);
         }
     }
 }

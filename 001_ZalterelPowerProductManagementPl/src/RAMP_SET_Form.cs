@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 {
@@ -9,13 +8,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     /// </summary>
     public partial class RAMP_SET_Form : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public RAMP_SET_Form(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -46,36 +43,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 float d = Single.Parse(textBox4.Text);
                 float e1 = Single.Parse(textBox5.Text);
                 float f1 = Single.Parse(textBox6.Text);
-                if (devObject.FTGObject.SET_RAMP_VOLT_A(a) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox1.Text = devObject.FTGObject.GET_RAMP_VOLT_A__RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电压A失败", "設定電壓A失敗", "Failed to set voltage A");
-                }
-                if (devObject.FTGObject.SET_RAMP_VOLT_B(b) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox2.Text = devObject.FTGObject.GET_RAMP_VOLT_B_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电压B失败", "設定電壓B失敗", "Failed to set voltage B");
-                }
-                if (devObject.FTGObject.SET_RAMP_VOLT_C(c) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox3.Text = devObject.FTGObject.GET_RAMP_VOLT_C_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电压C失败", "設定電壓C失敗", "Failed to set voltage C");
-                }
-                if (devObject.FTGObject.SET_RAMP_SLOPE_AB(d) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox4.Text = devObject.FTGObject.GET_RAMP_SLOPE_AB_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电压斜率AB失败", "設定電壓斜率AB失敗", "Failed to set voltage slope AB");
-                }
-                if (devObject.FTGObject.SET_RAMP_SLOPE_BC(e1) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox5.Text = devObject.FTGObject.GET_RAMP_SLOPE_BC_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电压斜率BC失败", "設定電壓斜率BC失敗", "Failed to set voltage slope BC");
-                }
-                if (devObject.FTGObject.SET_RAMP_CURRENT(f1) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    textBox6.Text = devObject.FTGObject.GET_RAMP_CURRENT_RANGE()[1].ToString();
-                    ModeSetLog.Fail(richTextBox1, "设置电流失败", "設定電流失敗", "Failed to set current");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_RAMP_VOLT_A(a), textBox1, () => devObject.FTGObject.GET_RAMP_VOLT_A__RANGE()[1], "设置电压A失败", "設定電壓A失敗", "Failed to set voltage A");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_RAMP_VOLT_B(b), textBox2, () => devObject.FTGObject.GET_RAMP_VOLT_B_RANGE()[1], "设置电压B失败", "設定電壓B失敗", "Failed to set voltage B");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_RAMP_VOLT_C(c), textBox3, () => devObject.FTGObject.GET_RAMP_VOLT_C_RANGE()[1], "设置电压C失败", "設定電壓C失敗", "Failed to set voltage C");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_RAMP_SLOPE_AB(d), textBox4, () => devObject.FTGObject.GET_RAMP_SLOPE_AB_RANGE()[1], "设置电压斜率AB失败", "設定電壓斜率AB失敗", "Failed to set voltage slope AB");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_RAMP_SLOPE_BC(e1), textBox5, () => devObject.FTGObject.GET_RAMP_SLOPE_BC_RANGE()[1], "设置电压斜率BC失败", "設定電壓斜率BC失敗", "Failed to set voltage slope BC");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_RAMP_CURRENT(f1), textBox6, () => devObject.FTGObject.GET_RAMP_CURRENT_RANGE()[1], "设置电流失败", "設定電流失敗", "Failed to set current");
                 ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)

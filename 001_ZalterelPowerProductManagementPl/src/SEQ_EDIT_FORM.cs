@@ -10,13 +10,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     /// </summary>
     public partial class SEQ_EDIT_FORM : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public SEQ_EDIT_FORM(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -35,11 +33,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 dataGridView1.Rows.Clear();
-                if (devObject.FTGObject.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "读取序列文件失败", "讀取序列文件失敗", "Failed to read sequence file");
+                if (!ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value), null, null, "读取序列文件失败", "讀取序列文件失敗", "Failed to read sequence file"))
                     return;
-                }
                 int len = devObject.FTGObject.GET_SEQ_EDIT_FILELEN();
                 textBox1.Text = devObject.FTGObject.GET_SEQ_EDIT_LOOPS().ToString();
                 textBox2.Text = devObject.FTGObject.GET_SEQ_EDIT_LINKFILE().ToString();
@@ -70,22 +65,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         steps.Add(new float[] { Single.Parse(Convert.ToString(row.Cells[0].Value)),
                             Single.Parse(Convert.ToString(row.Cells[1].Value)), Single.Parse(Convert.ToString(row.Cells[2].Value)) });
                 }
-                if (devObject.FTGObject.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置序列文件号失败", "設定序列文件號失敗", "Failed to set sequence file number");
-                }
-                if (devObject.FTGObject.SET_SEQ_EDIT_FILELEN(steps.Count) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置序列长度失败", "設定序列長度失敗", "Failed to set sequence length");
-                }
-                if (devObject.FTGObject.SET_SEQ_EDIT_LOOPS(loops) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置循环次数失败", "設定循環次數失敗", "Failed to set loop count");
-                }
-                if (devObject.FTGObject.SET_SEQ_EDIT_LINKFILE(link) != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "设置链接文件失败", "設定鏈接文件失敗", "Failed to set link file");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value), null, null, "设置序列文件号失败", "設定序列文件號失敗", "Failed to set sequence file number");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_SEQ_EDIT_FILELEN(steps.Count), null, null, "设置序列长度失败", "設定序列長度失敗", "Failed to set sequence length");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_SEQ_EDIT_LOOPS(loops), null, null, "设置循环次数失败", "設定循環次數失敗", "Failed to set loop count");
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_SEQ_EDIT_LINKFILE(link), null, null, "设置链接文件失败", "設定鏈接文件失敗", "Failed to set link file");
                 for (int i = 0; i < steps.Count; i++)
                 {
                     if (devObject.FTGObject.SET_SEQ_EDIT_STEP(i + 1) != ModBusReturnResult.OPC_MODBUS_SUCCESS
@@ -96,10 +79,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         ModeSetLog.Fail(richTextBox1, "设置第" + (i + 1) + "步失败", "設定第" + (i + 1) + "步失敗", "Failed to set step " + (i + 1));
                     }
                 }
-                if (devObject.FTGObject.SET_SEQ_EDIT_FILE_SAVE() != ModBusReturnResult.OPC_MODBUS_SUCCESS)
-                {
-                    ModeSetLog.Fail(richTextBox1, "保存序列文件失败", "儲存序列文件失敗", "Failed to save sequence file");
-                }
+                ModeSetLog.Check(richTextBox1, devObject.FTGObject.SET_SEQ_EDIT_FILE_SAVE(), null, null, "保存序列文件失败", "儲存序列文件失敗", "Failed to save sequence file");
                 ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)

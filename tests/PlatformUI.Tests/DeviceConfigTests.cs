@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zalterel.Power.ProductManagementPlatform.MELRIRO;
-using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB;
 
@@ -17,8 +16,8 @@ namespace PlatformUI.Tests
         static Form Open(int type, int port)
         {
             var d = new DeviceObject { ServerId = 1, ConnType = 1, PowerDeviceType = type };
-            if (type == 0) { d.FTGObject = new JALVODEXWapper { ServerId = 1 }; d.FTGObject.SetConnType(1); Assert.True(d.FTGObject.OpenConn("127.0.0.1", port, "127.0.0.2", 7000)); }
-            else { d.FTBObject = new FTBWapper { ServerId = 1 }; d.FTBObject.SetConnType(1); Assert.True(d.FTBObject.OpenConn("127.0.0.1", port, "127.0.0.3", 7000)); }
+            if (type == 0) d.FTGObject = UnitsTests.Ftg(port);
+            else d.FTBObject = UnitsTests.Ftb(port);
             Form f = type == 0 ? new DeviceConfigForm(null, d) : (Form)new FTB_DeviceInfo_Form(null, d);
             f.Tag = type == 0 ? (object)d.FTGObject : d.FTBObject;
             f.Show();

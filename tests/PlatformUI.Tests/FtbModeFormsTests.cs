@@ -108,6 +108,18 @@ namespace PlatformUI.Tests
         }
 
         [Fact]
+        public void RefusedWriteIsLoggedAndNotCompleted()
+        {
+            var d = Unit(47308);
+            d.FTBObject.SET_VI_VOLT(20f);
+            string log = Write(new VIP_SET_FORM(0, d), "button1", "1000");
+            Assert.Contains("设置电压失败!", log);
+            Assert.DoesNotContain("设置完成", log);
+            Assert.Equal(20f, d.FTBObject.GET_VI_VOLT());
+            d.FTBObject.DisConnection();
+        }
+
+        [Fact]
         public void BadEntrySendsNothing()
         {
             var d = Unit(47307);

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Xunit;
-using Zalterel.Power.ProductManagementPlatform.MELRIRO;
 using Zalterel.Power.ProductManagementPlatform.PlatformUI;
 
 namespace PlatformUI.Tests
@@ -10,10 +9,7 @@ namespace PlatformUI.Tests
     {
         static DeviceObject Unit(int port)
         {
-            var d = new DeviceObject { ServerId = 1, PowerDeviceIp = "127.0.0.2", ConnType = 1, FTGObject = new JALVODEXWapper { ServerId = 1 } };
-            d.FTGObject.SetConnType(1);
-            Assert.True(d.FTGObject.OpenConn("127.0.0.1", port, "127.0.0.2", 7000));
-            return d;
+            return new DeviceObject { ServerId = 1, PowerDeviceIp = "127.0.0.2", ConnType = 1, FTGObject = UnitsTests.Ftg(port) };
         }
 
         // Shows the dialog (Load reads the unit), fills the named boxes, clicks the button; returns the form.
@@ -48,7 +44,9 @@ namespace PlatformUI.Tests
             d.FTGObject.SET_CP_MAX_VOLT(20f);
             var f = Click(new CP_SET_Form(0, d), "button1", "textBox1", "1000");
             Assert.Equal(d.FTGObject.GET_CP_MAX_VOLT_RANGER()[1].ToString(), f.Controls.Find("textBox1", true)[0].Text);
-            Assert.Contains(ModeSetLog.Text("设置CP最大电压失败", "設定CP最大電壓失敗", "Failed to set CP maximum voltage"), f.Controls.Find("richTextBox1", true)[0].Text);
+            string log = f.Controls.Find("richTextBox1", true)[0].Text;
+            Assert.Contains(LanguageText.Get("设置CP最大电压失败", "設定CP最大電壓失敗", "Failed to set CP maximum voltage"), log);
+            Assert.Contains(LanguageText.Get("设置完成", "設定完成", "Setup complete"), log);
             f.Close();
             Assert.Equal(20f, d.FTGObject.GET_CP_MAX_VOLT());
             d.FTGObject.DisConnection();

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 
@@ -9,13 +10,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     /// </summary>
     public partial class CHAR_SET_Form : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public CHAR_SET_Form(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -51,19 +50,19 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 float v6 = float.Parse(textBox6.Text);
                 int v7 = int.Parse(textBox7.Text);
                 FTBWapper ftb = devObject.FTBObject;
-                string infoMsg = string.Empty;
-                infoMsg += FTBSetLog.Check(ftb.SET_CHARGE_CHAR_VOLT(v1), textBox1, () => ftb.GET_CHARGE_CHAR_VOLT_RANGE()[1], "设置充电电压失败", "設定充電電壓失敗", "Failed to set charging voltage");
-                infoMsg += FTBSetLog.Check(ftb.SET_CHARGE_CHAR_CURRENT(v2), textBox2, () => ftb.GET_CHARGE_CHAR_CURRENT_RANGE()[1], "设置充电电流失败", "設定充電電流失敗", "Failed to set charging current");
-                infoMsg += FTBSetLog.Check(ftb.SET_CHARGE_CHAR_POWER(v3), textBox3, null, "设置充电功率失败", "設定充電功率失敗", "Failed to set charging power");
-                infoMsg += FTBSetLog.Check(ftb.SET_CHARGE_STOP_VOLT(v4), textBox4, () => ftb.GET_CHARGE_STOP_VOLT_RANGE()[1], "设置终止电压失败", "設定終止電壓失敗", "Failed to set termination voltage");
-                infoMsg += FTBSetLog.Check(ftb.SET_CHARGE_STOP_CURRENT(v5), textBox5, () => ftb.GET_CHARGE_STOP_CURRENT_RANGE()[1], "设置终止电流失败", "設定終止電流失敗", "Failed to set termination current");
-                infoMsg += FTBSetLog.Check(ftb.SET_CHARGE_STOP_QUANTITY(v6), textBox6, () => ftb.GET_CHARGE_STOP_QUANTITY_RANGE()[1], "设置终止电量失败", "設定終止電量失敗", "Failed to set termination capacity");
-                infoMsg += FTBSetLog.Check(ftb.SET_CHARGE_STOP_TIMES(v7), textBox7, () => ftb.GET_CHARGE_STOP_TIMES_RANGE()[1], "设置终止时间失败", "設定終止時間失敗", "Failed to set termination time");
-                FTBSetLog.Show(richTextBox1, infoMsg);
+                // & 不短路：每项都写；全部成功才记“设置完成”（同 FTB_MainForm）
+                if (ModeSetLog.Check(richTextBox1, ftb.SET_CHARGE_CHAR_VOLT(v1), textBox1, () => ftb.GET_CHARGE_CHAR_VOLT_RANGE()[1], "设置充电电压失败", "設定充電電壓失敗", "Failed to set charging voltage")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CHARGE_CHAR_CURRENT(v2), textBox2, () => ftb.GET_CHARGE_CHAR_CURRENT_RANGE()[1], "设置充电电流失败", "設定充電電流失敗", "Failed to set charging current")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CHARGE_CHAR_POWER(v3), null, null, "设置充电功率失败", "設定充電功率失敗", "Failed to set charging power")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CHARGE_STOP_VOLT(v4), textBox4, () => ftb.GET_CHARGE_STOP_VOLT_RANGE()[1], "设置终止电压失败", "設定終止電壓失敗", "Failed to set termination voltage")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CHARGE_STOP_CURRENT(v5), textBox5, () => ftb.GET_CHARGE_STOP_CURRENT_RANGE()[1], "设置终止电流失败", "設定終止電流失敗", "Failed to set termination current")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CHARGE_STOP_QUANTITY(v6), textBox6, () => ftb.GET_CHARGE_STOP_QUANTITY_RANGE()[1], "设置终止电量失败", "設定終止電量失敗", "Failed to set termination capacity")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CHARGE_STOP_TIMES(v7), textBox7, () => ftb.GET_CHARGE_STOP_TIMES_RANGE()[1], "设置终止时间失败", "設定終止時間失敗", "Failed to set termination time"))
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
-                FTBSetLog.Show(richTextBox1, ex.Message + Environment.NewLine);
+                ModeSetLog.Add(richTextBox1, ex.Message, Color.Red);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 
@@ -9,13 +10,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     /// </summary>
     public partial class CR_SET_FORM : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public CR_SET_FORM(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -51,19 +50,19 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 float v6 = float.Parse(textBox6.Text);
                 float v7 = float.Parse(textBox7.Text);
                 FTBWapper ftb = devObject.FTBObject;
-                string infoMsg = string.Empty;
-                infoMsg += FTBSetLog.Check(ftb.SET_CR_VOLT(v1), textBox1, () => ftb.GET_CR_MAX_VOLT_RANGER()[1], "设置电压失败!", "設定電壓失敗!", "Failed to set voltage!");
-                infoMsg += FTBSetLog.Check(ftb.SET_CR_CURRENT(v2), textBox2, () => ftb.GET_CR_MAX_CURRENT_RANGER()[1], "设置源电流失败!", "設定源電流失敗!", "Failed to set source current!");
-                infoMsg += FTBSetLog.Check(ftb.SET_CR_LOAD_CURRENT(v3), textBox3, () => ftb.GET_CR_MAX_LOAD_CURRENT_RANGER()[1], "设置载电流失败!", "設定載電流失敗!", "Failed to set load current!");
-                infoMsg += FTBSetLog.Check(ftb.SET_CR_POWER(v4), textBox4, () => ftb.GET_CR_MAX_POWER_RANGER()[1], "设置源功率失败!", "設定源功率失敗!", "Failed to set source power!");
-                infoMsg += FTBSetLog.Check(ftb.SET_CR_LOAD_POWER(v5), textBox5, () => ftb.GET_CR_MAX_LOAD_POWER_RANGER()[1], "设置载功率失败!", "設定載功率失敗!", "Failed to set load power!");
-                infoMsg += FTBSetLog.Check(ftb.SET_CR_RESI(v6), textBox6, () => ftb.GET_CR_MAX_RISE_RANGER()[1], "设置源电阻失败!", "設定源電阻失敗!", "Failed to set source resistance!");
-                infoMsg += FTBSetLog.Check(ftb.SET_CR_LOAD_RESI(v7), textBox7, () => ftb.GET_CR_MAX_LOAD_RISE_RANGER()[1], "设置载电阻失败!", "設定載電阻失敗!", "Failed to set load resistance!");
-                FTBSetLog.Show(richTextBox1, infoMsg);
+                // & 不短路：每项都写；全部成功才记“设置完成”（同 FTB_MainForm）
+                if (ModeSetLog.Check(richTextBox1, ftb.SET_CR_VOLT(v1), textBox1, () => ftb.GET_CR_MAX_VOLT_RANGER()[1], "设置电压失败!", "設定電壓失敗!", "Failed to set voltage!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CR_CURRENT(v2), textBox2, () => ftb.GET_CR_MAX_CURRENT_RANGER()[1], "设置源电流失败!", "設定源電流失敗!", "Failed to set source current!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CR_LOAD_CURRENT(v3), textBox3, () => ftb.GET_CR_MAX_LOAD_CURRENT_RANGER()[1], "设置载电流失败!", "設定載電流失敗!", "Failed to set load current!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CR_POWER(v4), textBox4, () => ftb.GET_CR_MAX_POWER_RANGER()[1], "设置源功率失败!", "設定源功率失敗!", "Failed to set source power!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CR_LOAD_POWER(v5), textBox5, () => ftb.GET_CR_MAX_LOAD_POWER_RANGER()[1], "设置载功率失败!", "設定載功率失敗!", "Failed to set load power!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CR_RESI(v6), textBox6, () => ftb.GET_CR_MAX_RISE_RANGER()[1], "设置源电阻失败!", "設定源電阻失敗!", "Failed to set source resistance!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_CR_LOAD_RESI(v7), textBox7, () => ftb.GET_CR_MAX_LOAD_RISE_RANGER()[1], "设置载电阻失败!", "設定載電阻失敗!", "Failed to set load resistance!"))
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
-                FTBSetLog.Show(richTextBox1, ex.Message + Environment.NewLine);
+                ModeSetLog.Add(richTextBox1, ex.Message, Color.Red);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 
@@ -9,13 +10,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     /// </summary>
     public partial class DISH_SET_FORM : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public DISH_SET_FORM(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -47,17 +46,17 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 float v4 = float.Parse(textBox4.Text);
                 int v5 = int.Parse(textBox5.Text);
                 FTBWapper ftb = devObject.FTBObject;
-                string infoMsg = string.Empty;
-                infoMsg += FTBSetLog.Check(ftb.SET_DISCH_CURRENT(v1), textBox1, () => ftb.GET_DISCH_CURRENT_RANGER()[1], "设置放电电流失败", "設定放電電流失敗", "Failed to set discharge current");
-                infoMsg += FTBSetLog.Check(ftb.SET_DISCH_POWER(v2), textBox2, () => ftb.GET_DISCH_POWER_RANGER()[1], "设置放电功率失败", "設定放電功率失敗", "Failed to set discharge power");
-                infoMsg += FTBSetLog.Check(ftb.SET_DISCH_STOP_VOLT(v3), textBox3, () => ftb.GET_DISCH_STOP_VOLT_RANGER()[1], "设置放电停止电压失败", "設定放電停止電壓失敗", "Failed to set discharge stop voltage");
-                infoMsg += FTBSetLog.Check(ftb.SET_DISCH_STOP_QUANTITY(v4), textBox4, () => ftb.GET_DISCH_STOP_QUANTITY_RANGER()[1], "设置放电停止电量失败", "設定放電停止電量失敗", "Failed to set discharge stop capacity");
-                infoMsg += FTBSetLog.Check(ftb.SET_DISCH_STOP_TIMES(v5), textBox5, () => ftb.GET_DISCH_STOP_TIMES_RANGER()[1], "设置放电停止时间失败", "設定放電停止時間失敗", "Failed to set discharge stop time");
-                FTBSetLog.Show(richTextBox1, infoMsg);
+                // & 不短路：每项都写；全部成功才记“设置完成”（同 FTB_MainForm）
+                if (ModeSetLog.Check(richTextBox1, ftb.SET_DISCH_CURRENT(v1), textBox1, () => ftb.GET_DISCH_CURRENT_RANGER()[1], "设置放电电流失败", "設定放電電流失敗", "Failed to set discharge current")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_DISCH_POWER(v2), textBox2, () => ftb.GET_DISCH_POWER_RANGER()[1], "设置放电功率失败", "設定放電功率失敗", "Failed to set discharge power")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_DISCH_STOP_VOLT(v3), textBox3, () => ftb.GET_DISCH_STOP_VOLT_RANGER()[1], "设置放电停止电压失败", "設定放電停止電壓失敗", "Failed to set discharge stop voltage")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_DISCH_STOP_QUANTITY(v4), textBox4, () => ftb.GET_DISCH_STOP_QUANTITY_RANGER()[1], "设置放电停止电量失败", "設定放電停止電量失敗", "Failed to set discharge stop capacity")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_DISCH_STOP_TIMES(v5), textBox5, () => ftb.GET_DISCH_STOP_TIMES_RANGER()[1], "设置放电停止时间失败", "設定放電停止時間失敗", "Failed to set discharge stop time"))
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
-                FTBSetLog.Show(richTextBox1, ex.Message + Environment.NewLine);
+                ModeSetLog.Add(richTextBox1, ex.Message, Color.Red);
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommEnumClass;
 
 namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 {
@@ -25,13 +24,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             ctl.Location = new Point(180, 22 + row * 28);
             ctl.Size = new Size(120, 21);
             group.Controls.Add(ctl);
-        }
-
-        private void SetrichTextBox(string value, Color color)
-        {
-            richTextBox1.Select(richTextBox1.TextLength, 0);
-            richTextBox1.SelectionColor = color;
-            richTextBox1.AppendText(value + Environment.NewLine);
         }
 
         private void FTB_DeviceInfo_Form_Load(object sender, EventArgs e)
@@ -84,40 +76,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 float c = Single.Parse(textBox7.Text);
                 float d = Single.Parse(textBox42.Text);
                 int f1 = int.Parse(textBox6.Text);
-                if (devObject.FTBObject.SET_OVERVOLTAGE_PROTECTION(a) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    textBox40.Text = devObject.FTBObject.GET_OVERVOLTAGE_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入保护电压失败!", "寫入保護電壓失敗!", "Write protection voltage failed!"), Color.Red);
-                }
-                if (devObject.FTBObject.SET_OVERCURRENT_PROTECTION(b) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    textBox41.Text = devObject.FTBObject.GET_OVERCURRENT_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入保护电流失败!", "寫入保護電流失敗!", "Write protection current failed!"), Color.Red);
-                }
-                if (devObject.FTBObject.SET_OVERPOWER_PROTECTION(c) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    textBox7.Text = devObject.FTBObject.GET_OVERPOWER_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入保护功率失败!", "寫入保護功率失敗!", "Write protection power failed!"), Color.Red);
-                }
-                if (devObject.FTBObject.SET_LOWVOLTAGE_PROTECTION(d) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    textBox42.Text = devObject.FTBObject.GET_LOWVOLTAGE_PROTECTION_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入低压保护失败!", "寫入低壓保護失敗!", "Write low voltage protection failed!"), Color.Red);
-                }
-                if (devObject.FTBObject.SET_REVERSE_CONNECTION_DETECTION_SWITCH(comboBox1.SelectedIndex) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    SetrichTextBox(LanguageText.Get("写入反接检测失败!", "寫入反接檢測失敗!", "Write reverse connection detection failed!"), Color.Red);
-                }
-                if (devObject.FTBObject.SET_MODE_CHANGE_PROTECTION(comboBox5.SelectedIndex) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    SetrichTextBox(LanguageText.Get("写入模式改变保护失败!", "寫入模式改變保護失敗!", "Write mode change protection failed!"), Color.Red);
-                }
-                if (devObject.FTBObject.SET_CONTINUED_LOAD_TIMES(f1) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    textBox6.Text = devObject.FTBObject.GET_CONTINUED_LOAD_TIMES_RANGER()[1].ToString();
-                    SetrichTextBox(LanguageText.Get("写入输出时间失败!", "寫入輸出時間失敗!", "Write output time failed!"), Color.Red);
-                }
-                SetrichTextBox(LanguageText.Get("设置完成", "設定完成", "Setup complete"), Color.Black);
+                ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_OVERVOLTAGE_PROTECTION(a), textBox40, () => devObject.FTBObject.GET_OVERVOLTAGE_PROTECTION_RANGER()[1], "写入保护电压失败!", "寫入保護電壓失敗!", "Write protection voltage failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_OVERCURRENT_PROTECTION(b), textBox41, () => devObject.FTBObject.GET_OVERCURRENT_PROTECTION_RANGER()[1], "写入保护电流失败!", "寫入保護電流失敗!", "Write protection current failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_OVERPOWER_PROTECTION(c), textBox7, () => devObject.FTBObject.GET_OVERPOWER_PROTECTION_RANGER()[1], "写入保护功率失败!", "寫入保護功率失敗!", "Write protection power failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_LOWVOLTAGE_PROTECTION(d), textBox42, () => devObject.FTBObject.GET_LOWVOLTAGE_PROTECTION_RANGER()[1], "写入低压保护失败!", "寫入低壓保護失敗!", "Write low voltage protection failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_REVERSE_CONNECTION_DETECTION_SWITCH(comboBox1.SelectedIndex), null, null, "写入反接检测失败!", "寫入反接檢測失敗!", "Write reverse connection detection failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_MODE_CHANGE_PROTECTION(comboBox5.SelectedIndex), null, null, "写入模式改变保护失败!", "寫入模式改變保護失敗!", "Write mode change protection failed!");
+                ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_CONTINUED_LOAD_TIMES(f1), textBox6, () => devObject.FTBObject.GET_CONTINUED_LOAD_TIMES_RANGER()[1], "写入输出时间失败!", "寫入輸出時間失敗!", "Write output time failed!");
+                ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
@@ -141,7 +107,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 devObject.FTBObject.SET_DEVICE_GPIB_ADDRESS(gpibadd);
                 devObject.FTBObject.SET_DEVICE_COMMUNICATION_PROTOCOL(comboBox3.SelectedIndex);
                 devObject.FTBObject.SET_DEVICE_MODBUS_ADDRESS(modadd);
-                SetrichTextBox(LanguageText.Get("设置完成,请重新启动设备", "設定完成，請重新啟動設備", "Setup complete, please restart the device!"), Color.Black);
+                ModeSetLog.Add(richTextBox1, LanguageText.Get("设置完成,请重新启动设备", "設定完成，請重新啟動設備", "Setup complete, please restart the device!"), Color.Black);
             }
             catch (Exception ex)
             {
@@ -156,14 +122,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         {
             try
             {
-                if (devObject.FTBObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    SetrichTextBox(LanguageText.Get("写入输出优先失败!", "寫入輸出優先失敗!", "Write output priority failed!"), Color.Red);
-                }
-                else
-                {
-                    SetrichTextBox(LanguageText.Get("设置完成", "設定完成", "Setup complete"), Color.Black);
-                }
+                if (ModeSetLog.Check(richTextBox1, devObject.FTBObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex), null, null, "写入输出优先失败!", "寫入輸出優先失敗!", "Write output priority failed!"))
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {

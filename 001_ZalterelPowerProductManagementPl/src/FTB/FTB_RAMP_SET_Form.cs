@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 
@@ -9,13 +10,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     /// </summary>
     public partial class FTB_RAMP_SET_Form : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public FTB_RAMP_SET_Form(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -51,19 +50,19 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 float v6 = float.Parse(textBox6.Text);
                 float v7 = float.Parse(textBox7.Text);
                 FTBWapper ftb = devObject.FTBObject;
-                string infoMsg = string.Empty;
-                infoMsg += FTBSetLog.Check(ftb.SET_RAMP_VOLT_A(v1), textBox1, () => ftb.GET_RAMP_VOLT_A__RANGE()[1], "设置电压A失败", "設定電壓A失敗", "Failed to set voltage A");
-                infoMsg += FTBSetLog.Check(ftb.SET_RAMP_VOLT_B(v2), textBox2, () => ftb.GET_RAMP_VOLT_B_RANGE()[1], "设置电压B失败", "設定電壓B失敗", "Failed to set voltage B");
-                infoMsg += FTBSetLog.Check(ftb.SET_RAMP_VOLT_C(v3), textBox3, () => ftb.GET_RAMP_VOLT_C_RANGE()[1], "设置电压C失败", "設定電壓C失敗", "Failed to set voltage C");
-                infoMsg += FTBSetLog.Check(ftb.SET_RAMP_SLOPE_AB(v4), textBox4, () => ftb.GET_RAMP_SLOPE_AB_RANGE()[1], "设置电压斜率AB失败", "設定電壓斜率AB失敗", "Failed to set voltage slope AB");
-                infoMsg += FTBSetLog.Check(ftb.SET_RAMP_SLOPE_BC(v5), textBox5, () => ftb.GET_RAMP_SLOPE_BC_RANGE()[1], "设置电压斜率BC失败", "設定電壓斜率BC失敗", "Failed to set voltage slope BC");
-                infoMsg += FTBSetLog.Check(ftb.SET_RAMP_CURRENT(v6), textBox6, () => ftb.GET_RAMP_CURRENT_RANGE()[1], "设置电流失败", "設定電流失敗", "Failed to set current");
-                infoMsg += FTBSetLog.Check(ftb.SET_RAMP_POWER(v7), textBox7, () => ftb.GET_RAMP_POWER_RANGE()[1], "设置功率失败", "設定功率失敗", "Failed to set power");
-                FTBSetLog.Show(richTextBox1, infoMsg);
+                // & 不短路：每项都写；全部成功才记“设置完成”（同 FTB_MainForm）
+                if (ModeSetLog.Check(richTextBox1, ftb.SET_RAMP_VOLT_A(v1), textBox1, () => ftb.GET_RAMP_VOLT_A__RANGE()[1], "设置电压A失败", "設定電壓A失敗", "Failed to set voltage A")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_RAMP_VOLT_B(v2), textBox2, () => ftb.GET_RAMP_VOLT_B_RANGE()[1], "设置电压B失败", "設定電壓B失敗", "Failed to set voltage B")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_RAMP_VOLT_C(v3), textBox3, () => ftb.GET_RAMP_VOLT_C_RANGE()[1], "设置电压C失败", "設定電壓C失敗", "Failed to set voltage C")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_RAMP_SLOPE_AB(v4), textBox4, () => ftb.GET_RAMP_SLOPE_AB_RANGE()[1], "设置电压斜率AB失败", "設定電壓斜率AB失敗", "Failed to set voltage slope AB")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_RAMP_SLOPE_BC(v5), textBox5, () => ftb.GET_RAMP_SLOPE_BC_RANGE()[1], "设置电压斜率BC失败", "設定電壓斜率BC失敗", "Failed to set voltage slope BC")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_RAMP_CURRENT(v6), textBox6, () => ftb.GET_RAMP_CURRENT_RANGE()[1], "设置电流失败", "設定電流失敗", "Failed to set current")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_RAMP_POWER(v7), textBox7, () => ftb.GET_RAMP_POWER_RANGE()[1], "设置功率失败", "設定功率失敗", "Failed to set power"))
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
-                FTBSetLog.Show(richTextBox1, ex.Message + Environment.NewLine);
+                ModeSetLog.Add(richTextBox1, ex.Message, Color.Red);
             }
         }
     }

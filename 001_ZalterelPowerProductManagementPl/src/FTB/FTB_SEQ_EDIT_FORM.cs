@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using CommEnumClass;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
@@ -11,13 +12,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     /// </summary>
     public partial class FTB_SEQ_EDIT_FORM : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public FTB_SEQ_EDIT_FORM(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -33,11 +32,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             {
                 FTBWapper ftb = devObject.FTBObject;
                 dataGridView1.Rows.Clear();
-                if (ftb.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value) != ModBusReturnResult.RESPONS_CORRECT)
-                {
-                    FTBSetLog.Show(richTextBox1, FTBSetLog.Text("读取序列文件失败", "讀取序列文件失敗", "Failed to read sequence file") + Environment.NewLine);
+                if (!ModeSetLog.Check(richTextBox1, ftb.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value), null, null, "读取序列文件失败", "讀取序列文件失敗", "Failed to read sequence file"))
                     return;
-                }
                 int len = ftb.GET_SEQ_EDIT_FILELEN();
                 textBox1.Text = ftb.GET_SEQ_EDIT_LOOPS().ToString();
                 textBox2.Text = ftb.GET_SEQ_EDIT_LINKFILE().ToString();
@@ -55,7 +51,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             }
         }
 
-        // 保存：先解析全部行，再写文件号、长度、循环、链接和各步，全部成功才保存到文件
+        // 保存：先解析全部行，再写文件号、长度、循环、链接和各步，然后保存到文件（同 SEQ_EDIT_FORM）；全部成功才记“设置完成”
         private void button2_Click(object sender, EventArgs e)
         {
             try
@@ -73,10 +69,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     steps.Add(step);
                 }
                 FTBWapper ftb = devObject.FTBObject;
-                string infoMsg = FTBSetLog.Check(ftb.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value), null, null, "设置序列文件号失败", "設定序列文件號失敗", "Failed to set sequence file number");
-                infoMsg += FTBSetLog.Check(ftb.SET_SEQ_EDIT_FILELEN(steps.Count), null, null, "设置序列长度失败", "設定序列長度失敗", "Failed to set sequence length");
-                infoMsg += FTBSetLog.Check(ftb.SET_SEQ_EDIT_LOOPS(loops), null, null, "设置循环次数失败", "設定循環次數失敗", "Failed to set loop count");
-                infoMsg += FTBSetLog.Check(ftb.SET_SEQ_EDIT_LINKFILE(link), null, null, "设置链接文件失败", "設定鏈接文件失敗", "Failed to set link file");
+                // & 不短路：每项都写
+                bool ok = ModeSetLog.Check(richTextBox1, ftb.SET_SEQ_EDIT_FILE((int)numericUpDown1.Value), null, null, "设置序列文件号失败", "設定序列文件號失敗", "Failed to set sequence file number")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_SEQ_EDIT_FILELEN(steps.Count), null, null, "设置序列长度失败", "設定序列長度失敗", "Failed to set sequence length")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_SEQ_EDIT_LOOPS(loops), null, null, "设置循环次数失败", "設定循環次數失敗", "Failed to set loop count")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_SEQ_EDIT_LINKFILE(link), null, null, "设置链接文件失败", "設定鏈接文件失敗", "Failed to set link file");
                 for (int i = 0; i < steps.Count; i++)
                 {
                     if (ftb.SET_SEQ_EDIT_STEP(i + 1) != ModBusReturnResult.RESPONS_CORRECT
@@ -87,16 +84,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                         || ftb.SET_SEQ_EDIT_STEP_LOAD_POWER(steps[i][4]) != ModBusReturnResult.RESPONS_CORRECT
                         || ftb.SET_SEQ_EDIT_STEP_RUNTIMES(steps[i][5]) != ModBusReturnResult.RESPONS_CORRECT)
                     {
-                        infoMsg += FTBSetLog.Text("设置第" + (i + 1) + "步失败", "設定第" + (i + 1) + "步失敗", "Failed to set step " + (i + 1)) + Environment.NewLine;
+                        ok = false;
+                        ModeSetLog.Fail(richTextBox1, "设置第" + (i + 1) + "步失败", "設定第" + (i + 1) + "步失敗", "Failed to set step " + (i + 1));
                     }
                 }
-                if (infoMsg == string.Empty)
-                    infoMsg = FTBSetLog.Check(ftb.SET_SEQ_EDIT_FILE_SAVE(), null, null, "保存序列文件失败", "儲存序列文件失敗", "Failed to save sequence file");
-                FTBSetLog.Show(richTextBox1, infoMsg);
+                if (ModeSetLog.Check(richTextBox1, ftb.SET_SEQ_EDIT_FILE_SAVE(), null, null, "保存序列文件失败", "儲存序列文件失敗", "Failed to save sequence file") && ok)
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
-                FTBSetLog.Show(richTextBox1, ex.Message + Environment.NewLine);
+                ModeSetLog.Add(richTextBox1, ex.Message, Color.Red);
             }
         }
     }

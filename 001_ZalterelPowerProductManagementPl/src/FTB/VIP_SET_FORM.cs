@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Zalterel.Power.ProductManagementPlatform.FTBSDK;
 
@@ -9,13 +10,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
     /// </summary>
     public partial class VIP_SET_FORM : Form
     {
-        private int _ChIndex;
         private DeviceObject devObject;
 
         public VIP_SET_FORM(int chIndex, DeviceObject devObj)
         {
             InitializeComponent();
-            _ChIndex = chIndex;
             devObject = devObj;
         }
 
@@ -59,23 +58,23 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 float v10 = float.Parse(textBox10.Text);
                 float v11 = float.Parse(textBox11.Text);
                 FTBWapper ftb = devObject.FTBObject;
-                string infoMsg = string.Empty;
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_VOLT(v1), textBox1, () => ftb.GET_VI_VOLT_RANGER()[1], "设置电压失败!", "設定電壓失敗!", "Failed to set voltage!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_CURRENT(v2), textBox2, () => ftb.GET_VI_CURRENT_RANGER()[1], "设置源电流失败!", "設定源電流失敗!", "Failed to set source current!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_LOAD_CURRENT(v3), textBox3, () => ftb.GET_VI_LOAD_CURRENT_RANGER()[1], "设置载电流失败!", "設定載電流失敗!", "Failed to set load current!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_POWER(v4), textBox4, () => ftb.GET_VI_POWER_RANGER()[1], "设置源功率失败!", "設定源功率失敗!", "Failed to set source power!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_LOAD_POWER(v5), textBox5, () => ftb.GET_VI_LOAD_POWER_RANGER()[1], "设置载功率失败!", "設定載功率失敗!", "Failed to set load power!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_VOLT_RISING_SLOPE(v6), textBox6, () => ftb.GET_VI_VOLT_UPSLOPE_RANGER()[1], "设置电压上升斜率失败!", "設定電壓上升斜率失敗!", "Failed to set voltage rise slope!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_VOLT_DESCENT_SLOPE(v7), textBox7, () => ftb.GET_VI_VOLT_DOWNSLOPE_RANGER()[1], "设置电压下降斜率失败!", "設定電壓下降斜率失敗!", "Failed to set voltage fall slope!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_CURRENT_RISING_SLOPE(v8), textBox8, () => ftb.GET_VI_CURRENT_UPSLOPE_RANGER()[1], "设置源电流上升斜率失败!", "設定源電流上升斜率失敗!", "Failed to set source current rise slope!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_CURRENT_DESCENT_SLOPE(v9), textBox9, () => ftb.GET_VI_CURRENT_DOWNSLOPE_RANGER()[1], "设置源电流下降斜率失败!", "設定源電流下降斜率失敗!", "Failed to set source current fall slope!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_LOAD_CURRENT_RISING_SLOPE(v10), textBox10, () => ftb.GET_VI_LOAD_CURRENT_UPSLOPE_RANGER()[1], "设置载电流上升斜率失败!", "設定載電流上升斜率失敗!", "Failed to set load current rise slope!");
-                infoMsg += FTBSetLog.Check(ftb.SET_VI_LOAD_CURRENT_DESCENT_SLOPE(v11), textBox11, () => ftb.GET_VI_LOAD_CURRENT_DOWNSLOPE_RANGER()[1], "设置载电流下降斜率失败!", "設定載電流下降斜率失敗!", "Failed to set load current fall slope!");
-                FTBSetLog.Show(richTextBox1, infoMsg);
+                // & 不短路：每项都写；全部成功才记“设置完成”（同 FTB_MainForm）
+                if (ModeSetLog.Check(richTextBox1, ftb.SET_VI_VOLT(v1), textBox1, () => ftb.GET_VI_VOLT_RANGER()[1], "设置电压失败!", "設定電壓失敗!", "Failed to set voltage!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_CURRENT(v2), textBox2, () => ftb.GET_VI_CURRENT_RANGER()[1], "设置源电流失败!", "設定源電流失敗!", "Failed to set source current!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_LOAD_CURRENT(v3), textBox3, () => ftb.GET_VI_LOAD_CURRENT_RANGER()[1], "设置载电流失败!", "設定載電流失敗!", "Failed to set load current!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_POWER(v4), textBox4, () => ftb.GET_VI_POWER_RANGER()[1], "设置源功率失败!", "設定源功率失敗!", "Failed to set source power!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_LOAD_POWER(v5), textBox5, () => ftb.GET_VI_LOAD_POWER_RANGER()[1], "设置载功率失败!", "設定載功率失敗!", "Failed to set load power!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_VOLT_RISING_SLOPE(v6), textBox6, () => ftb.GET_VI_VOLT_UPSLOPE_RANGER()[1], "设置电压上升斜率失败!", "設定電壓上升斜率失敗!", "Failed to set voltage rise slope!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_VOLT_DESCENT_SLOPE(v7), textBox7, () => ftb.GET_VI_VOLT_DOWNSLOPE_RANGER()[1], "设置电压下降斜率失败!", "設定電壓下降斜率失敗!", "Failed to set voltage fall slope!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_CURRENT_RISING_SLOPE(v8), textBox8, () => ftb.GET_VI_CURRENT_UPSLOPE_RANGER()[1], "设置源电流上升斜率失败!", "設定源電流上升斜率失敗!", "Failed to set source current rise slope!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_CURRENT_DESCENT_SLOPE(v9), textBox9, () => ftb.GET_VI_CURRENT_DOWNSLOPE_RANGER()[1], "设置源电流下降斜率失败!", "設定源電流下降斜率失敗!", "Failed to set source current fall slope!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_LOAD_CURRENT_RISING_SLOPE(v10), textBox10, () => ftb.GET_VI_LOAD_CURRENT_UPSLOPE_RANGER()[1], "设置载电流上升斜率失败!", "設定載電流上升斜率失敗!", "Failed to set load current rise slope!")
+                    & ModeSetLog.Check(richTextBox1, ftb.SET_VI_LOAD_CURRENT_DESCENT_SLOPE(v11), textBox11, () => ftb.GET_VI_LOAD_CURRENT_DOWNSLOPE_RANGER()[1], "设置载电流下降斜率失败!", "設定載電流下降斜率失敗!", "Failed to set load current fall slope!"))
+                    ModeSetLog.Done(richTextBox1);
             }
             catch (Exception ex)
             {
-                FTBSetLog.Show(richTextBox1, ex.Message + Environment.NewLine);
+                ModeSetLog.Add(richTextBox1, ex.Message, Color.Red);
             }
         }
     }
