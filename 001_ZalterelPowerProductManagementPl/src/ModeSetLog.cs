@@ -10,12 +10,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
     /// </summary>
     internal static class ModeSetLog
     {
-        // 仅供 FTB_PV_SET_FORM 与 PV_Test_History_Form，其余用 LanguageText.Get
-        public static string Text(string cn, string cht, string en)
-        {
-            return LanguageText.Get(cn, cht, en);
-        }
-
         public static void Add(RichTextBox box, string value, Color color)
         {
             if (box.Lines.Length > 30)
