@@ -102,6 +102,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             FTB_testModeDic.Add(3, "CHAR");
             FTB_testModeDic.Add(4, "DISC");
             FTB_testModeDic.Add(5, "RAMP");
+            FTB_testModeDic.Add(6, "Wave");
             FTB_testModeDic.Add(7, "PV-SIM");
         }
 
@@ -323,7 +324,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             Control[] chCTl = chDispCtl.Controls.Find(ctlName, false);
             if (chCTl != null)
             {
-                (chCTl[0] as ComboBox).SelectedIndex = value;
+                // A mode with no item in the list (an FTB unit left in PV-SIM) selects none.
+                (chCTl[0] as ComboBox).SelectedIndex = value < (chCTl[0] as ComboBox).Items.Count ? value : -1;
             }
         }
 
@@ -1924,8 +1926,6 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     // ("RAMP") with output on and no protection is 5 × 128 + 1 = 641.
                     _devObject.ProctedState = int.Parse(DataConvert.ConvertString(bit32.Substring(10, 6), 2, 10));
                     _devObject.TestMode = int.Parse(DataConvert.ConvertString(bit32.Substring(bit32.Length - 12, 5), 2, 10));
-                    // FTB_testModeDic has no key 6, so a unit reporting mode 6 throws here. The
-                    // ON/OFF/protection label is then not refreshed on that pass.
                     FindConrolChangeDisplay(ch_titleControls[ch_index], "lb_temp2", FTB_testModeDic[_devObject.TestMode]);
                     if (_devObject.ProctedState > 0)
                     {

@@ -79,11 +79,12 @@ namespace PlatformUI.Tests
             Environment.CurrentDirectory = dir;
             XmlReadWriteClass.SetXmlAttributeValueByXPath("Link_config.xml", "//root//SearchAddress", "Ip", "127.0.0.1");
             XmlReadWriteClass.SetXmlAttributeValueByXPath("Link_config.xml", "//root//FIFO_Speed", "Speed", "0");
-            // Both units start off, in RAMP mode (earlier tests share the stand-in).
+            // Both units start off, the FTG unit in RAMP mode and the FTB unit in PV-SIM, which
+            // its tile's list does not hold (earlier tests share the stand-in).
             var g = UnitsTests.Ftg(47801);
             var b = UnitsTests.Ftb(47802);
             g.SET_TEST_ON_OFF(0); g.SET_TEST_FUNCTION(4); g.DisConnection();
-            b.SET_TEST_ON_OFF(0); b.SET_TEST_FUNCTION(5); b.DisConnection();
+            b.SET_TEST_ON_OFF(0); b.SET_TEST_FUNCTION(7); b.DisConnection();
             var form = new MainForm();
             try
             {
@@ -99,17 +100,22 @@ namespace PlatformUI.Tests
                 Assert.Equal(new[] { 0, 1 }, units.Select(u => u.PowerDeviceType));
                 Assert.All(units, u => Assert.True(u.OnlineState));
 
-                // Each tile lists its unit type's modes and shows the unit's mode; a pick on the
-                // FTB tile sends the FTB code (CHARGE = 3).
+                // Each tile lists its unit type's modes and shows the unit's mode (PV-SIM has no
+                // item: none is selected, the mode label names it); a pick on the FTB tile sends
+                // the FTB code (Wave = 6), which the mode label then reads.
                 var tiles = (CH_TitleDisplayControl[])Field(form, "ch_titleControls");
                 var ftgModes = (ComboBox)tiles[0].Controls.Find("comboBox3", false)[0];
                 var ftbModes = (ComboBox)tiles[1].Controls.Find("comboBox3", false)[0];
-                Assert.Equal(new[] { "RAMP", "RAMP" }, new[] { ftgModes.Text, ftbModes.Text });
+                var ftbMode = tiles[1].Controls.Find("lb_temp2", false)[0];
+                Assert.Equal(new[] { "RAMP", "" }, new[] { ftgModes.Text, ftbModes.Text });
                 Assert.Equal("DYNA", ftgModes.Items[5]);
-                ftbModes.SelectedIndex = 3;
+                Pump(() => ftbMode.Text == "PV-SIM", 3000);
+                Assert.Equal("PV-SIM", ftbMode.Text);
+                ftbModes.SelectedIndex = 6;
                 Call(tiles[1], "comboBox3_SelectionChangeCommitted", ftbModes, EventArgs.Empty);
-                Assert.Equal("CHARGE", ftbModes.Text);
-                Assert.Equal(3, units[1].FTBObject.GET_TEST_FUNCTION());
+                Assert.Equal(6, units[1].FTBObject.GET_TEST_FUNCTION());
+                Pump(() => ftbMode.Text == "Wave", 3000);
+                Assert.Equal("Wave", ftbMode.Text);
 
                 // English reaches the tiles' buttons and windows opened after the switch.
                 Call(form, "英语EnglishToolStripMenuItem_Click", form, EventArgs.Empty);

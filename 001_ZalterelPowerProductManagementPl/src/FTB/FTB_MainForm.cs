@@ -582,6 +582,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
             FTB_testModeDic.Add((int)FTBConst.FTB_testMode.CHAR, "CHAR");
             FTB_testModeDic.Add((int)FTBConst.FTB_testMode.DISC, "DISC");
             FTB_testModeDic.Add((int)FTBConst.FTB_testMode.RAMP, "RAMP");
+            FTB_testModeDic.Add((int)FTBConst.FTB_testMode.Wave, "Wave");
             //光伏模式
             FTB_testModeDic.Add((int)FTBConst.FTB_testMode.PVINIT, "PV-SIM");
             FTB_testModeDic.Add((int)FTBConst.FTB_testMode.BATINIT, "BAT-SIM");
