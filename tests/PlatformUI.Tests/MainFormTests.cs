@@ -122,6 +122,21 @@ namespace PlatformUI.Tests
                 Assert.Equal("Start", tiles[0].Controls.Find("button5", false)[0].Text);
                 using (var history = new Show_Device_History_Form())
                     Assert.Equal("History Data", history.Text);
+                // The FTB tile's unit window (modal): a timer reads a page's and a button's texts and closes it.
+                string[] ftbTexts = null;
+                using (var close = new System.Windows.Forms.Timer { Interval = 300 })
+                {
+                    close.Tick += delegate
+                    {
+                        var ftb = Application.OpenForms.OfType<Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_MainForm>().FirstOrDefault();
+                        if (ftb == null || ftbTexts != null) return;
+                        ftbTexts = new[] { "tabPage2", "button7" }.Select(n => ftb.Controls.Find(n, true)[0].Text).ToArray();
+                        ftb.Close();
+                    };
+                    close.Start();
+                    Call(form, "MainForm_ShowDeviceInfoEvent", 1);
+                }
+                Assert.Equal(new[] { "Device Information", "Set" }, ftbTexts);
                 Call(form, "中文ChineseToolStripMenuItem_Click", form, EventArgs.Empty);
                 Assert.Equal("启动", tiles[0].Controls.Find("button5", false)[0].Text);
 
