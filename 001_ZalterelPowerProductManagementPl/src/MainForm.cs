@@ -1066,17 +1066,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
 
                         this._deviceObj[chIndex].FTGObject.SET_TEST_ON_OFF(1);
-                        // Waits up to 5 × 100 ms on the UI thread for the state thread to report
-                        // ON; the FTB branch below waits up to 10 × 100 ms. With the state poll
-                        // running about every 700 ms, the wait can end before ON is seen.
-                        for (int i = 0; i < 5; i++)
+                        // Waits up to 10 × 100 ms on the UI thread, as the FTB branch below, for
+                        // the state thread (polling about every 700 ms) to report ON.
+                        for (int i = 0; i < 10; i++)
                         {
                             if (_deviceObj[chIndex].OnOffState) break;
                             Thread.Sleep(100);
                         }
                         // Allow_WriteData is set whether or not ON was seen. If the display thread
-                        // passes while OnOffState is still false, it clears the flag and calls
-                        // CloseFile.
+                        // passes while OnOffState is still false (a state pass slower than the
+                        // wait), it clears the flag and calls CloseFile.
                         this._deviceObj[chIndex].Allow_WriteData = true;//允许写文件
                         this._deviceObj[chIndex].TestFilefFfoObject.InitFIFO_Write_FILE_Stream(FIFO_SAVE_PATCH, _deviceObj[chIndex].DeviceNumber, this.sleepAllTime);
 

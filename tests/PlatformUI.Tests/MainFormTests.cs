@@ -148,11 +148,13 @@ namespace PlatformUI.Tests
                 Call(form, "MainForm_SetVoltEvent", 0, 15f);
                 Assert.Equal(15f, units[0].FTGObject.GET_VI_VOLT());
 
-                // Start: output goes on and a capture is logged while it is on.
+                // Start: output goes on and a capture is logged while it is on (the start waits
+                // for the state poll to see ON): stop after its first record.
                 Call(form, "MainForm_StartTestEvent", 0);
-                Pump(() => false, 1500);
+                var capDir = Path.Combine("FIFO_Data", "1");
+                Pump(() => Directory.Exists(capDir) && Directory.GetFiles(capDir, "TestData*_SD100.cap").Any(f => new FileInfo(f).Length > 24), 5000);
                 Call(form, "MainForm_StopTestEvent", 0);
-                var cap = Directory.GetFiles(Path.Combine("FIFO_Data", "1"), "TestData*_SD100.cap").Single();
+                var cap = Directory.GetFiles(capDir, "TestData*_SD100.cap").Single();
                 var reader = new PVFILE_IO_BaseClass();
                 // The display thread closes the capture on its first pass after the unit is off;
                 // on a loaded machine its first record may come later still.
@@ -161,7 +163,7 @@ namespace PlatformUI.Tests
                 {
                     if (reader.InitFIFO_Read_FILE_Stream(cap)) { first = reader.Rrite_FIFO_DATA(); reader.CloseFile(); }
                     return first != null;
-                }, 3000);
+                }, 8000);
                 Assert.NotNull(first);
                 Assert.Equal(15f, BitConverter.ToSingle(first.Take(4).Reverse().ToArray(), 0));
 
