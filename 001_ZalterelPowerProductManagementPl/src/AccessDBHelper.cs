@@ -43,8 +43,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 // Open throws if the connection is already open, for example after ExecReader;
                 // that exception is caught and reported as -1.
                 oledbConn.Open();
-                rows = cmd.ExecuteNonQuery();
-                oledbConn.Close();
+                try
+                {
+                    rows = cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    oledbConn.Close();
+                }
             }
             catch (Exception)
             {
@@ -65,9 +71,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             OleDbDataAdapter dataAdapter = new OleDbDataAdapter(sqlComm);
             oledbConn.Open();
 
-            dataAdapter.Fill(ds);
-
-            oledbConn.Close();
+            try
+            {
+                dataAdapter.Fill(ds);
+            }
+            finally
+            {
+                oledbConn.Close();
+            }
 
             return ds;
  
