@@ -407,6 +407,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
             // The row index is kept so that the dialog's change callback writes back to this row.
             CuurrentSelectItem = doubleBufferListView1.SelectedItems[0].Index;
+            if (doubleBufferListView1.SelectedItems[0].Tag == null || doubleBufferListView1.SelectedItems[0].SubItems.Count < 3)
+            {
+                return;
+            }
             // The Tag holds the int set on creation or the ItemTag loaded from the database. Going
             // through ToString and int.Parse covers either.
             int tempTag = int.Parse(doubleBufferListView1.SelectedItems[0].Tag.ToString());
@@ -791,9 +795,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     MessageBox.Show(" Import succeeded ");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                panel1.Visible = false;
+                MessageBox.Show(ex.Message);
             }
         }
 
