@@ -106,5 +106,20 @@ namespace PlatformUI.Tests
             f.Close();
             w.DisConnection();
         }
+
+        // A refused charging power (over the unit's 3000 W) puts the unit's charging power back in its box.
+        [Fact]
+        public void RefusedChargePowerShowsTheUnitsChargePower()
+        {
+            w.SET_CHARGE_CHAR_POWER(500f);
+            var f = Open();
+            var b = F<Button>(f, "button6");
+            ((TabControl)b.Parent.Parent).SelectedTab = (TabPage)b.Parent;
+            F<TextBox>(f, "textBox16").Text = "5000";
+            b.PerformClick();
+            Assert.Equal("500.000", F<TextBox>(f, "textBox16").Text);
+            f.Close();
+            w.DisConnection();
+        }
     }
 }

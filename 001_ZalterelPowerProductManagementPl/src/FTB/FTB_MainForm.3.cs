@@ -621,22 +621,29 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 int GPIB_ADDR = int.Parse(textBox48.Text);
                 int MODBUS_ADDR = int.Parse(textBox50.Text);
 
+                bool ok = true;
                 //设置设备IP地址
-                devObject.FTBObject.SET_DEVICE_IPADDRESS(textBox47.Text);
+                ok &= devObject.FTBObject.SET_DEVICE_IPADDRESS(textBox47.Text);
                 //设置子网掩码
-                devObject.FTBObject.SET_DEVICE_SUBNETMASK(textBox49.Text);
+                ok &= devObject.FTBObject.SET_DEVICE_SUBNETMASK(textBox49.Text);
                 //串口波特率
-                devObject.FTBObject.SET_DEVICE_SERIALBAUDRATE(comboBox6.SelectedIndex);
+                ok &= devObject.FTBObject.SET_DEVICE_SERIALBAUDRATE(comboBox6.SelectedIndex) == ModBusReturnResult.RESPONS_CORRECT;
                 //串口校验方式
-                devObject.FTBObject.SET_DEVICE_SERIAL_VERIFICATION(comboBox2.SelectedIndex);
+                ok &= devObject.FTBObject.SET_DEVICE_SERIAL_VERIFICATION(comboBox2.SelectedIndex) == ModBusReturnResult.RESPONS_CORRECT;
                 //设置设备在GPIB总线器件的地址
-                devObject.FTBObject.SET_DEVICE_GPIB_ADDRESS(GPIB_ADDR);
+                ok &= devObject.FTBObject.SET_DEVICE_GPIB_ADDRESS(GPIB_ADDR) == ModBusReturnResult.RESPONS_CORRECT;
                 //设置设备当前的协议
-                devObject.FTBObject.SET_DEVICE_COMMUNICATION_PROTOCOL(comboBox3.SelectedIndex);
+                ok &= devObject.FTBObject.SET_DEVICE_COMMUNICATION_PROTOCOL(comboBox3.SelectedIndex) == ModBusReturnResult.RESPONS_CORRECT;
                 //设置设备的MODBUS地址
-                devObject.FTBObject.SET_DEVICE_MODBUS_ADDRESS(MODBUS_ADDR);
+                ok &= devObject.FTBObject.SET_DEVICE_MODBUS_ADDRESS(MODBUS_ADDR) == ModBusReturnResult.RESPONS_CORRECT;
 
-                if (Language == "zh-CN")
+                if (!ok)
+                {
+                    string failMsg = Language == "zh-CN" ? "写入通讯配置失败!" : Language == "zh-CHT" ? "寫入通訊配置失敗!" : " Failed to write communication settings! ";
+                    SetrichTextBox(failMsg);
+                    SetTextLighColor(failMsg, Color.Red);
+                }
+                else if (Language == "zh-CN")
                 {
                     // Asks for a device restart after the communication settings are written.
                     SetrichTextBox("设置完成,请重新启动设备");
@@ -672,9 +679,22 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 
         private void button14_Click(object sender, EventArgs e)
         {
-            // Sends the comboBox7 index with no try block and no result check. With nothing
+            // Sends the comboBox7 index and reports a rejection or error. With nothing
             // selected, the index is -1.
-            devObject.FTBObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex);
+            try
+            {
+                if (devObject.FTBObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex) != ModBusReturnResult.RESPONS_CORRECT)
+                {
+                    string failMsg = Language == "zh-CN" ? "设置失败!" : Language == "zh-CHT" ? "設定失敗!" : " Setup failed! ";
+                    SetrichTextBox(failMsg);
+                    SetTextLighColor(failMsg, Color.Red);
+                }
+            }
+            catch (Exception er)
+            {
+                SetrichTextBox(er.Message);
+                SetTextLighColor(er.Message, Color.Red);
+            }
         }
         #endregion
 
@@ -735,7 +755,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 // 设置设备充电功率
                 if (devObject.FTBObject.SET_CHARGE_CHAR_POWER(CHAR_POWER) != ModBusReturnResult.RESPONS_CORRECT)
                 {
-                    textBox16.Text = devObject.FTBObject.GET_CHARGE_CHAR_CURRENT_RANGE()[1].ToString();
+                    textBox16.Text = devObject.FTBObject.GET_CHARGE_CHAR_POWER().ToString("f3");
                     if (Language == "zh-CN")
                     {
                         infoMsg = infoMsg + "设置充电功率失败" + Environment.NewLine;
