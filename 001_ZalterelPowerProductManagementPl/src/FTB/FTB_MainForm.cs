@@ -192,13 +192,17 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 
                         #region 获取回读值
                         float[] floatArray = this.devObject.FTBObject.GET_DISPLAY_DATA();
-                        // The retry count is kept on the device object and is only ever
-                        // incremented here. Once it reaches 5, the device is marked offline and
+                        // The retry count is kept on the device object and is reset after a
+                        // successful read. Once it reaches 5, the device is marked offline and
                         // the loop at the top skips all further reads.
                         while (floatArray == null && devObject.RetryTime < 5)
                         {
                             floatArray = this.devObject.FTBObject.GET_DISPLAY_DATA();
                             devObject.RetryTime++;
+                        }
+                        if (floatArray != null)
+                        {
+                            devObject.RetryTime = 0;
                         }
                         if (this.devObject.RetryTime >= 5)
                         {
