@@ -1246,8 +1246,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 {
                     //显示数据
                     Thread m_PlayBackThread = new Thread(ShowSearchData);
-                    // This is a foreground thread, so closing the form does not end it. The loop
+                    // This is a background thread, and closing the form sets StopFlag. The loop
                     // ends only on StopFlag or at the end of the data.
+                    m_PlayBackThread.IsBackground = true;
+                    PlayBackDone = false;
                     m_PlayBackThread.Start();
 
                 }
@@ -1353,8 +1355,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 // The V/P flag goes on the default bottom/left axes, where power is drawn. The V/I
                 // flag goes on the top/right axes, where current is drawn. Each flag is therefore
                 // read against the scale of its own curve. Both start at (0, 0).
-                plotSurface2D1.Add(VP_LinePlot);
-                VP_LinePlot.Label = "V/P";
+                this.Invoke((MethodInvoker)delegate
+                {
+                    plotSurface2D1.Add(VP_LinePlot);
+                    VP_LinePlot.Label = "V/P";
+                });
 
                 NPlot.Marker viMarker = new Marker(Marker.MarkerType.Flag, 7, new Pen(Color.Green, 2));
                 NPlot.PointPlot VI_LinePlot = new PointPlot(viMarker);
@@ -1362,7 +1367,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 VI_LinePlot.AbscissaData = new double[1] { 0 };
 
                 VI_LinePlot.Label = "V/I";
-                plotSurface2D1.Add(VI_LinePlot, NPlot.PlotSurface2D.XAxisPosition.Top, NPlot.PlotSurface2D.YAxisPosition.Right);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    plotSurface2D1.Add(VI_LinePlot, NPlot.PlotSurface2D.XAxisPosition.Top, NPlot.PlotSurface2D.YAxisPosition.Right);
+                });
 
                 while (true)
                 {
@@ -1376,18 +1384,21 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     }
 
                     // The status text is rewritten on every frame.
-                    if (Language == "zh-CN")
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        label11.Text = "正在对测试进行回放";
-                    }
-                    else if (Language == "zh-CHT")
-                    {
-                        label11.Text = "正在对测试进行回放";
-                    }
-                    else if (Language == "en-US")
-                    {
-                        label11.Text = " Playing back the test ......";
-                    }
+                        if (Language == "zh-CN")
+                        {
+                            label11.Text = "正在对测试进行回放";
+                        }
+                        else if (Language == "zh-CHT")
+                        {
+                            label11.Text = "正在对测试进行回放";
+                        }
+                        else if (Language == "en-US")
+                        {
+                            label11.Text = " Playing back the test ......";
+                        }
+                    });
 
 
                     //读取一帧数据
@@ -1442,39 +1453,54 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     // next frame.
                     Thread.Sleep(_sleepTime);
 
-                    (VP_LinePlot).OrdinateData = new double[1] { Power_FloatData };
-                    (VP_LinePlot).AbscissaData = new double[1] { Voltage_FloatData };
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        (VP_LinePlot).OrdinateData = new double[1] { Power_FloatData };
+                        (VP_LinePlot).AbscissaData = new double[1] { Voltage_FloatData };
 
-                    (VI_LinePlot).OrdinateData = new double[1] { Current_FloatData };
-                    (VI_LinePlot).AbscissaData = new double[1] { Voltage_FloatData };
+                        (VI_LinePlot).OrdinateData = new double[1] { Current_FloatData };
+                        (VI_LinePlot).AbscissaData = new double[1] { Voltage_FloatData };
 
-                    //数据实时显示
-                    plotSurface2D1.Refresh();
+                        //数据实时显示
+                        plotSurface2D1.Refresh();
+                    });
 
 
                     #endregion
                 }
 
                 // This is reached only at the end of the data or on Stop. Setting the flag here
-                // lets export run after a normal finish.
+                // lets export run after a normal finish; the file is already closed.
+                PlayBackDone = true;
                 StopFlag = true;
 
-                if (Language == "zh-CN")
+                this.Invoke((MethodInvoker)delegate
                 {
-                    label11.Text = "测试数据回放完成";
-                }
-                else if (Language == "zh-CHT")
-                {
-                    label11.Text = "测试数据回放完成";
-                }
-                else if (Language == "en-US")
-                {
-                    label11.Text = "  Test data playback completed ";
-                }
+                    if (Language == "zh-CN")
+                    {
+                        label11.Text = "测试数据回放完成";
+                    }
+                    else if (Language == "zh-CHT")
+                    {
+                        label11.Text = "测试数据回放完成";
+                    }
+                    else if (Language == "en-US")
+                    {
+                        label11.Text = "  Test data playback completed ";
+                    }
+                });
             }
             catch
             {
-
+                //关闭文件
+                if (!PlayBackDone)
+                {
+                    pv_IO_Object.CloseFile();
+                }
+            }
+            finally
+            {
+                PlayBackDone = true;
             }
         }
 
@@ -1501,8 +1527,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         private void button3_Click(object sender, EventArgs e)
         {
             // Export shares the file reader with playback, so it is allowed only once StopFlag is
-            // set.
-            if (StopFlag)
+            // set and the playback thread has ended.
+            if (StopFlag && PlayBackDone)
             {
                 //停止回放才能够开始记录数据
                 Export_PV_TestData();
@@ -1532,9 +1558,20 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         }
 
         /// <summary>
-        /// This starts false and is set by Stop or by the end of playback. It gates export in
-        /// button3.
+        /// This starts false and is set by Stop, by closing the form or by the end of playback. It
+        /// gates export in button3.
         /// </summary>
         bool StopFlag;
+
+        /// <summary>
+        /// False while the playback thread reads the file.
+        /// </summary>
+        volatile bool PlayBackDone = true;
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StopFlag = true;
+            base.OnFormClosed(e);
+        }
     }
 }
