@@ -439,7 +439,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                    , int _FillFctor, string LinkTestFileName, int fileLen, int IRR_Id)
         {
             // The irradiance record is fetched before the dialog is shown. If the lookup returns
-            // null, Irr_Name throws, and the outer catch swallows it with no message.
+            // null, Irr_Name throws, and the outer catch shows the error in a message box.
             IRR_List_Object irrObj = PV_IRR_DBHelper.GetAll_IRR_ByIRR_ID(IRR_Id);
             string strSpecif = string.Empty;
             string FillFctorName = string.Empty;
@@ -523,7 +523,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     cell.SetCellValue("Test Date:");
                     cell = row.CreateCell(1);
                     // As in the static report, the fourth "_" part of the name is used; fewer
-                    // parts throw, and the outer catch swallows the exception.
+                    // parts throw, and the outer catch shows the error in a message box.
                     cell.SetCellValue(projectName.Split(new char[] { '_' })[3]);//2015_1102-1-10are22-16-39-44
                     cell = row.CreateCell(5);
                     cell.SetCellValue("Regulation:");
@@ -597,8 +597,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     }
 
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Error exporting file, file may be open！\n" + ex.Message);
+                }
             }
 
 
