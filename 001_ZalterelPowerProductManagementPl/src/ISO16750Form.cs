@@ -2353,6 +2353,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         /// </summary>
         private void button17_Click(object sender, EventArgs e)
         {
+            try
+            {
             this.list1.Clear();
             this.zedGraphControl1.GraphPane.XAxis.Scale.Max = 10.0;
             float num1 = float.Parse(this.textBox32.Text);
@@ -2396,6 +2398,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             this.list1.Add((double)num7 + 10.0, (double)num1, "V");
             this.zedGraphControl1.AxisChange();
             this.zedGraphControl1.Invalidate();
+            }
+            catch (Exception ex)
+            {
+                int num1 = (int)MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -2435,7 +2442,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 if ((double)num3 + (double)num4 + (double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)num3 + (double)num4 + (double)num5) * 1.2;
                 this.LineAutoFromSystem((double)num2);
-                this.list1.Add((double)num3 + (double)num4 - 1f + (double)num5, (double)num2, "V");
+                this.list1.Add((double)num3 + (double)num4 - 1f + (double)num5, (double)num1, "V");
                 this.zedGraphControl1.AxisChange();
                 this.zedGraphControl1.Invalidate();
             }
