@@ -21,9 +21,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                                                             Environment.CurrentDirectory, 
                                                             fileName);
                 ExitOrCreate(string.Format("{0}\\PV_TEST_Data", Environment.CurrentDirectory));
-                // OpenOrCreate opens an existing file without truncating it, and writing starts at
-                // its beginning.
-                fs = new FileStream(file, FileMode.OpenOrCreate);
+                fs = new FileStream(file, FileMode.Create);
                 fifo_write = new PacketCaptureWriter(fs, LinkLayerType.User0);
             }
             catch (Exception error)
@@ -58,7 +56,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 string file = string.Format("{0}\\PV_IRTP\\{1}.ftdat", Environment.CurrentDirectory,
                                                                                            fileName);
                 ExitOrCreate(string.Format("{0}\\PV_IRTP", Environment.CurrentDirectory));
-                fs = new FileStream(file, FileMode.OpenOrCreate); 
+                fs = new FileStream(file, FileMode.Create); 
                 fifo_write = new PacketCaptureWriter(fs, LinkLayerType.User0);
             }
             catch (Exception error)

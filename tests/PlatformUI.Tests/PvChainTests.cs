@@ -130,10 +130,14 @@ namespace PlatformUI.Tests
         public void ReportPlaysTheRecordsBackAndExportsThem()
         {
             var io = new PVFILE_IO_BaseClass();
-            io.InitFIFO_Write_FILE_Stream("PV_1_0_20240101-120000");
-            foreach (float v in new[] { 25f, 30f })
-                io.Write_FIFO_DATA(new[] { v, 6f, v * 6 }.SelectMany(f => Enumerable.Reverse(BitConverter.GetBytes(f))).ToArray());
-            io.CloseFile();
+            // A longer earlier run under the same name leaves no record behind.
+            foreach (var run in new[] { new[] { 1f, 2f, 3f }, new[] { 25f, 30f } })
+            {
+                io.InitFIFO_Write_FILE_Stream("PV_1_0_20240101-120000");
+                foreach (float v in run)
+                    io.Write_FIFO_DATA(new[] { v, 6f, v * 6 }.SelectMany(f => Enumerable.Reverse(BitConverter.GetBytes(f))).ToArray());
+                io.CloseFile();
+            }
             using (var report = new PV_Test_Report_Form("PV_1_0_20240101-120000", 0, 30, 6.67, 200, 37, 7.2, 1, "PV_1_0_20240101-120000", 50))
             {
                 report.Show();
@@ -146,6 +150,7 @@ namespace PlatformUI.Tests
             using (var fs = File.OpenRead(Directory.GetFiles("excelExport").Single()))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+                Assert.Equal(2, sheet.LastRowNum);
                 Assert.Equal(new[] { 25.0, 30.0 }, new[] { 1, 2 }.Select(r => sheet.GetRow(r).GetCell(0).NumericCellValue));
                 Assert.Equal(180.0, sheet.GetRow(2).GetCell(2).NumericCellValue, 3);
             }
