@@ -649,7 +649,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 linePointCount = 0;
-                openFileDialog1.ShowDialog();
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                    return;
                 _selectFile = openFileDialog1.FileName;
                 // The previous read stream is closed before the new file is opened, and the old
                 // points are cleared before the loader thread starts appending.
@@ -770,7 +771,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 }
                 // All samples are collected first and drawn once, so the chart changes in a single
                 // step.
-                DrawLineByData(li_lineData);
+                this.Invoke(new Action(() => DrawLineByData(li_lineData)));
             }
             catch
             {
@@ -1205,6 +1206,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         /// </summary>
         private void ExportDataToExcel()
         {
+            try
+            {
             List<MainDataEnty> li_lineData = new List<MainDataEnty>();
 
             var fileName = Path.GetFileName(_selectFile);
@@ -1264,6 +1267,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
             // Runs on the worker thread started in button2_Click.
             ExcelHelper.SaveDataTableToExcel2(li_lineData);
+            }
+            catch
+            {
+            }
 
 
         }
