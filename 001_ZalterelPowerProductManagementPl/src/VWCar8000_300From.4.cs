@@ -376,16 +376,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 int Tf1 = int.Parse(txtTf1.Text);
                 int Trp2 = int.Parse(textBox85.Text);
 
-                // Values of 1000 and above are scaled down by 100, while smaller values stay
-                // unchanged. So 1500 becomes 15 but 999 stays 999, and the larger input gives the
-                // shorter phase.
-                if (Th1 >= 1000) Th1 = Th1 / 100;
-                if (Th2 >= 1000) Th2 = Th2 / 100;
-                if (Th3 >= 1000) Th3 = Th3 / 100;
-                if (Th4 >= 1000) Th4 = Th4 / 100;
-                if (Tr1 >= 1000) Tr1 = Tr1 / 100;
-                if (Tf1 >= 1000) Tf1 = Tf1 / 100;
-                if (Trp2 >= 1000) Trp2 = Trp2 / 100;
+                // Every value is scaled down by 100 with integer division, as in the other
+                // waveform. So 1500 becomes 15 and 999 becomes 9, and a larger input never gives
+                // a shorter phase.
+                Th1 = Th1 / 100;
+                Th2 = Th2 / 100;
+                Th3 = Th3 / 100;
+                Th4 = Th4 / 100;
+                Tr1 = Tr1 / 100;
+                Tf1 = Tf1 / 100;
+                Trp2 = Trp2 / 100;
 
 
                 // All inputs are parsed before this point, so a bad entry leaves the old curve
