@@ -35,17 +35,17 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 int nbsj3 = 1;
     
                 
-                // All three counts stay 1 unless textBox9 parses to 1000 or more. A decimal such
+                // Each count stays 1 unless its own duration box parses to 1000 or more. A decimal such
                 // as 1500.5 passes float.Parse here, but int.Parse then throws into the catch.
                 if (float.Parse(textBox9.Text) >= 1000)
                 {
                 nbsj1 = int.Parse(textBox9.Text) / 1000;
                 }
-                if (float.Parse(textBox9.Text) >= 1000)
+                if (float.Parse(textBox2.Text) >= 1000)
                 {
                 nbsj2 = int.Parse(textBox2.Text) / 1000;
                 }
-                if (float.Parse(textBox9.Text) >= 1000)
+                if (float.Parse(textBox7.Text) >= 1000)
                 {
                     nbsj3 = int.Parse(textBox7.Text) / 1000;
                 }

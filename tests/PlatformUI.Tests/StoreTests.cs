@@ -49,5 +49,22 @@ namespace PlatformUI.Tests
                 Assert.Equal("WM80300_EHV05HV动态电压生成", names.Items[0]);
             }
         }
+
+        // Each ramp of the preview takes its count from its own duration box: one under 1000 ms
+        // counts as 1, not 0, so no point is NaN.
+        [Fact]
+        public void VwPreviewWithAShortSecondDurationHasNoNaNPoint()
+        {
+            using (var form = new VWCar8000_300From(new ListBox(), new DoubleBufferListView()))
+            {
+                form.Show();
+                form.Controls.Find("textBox2", true)[0].Text = "500";
+                const System.Reflection.BindingFlags own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(VWCar8000_300From).GetMethod("button1_Click", own).Invoke(form, new object[] { null, EventArgs.Empty });
+                var points = (ZedGraph.PointPairList)typeof(VWCar8000_300From).GetField("list1", own).GetValue(form);
+                Assert.NotEmpty(points);
+                Assert.DoesNotContain(points, p => double.IsNaN(p.Y));
+            }
+        }
     }
 }
