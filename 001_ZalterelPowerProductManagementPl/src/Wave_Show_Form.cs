@@ -460,6 +460,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                             if (bReadOK)
                             {
                                 System.Console.WriteLine("DataLen={0}", dataLen);
+                                // The batch is drawn on the UI thread, so the lists and chart are
+                                // never touched by two threads at once.
+                                this.Invoke((MethodInvoker)delegate
+                                {
                                 for (int i = 0; i < dataLen; i++)
                                 {
                                     // Power is derived per sample as voltage times current.
@@ -487,6 +491,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                                         }
                                     }
                                 }
+                                });
 
 
                             }
