@@ -1158,9 +1158,11 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
                     {
                         sendBuffer[j] = waveBuffer[j + 250 * i];
                     }
-                    // Full chunks are sent without checking their result; only the final partial
-                    // chunk's result can make the method return false.
-                    this._modbusObj.SendFc64(sid, reg_add, sendBuffer.Length, sendBuffer);
+                    // Any chunk that is not acknowledged makes the method return false.
+                    if (this._modbusObj.SendFc64(sid, reg_add, sendBuffer.Length, sendBuffer) != CommEnumClass.ModBusReturnResult.MBS_ACK)
+                    {
+                        return false;
+                    }
                     // Each chunk goes to the next address, so chunk order sets where the data
                     // lands.
                     reg_add++;
@@ -1246,7 +1248,10 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
                     {
                         sendBuffer[j] = waveBuffer[j + 250 * i];
                     }
-                    this._modbusObj.SendFc64(sid, reg_add, sendBuffer.Length, sendBuffer);
+                    if (this._modbusObj.SendFc64(sid, reg_add, sendBuffer.Length, sendBuffer) != CommEnumClass.ModBusReturnResult.MBS_ACK)
+                    {
+                        return false;
+                    }
                     reg_add++;
                 }
             }
