@@ -738,10 +738,9 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
                             values[4 * i] = response[4 * i + 3];
                             values[4 * i + 1] = response[4 * i + 4];
                             values[4 * i + 2] = response[4 * i + 5];
-                            // += onto values[4i+3] adds to whatever the caller's array already
-                            // held at that index. Plain assignment gives the wire byte only when
-                            // that slot starts at zero.
-                            values[4 * i + 3] += response[4 * i + 6];
+                            // values[4i+3] is replaced by the wire byte, whatever the caller's
+                            // array held at that index before.
+                            values[4 * i + 3] = response[4 * i + 6];
                         }
                         modbusStatus = "Read successful";
                         return CommEnumClass.ModBusReturnResult.Nothing;
@@ -1462,7 +1461,7 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
 
 
                     //Evaluate message:
-                    if (CheckResponse(struResponse))
+                    if (struResponse != null && CheckResponse(struResponse))
                     {
                         fifoData = struResponse;
                         modbusStatus = "Read successful";
@@ -1586,7 +1585,7 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
 
 
                     //Evaluate message:
-                    if (CheckResponse(response))
+                    if (response != null && CheckResponse(response))
                     {
                         // The same big-endian count that GetStructRespone used to size the frame,
                         // so dataLen matches the number of records read.
@@ -1691,7 +1690,7 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
                     }
 
                     //Evaluate message:
-                    if (CheckResponse(response))
+                    if (response != null && CheckResponse(response))
                     {
                         // Example: count 5 gives 40 data bytes, a 50-byte frame, and (50 - 8) / 20
                         // = 2 records. Each output array must hold at least that many.
@@ -1850,11 +1849,11 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
                         for (int i = 0; i < (response.Length - 5) / 4; i++)
                         {
                             values[4 * i] = response[4 * i + 3];
-                            // These slots are added to, not assigned. Callers get the wire bytes
-                            // only when they pass in a zeroed array.
-                            values[4 * i + 1] += response[4 * i + 4];  
-                            values[4 * i + 2] += response[4 * i + 5];  
-                            values[4 * i + 3] += response[4 * i + 6];
+                            // These slots are assigned, so callers get the wire bytes whatever
+                            // the array held before.
+                            values[4 * i + 1] = response[4 * i + 4];  
+                            values[4 * i + 2] = response[4 * i + 5];  
+                            values[4 * i + 3] = response[4 * i + 6];
                         }
                         modbusStatus = "Read successful";
                         return true;
