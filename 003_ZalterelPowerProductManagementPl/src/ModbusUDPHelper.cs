@@ -1356,6 +1356,7 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
 
         private byte[] GetStructRespone()
         {
+            int bufferSize = server.ReceiveBufferSize;
             try
             {
                 byte[] bytes = new byte[2048];
@@ -1387,6 +1388,10 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
             catch
             {
                 return null;
+            }
+            finally
+            {
+                server.ReceiveBufferSize = bufferSize;
             }
         }
 
