@@ -101,7 +101,7 @@ namespace PV_TestingLibrary
                 for (int n = 0; n < iLIMIT_NUM; n++)
                 {
                     pp.Volt_point[n] = n * (Voc_def / (iLIMIT_NUM - 1));
-                    pp.Current_point[n] = Isc_def - I0 * (Math.Exp(pp.Volt_point[n] / (Voc_def * Ns)) - 1);
+                    pp.Current_point[n] = Voc_def == 0 ? 0 : Isc_def - I0 * (Math.Exp(pp.Volt_point[n] / (Voc_def * Ns)) - 1);
                     // Negative current near Voc is clamped to 0 so that power never goes negative.
                     if (pp.Volt_point[n] < 0)
                     {

@@ -21,6 +21,13 @@ namespace PlatformUI.Tests
             AssertMpp(EN50530Regulation.EN50530_SENIOR_REGULATION(1000, 200, 30, 0, 1000, 1000, 25, 25, 1), 30, 200 / 30.0, 0.01);
         }
 
+        // A dark sample (G = 0) has Voc = 0: its curve is all zero current, not NaN.
+        [Fact]
+        public void En50530DarkSampleGivesZeroCurrent()
+        {
+            Assert.All(EN50530Regulation.EN50530_SENIOR_REGULATION(1000, 200, 30, 0, 0, 1000, 25, 25, 1).Current_point, i => Assert.Equal(0, i));
+        }
+
         // The Sandia methods rescale the sampled peak onto the rated point, so it lands exactly.
         [Fact]
         public void SandiaBasicPeakLandsOnInput()
