@@ -112,11 +112,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         }
                         float[] result = devObject.FTGObject.GET_DISPLAY_DATA();
                         // This re-reads while the result is null until RetryTime reaches 5. The
-                        // count is kept on devObject, not in this loop.
+                        // count is kept on devObject, not in this loop, and is reset after a
+                        // successful read.
                         while (result == null && devObject.RetryTime < 5)
                         {
                             result = devObject.FTGObject.GET_DISPLAY_DATA();
                             devObject.RetryTime += 1;
+                        }
+                        if (result != null)
+                        {
+                            devObject.RetryTime = 0;
                         }
                         // Marking the device offline makes both polling loops skip their work
                         // through the OnlineState check.
