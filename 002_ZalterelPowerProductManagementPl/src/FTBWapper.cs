@@ -1610,15 +1610,16 @@ namespace Zalterel.Power.ProductManagementPlatform.FTBSDK
                     {
                         data[j] = waveBuffer[j + 250 * i];
                     }
-                    // The result of each full block is not checked, so a failed full block still
-                    // lets the method go on and return true. Only the final partial block can make
-                    // it return false.
-                    _modbusObj.SendFc64(serverId, regAddr, data.Length, data);
+                    // Any block that is not acknowledged makes the method return false.
+                    if (_modbusObj.SendFc64(serverId, regAddr, data.Length, data) != CommEnumClass.ModBusReturnResult.ModbusReceiveAnalysisSuccess)
+                    {
+                        return false;
+                    }
                     regAddr++;
                 }
             }
-            // An exact multiple of 250 leaves no remainder, so no result is checked at all and the
-            // method returns true. An empty buffer sends nothing and also returns true.
+            // An exact multiple of 250 leaves no remainder, so the method returns true after the
+            // full blocks. An empty buffer sends nothing and also returns true.
             int surcount = waveBuffer.Length % 250;
             if (surcount > 0)
             {
@@ -2258,7 +2259,10 @@ namespace Zalterel.Power.ProductManagementPlatform.FTBSDK
                     {
                         data[j] = waveBuffer[j + 250 * i];
                     }
-                    _modbusObj.SendFc64(serverId, regAddr, data.Length, data);
+                    if (_modbusObj.SendFc64(serverId, regAddr, data.Length, data) != CommEnumClass.ModBusReturnResult.ModbusReceiveAnalysisSuccess)
+                    {
+                        return false;
+                    }
                     regAddr++;
                 }
             }
