@@ -602,7 +602,7 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
                             values[4 * i] = response[4 * i + 3];
                             values[4 * i + 1] = response[4 * i + 4];
                             values[4 * i + 2] = response[4 * i + 5];
-                            values[4 * i + 3] += response[4 * i + 6];
+                            values[4 * i + 3] = response[4 * i + 6];
                         }
 
                         modbusStatus = "Read successful";
@@ -1449,9 +1449,9 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
                         for (int i = 0; i < (receiveBytes.Length - 5) / 4 && i * 4 + 3 < values.Length; i++)
                         {
                             values[i * 4] = receiveBytes[i * 4 + 3];
-                            values[i * 4 + 1] += receiveBytes[i * 4 + 4];
-                            values[i * 4 + 2] += receiveBytes[i * 4 + 5];
-                            values[i * 4 + 3] += receiveBytes[i * 4 + 6];
+                            values[i * 4 + 1] = receiveBytes[i * 4 + 4];
+                            values[i * 4 + 2] = receiveBytes[i * 4 + 5];
+                            values[i * 4 + 3] = receiveBytes[i * 4 + 6];
                         }
                         modbusStatus = "Read successful";
                         return true;
