@@ -364,7 +364,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 _devObject.OnOffState = (str_convert.Substring(str_convert.Length - 1, 1) == "1" ? true : false);
                 // Only device type 0 gets mode and protection decoded. Other types get OnOffState
                 // and nothing else.
-                if (_devObject.PowerDeviceType == 0)
+                if (_devObject.PowerDeviceType == FTEngineeringType.FTG)
                 {
                     // ProctedState comes from string positions 16–20, which are bits 15 down to 11
                     // counted from bit 0 at the right, so its range is 0–31.
@@ -590,7 +590,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 // Device type 0 is read through FTGObject and any other type through FTBObject.
-                if (devObject.PowerDeviceType == 0)
+                if (devObject.PowerDeviceType == FTEngineeringType.FTG)
                 {
                     lb_Type.Text = devObject.FTGObject.GET_MACHINE_VERSION();
                     lb_Specif.Text = devObject.FTGObject.GET_MACHINE_VOLT_CURRENT_POWER_SPECIFICATIONS();
@@ -757,7 +757,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 // OnOffState is the value decoded by the polling threads, not a fresh read.
                 if (devObject.OnOffState == false)
                 {
-                    if (devObject.PowerDeviceType == 0)
+                    if (devObject.PowerDeviceType == FTEngineeringType.FTG)
                     {
                         devObject.FTGObject.SET_TEST_ON_OFF(1);
                         // This waits at most 5 × 100 ms = 500 ms for the polling threads to report

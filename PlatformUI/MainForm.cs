@@ -264,12 +264,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
             // PowerDeviceType 0 is FTG and 1 is FTB throughout this form; other values open
             // nothing.
-            if (_deviceObj[chIndex].PowerDeviceType == 0)
+            if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
             {
                 FTP_MainForm deviceInfoFrm = new FTP_MainForm(chIndex, this._deviceObj[chIndex]);
                 deviceInfoFrm.ShowDialog();
             }
-            else if (_deviceObj[chIndex].PowerDeviceType == 1)
+            else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
             {
                 Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_MainForm deviceInfoFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_MainForm(chIndex, this._deviceObj[chIndex]);
                 deviceInfoFrm.ShowDialog();
@@ -520,7 +520,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     device.ServerId = (byte)(i + beginId);
                     device.PowerDeviceIp = "127.0.0.1";
                     device.LocalIp = this.appConfig.LocalAddress;
-                    device.PowerDeviceType = 0;//0：FTG
+                    device.PowerDeviceType = FTEngineeringType.FTG;
                     device.FTGObject = new FTGWapper();
                     device.FTGObject.ServerId = (byte)(i + beginId);
                     device.FTGObject.SetConnType(0);
@@ -550,7 +550,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                             string s2 = device.FTGObject.GET_MACHINE_VERSION();
                             if (!s2.ToUpper().Trim().Contains("FTG") && s2.ToUpper().Trim().Contains("FTB"))
                             {
-                                device.PowerDeviceType = 1;
+                                device.PowerDeviceType = FTEngineeringType.FTB;
                                 device.FTBObject = new FTBWapper();
                                 device.FTBObject.ServerId = (byte)(i + beginId);
                                 device.FTBObject.SetConnType(0);
@@ -593,7 +593,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     if (!s2.ToUpper().Trim().Contains("FTG") && s2.ToUpper().Trim().Contains("FTB"))
                     {
                         _deviceObj[i].FTGObject.DisConnection();
-                        _deviceObj[i].PowerDeviceType = 1;
+                        _deviceObj[i].PowerDeviceType = FTEngineeringType.FTB;
                         _deviceObj[i].FTBObject = new FTBWapper();
                         _deviceObj[i].FTBObject.ServerId = (byte)serverIds[i];
                         _deviceObj[i].FTBObject.SetConnType(0);
@@ -664,7 +664,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     }
                     this.FindConrolChangeDisplay(ch_titleControls[i - 1], "label2", i.ToString());
                     deviceModel = string.Empty;
-                    if (_deviceObj[i - 1].PowerDeviceType == 0)
+                    if (_deviceObj[i - 1].PowerDeviceType == FTEngineeringType.FTG)
                     {
                         deviceModel = _deviceObj[i - 1].FTGObject.GET_MACHINE_VERSION() + "/" + _deviceObj[i - 1].FTGObject.GET_MACHINE_VOLT_CURRENT_POWER_SPECIFICATIONS();
                         float voltBackTemp = _deviceObj[i - 1].FTGObject.GET_VI_VOLT();
@@ -674,7 +674,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         this.FindComBoxConrolChangeDisplay(ch_titleControls[i - 1], "comboBox3", testModeTemp);
                         FindConrolChangeDisplay(ch_titleControls[i - 1], "label1", _deviceObj[i - 1].FTGObject.GET_DEVICE_IPADDRESS());
                     }
-                    else if (_deviceObj[i - 1].PowerDeviceType == 1)
+                    else if (_deviceObj[i - 1].PowerDeviceType == FTEngineeringType.FTB)
                     {
                         deviceModel = _deviceObj[i - 1].FTBObject.GET_MACHINE_VERSION() + "/" + _deviceObj[i - 1].FTBObject.GET_MACHINE_VOLT_CURRENT_POWER_SPECIFICATIONS();
                         float voltBackTemp = _deviceObj[i - 1].FTBObject.GET_VI_VOLT();
@@ -722,7 +722,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void MainForm_PV_Event(int chIndex)
         {
-            if (_deviceObj[chIndex].PowerDeviceType == 1)
+            if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
             {
                 Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_PV_SET_FORM pvFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_PV_SET_FORM(this._deviceObj[chIndex].FTBObject);
                 pvFrm.ShowDialog();
@@ -731,11 +731,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void MainForm_TrrigeEvent(int chIndex)
         {
-            if (_deviceObj[chIndex].PowerDeviceType == 0)
+            if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
             {
                 _deviceObj[chIndex].FTGObject.SET_TRIGGER_SIGNAL();
             }
-            else if (_deviceObj[chIndex].PowerDeviceType == 1)
+            else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
             {
                 _deviceObj[chIndex].FTBObject.SET_TRIGGER_SIGNAL();
             }
@@ -759,11 +759,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void MainForm_ClearProtecedEvent(int chIndex)
         {
-            if (_deviceObj[chIndex].PowerDeviceType == 0)
+            if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
             {
                 _deviceObj[chIndex].FTGObject.SET_PROTECTION_CLEAR();
             }
-            else if (_deviceObj[chIndex].PowerDeviceType == 1)
+            else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
             {
                 _deviceObj[chIndex].FTBObject.SET_PROTECTION_CLEAR();
             }
@@ -815,11 +815,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
             else
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     _deviceObj[chIndex].FTGObject.SET_TEST_FUNCTION(testModeCode);
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     _deviceObj[chIndex].FTBObject.SET_TEST_FUNCTION(testModeCode);
                 }
@@ -854,7 +854,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             // form only for FTB, and code 7 opens CHARGE_SET_Form for either type.
             if (_deviceObj[chIndex].TestMode == 0)
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 1)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.VIP_SET_FORM vsetFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.VIP_SET_FORM(chIndex, this._deviceObj[chIndex]);
                     vsetFrm.ShowDialog();
@@ -862,12 +862,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
             else if (_deviceObj[chIndex].TestMode == 1)
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     CP_SET_Form crsetFrm = new CP_SET_Form(chIndex, this._deviceObj[chIndex]);
                     crsetFrm.ShowDialog();
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.CR_SET_FORM crsetFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.CR_SET_FORM(chIndex, this._deviceObj[chIndex]);
                     crsetFrm.ShowDialog();
@@ -892,12 +892,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
                     return;
                 }
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     SEQ_EDIT_FORM seqFrm = new SEQ_EDIT_FORM(chIndex, this._deviceObj[chIndex]);
                     seqFrm.ShowDialog();
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_SEQ_EDIT_FORM seqFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_SEQ_EDIT_FORM(chIndex, this._deviceObj[chIndex]);
                     seqFrm.ShowDialog();
@@ -905,12 +905,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
             else if (_deviceObj[chIndex].TestMode == 3)
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     IRES_SET_FORM seqFrm = new IRES_SET_FORM(chIndex, this._deviceObj[chIndex]);
                     seqFrm.ShowDialog();
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
 
                     Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.CHAR_SET_Form ireFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.CHAR_SET_Form(chIndex, this._deviceObj[chIndex]);
@@ -919,12 +919,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
             else if (_deviceObj[chIndex].TestMode == 4)
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     RAMP_SET_Form rampSetFrm = new RAMP_SET_Form(chIndex, this._deviceObj[chIndex]);
                     rampSetFrm.ShowDialog();
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.DISH_SET_FORM rampSetFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.DISH_SET_FORM(chIndex, this._deviceObj[chIndex]);
                     rampSetFrm.ShowDialog();
@@ -932,12 +932,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
             else if (_deviceObj[chIndex].TestMode == 5)
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     DYNA_SET_Form dynaSetFrm = new DYNA_SET_Form(chIndex, this._deviceObj[chIndex]);
                     dynaSetFrm.ShowDialog();
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_RAMP_SET_Form dynaSetFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_RAMP_SET_Form(chIndex, this._deviceObj[chIndex]);
                     dynaSetFrm.ShowDialog();
@@ -993,11 +993,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             // display thread, not here.
             if (_deviceObj[chIndex].OnOffState)
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     _deviceObj[chIndex].FTGObject.SET_TEST_ON_OFF(0);
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     _deviceObj[chIndex].FTBObject.SET_TEST_ON_OFF(0);
                 }
@@ -1045,7 +1045,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
                 if (!_deviceObj[chIndex].OnOffState)
                 {
-                    if (_deviceObj[chIndex].PowerDeviceType == 0)
+                    if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                     {
                         // For SEQ (2) and Wave (6), the run-file dialog is modal and comes before
                         // the ON command, so output starts only after it closes.
@@ -1080,7 +1080,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         this._deviceObj[chIndex].TestFilefFfoObject.InitFIFO_Write_FILE_Stream(FIFO_SAVE_PATCH, _deviceObj[chIndex].DeviceNumber, this.sleepAllTime);
 
                     }
-                    else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                    else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                     {
                         if (_deviceObj[chIndex].TestMode == 2)
                         {
@@ -1150,11 +1150,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                if (this._deviceObj[chIndex].PowerDeviceType == 0)
+                if (this._deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     this._deviceObj[chIndex].FTGObject.SET_WAVE_RUN_FILEID(fileId);
                 }
-                else if (this._deviceObj[chIndex].PowerDeviceType == 1)
+                else if (this._deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     this._deviceObj[chIndex].FTBObject.SET_WAVE_RUN_FILEID(fileId);
                 }
@@ -1169,11 +1169,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                if (this._deviceObj[chIndex].PowerDeviceType == 0)
+                if (this._deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     this._deviceObj[chIndex].FTGObject.SET_SEQ_RUN_FILE(fileId);
                 }
-                else if (this._deviceObj[chIndex].PowerDeviceType == 1)
+                else if (this._deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     this._deviceObj[chIndex].FTBObject.SET_SEQ_RUN_FILE(fileId);
                 }
@@ -1189,12 +1189,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     DeviceConfigForm deviceSetFrm = new DeviceConfigForm(this, this._deviceObj[chIndex]);
                     deviceSetFrm.ShowDialog();
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_DeviceInfo_Form deviceSetFrm = new Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB.FTB_DeviceInfo_Form(this, this._deviceObj[chIndex]);
                     deviceSetFrm.ShowDialog();
@@ -1214,11 +1214,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 // setResult starts as success, so a device type other than 0 or 1 logs success
                 // without sending anything.
                 ModBusReturnResult setResult = ModBusReturnResult.ControlSucceed;
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     setResult = _deviceObj[chIndex].FTGObject.SET_VI_CURRENT(current);
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     setResult = _deviceObj[chIndex].FTBObject.SET_VI_CURRENT(current);
                 }
@@ -1241,14 +1241,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 }
                 else
                 {
-                    if (_deviceObj[chIndex].PowerDeviceType == 0)
+                    if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                     {
                         // textBox7 here is the child of the title control, not the gateway box on
                         // this form. On failure it is overwritten with element [1] of
                         // GET_VI_CURRENT_RANGER, so the rejected entry does not stay in the box.
                         FindConrolChangeDisplay(ch_titleControls[chIndex], "textBox7", _deviceObj[chIndex].FTGObject.GET_VI_CURRENT_RANGER()[1].ToString());
                     }
-                    else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                    else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                     {
                         FindConrolChangeDisplay(ch_titleControls[chIndex], "textBox7", _deviceObj[chIndex].FTBObject.GET_VI_CURRENT_RANGER()[1].ToString());
                     }
@@ -1281,11 +1281,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 ModBusReturnResult setResult = ModBusReturnResult.ControlSucceed;
-                if (_deviceObj[chIndex].PowerDeviceType == 0)
+                if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                 {
                     setResult = _deviceObj[chIndex].FTGObject.SET_VI_VOLT(volt);
                 }
-                else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                 {
                     setResult = _deviceObj[chIndex].FTBObject.SET_VI_VOLT(volt);
                 }
@@ -1308,13 +1308,13 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 }
                 else
                 {
-                    if (_deviceObj[chIndex].PowerDeviceType == 0)
+                    if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTG)
                     {
                         // textBox8 of the title control is reset the same way, from element [1] of
                         // GET_VI_VOLT_RANGER.
                         FindConrolChangeDisplay(ch_titleControls[chIndex], "textBox8", _deviceObj[chIndex].FTGObject.GET_VI_VOLT_RANGER()[1].ToString());
                     }
-                    else if (_deviceObj[chIndex].PowerDeviceType == 1)
+                    else if (_deviceObj[chIndex].PowerDeviceType == FTEngineeringType.FTB)
                     {
                         FindConrolChangeDisplay(ch_titleControls[chIndex], "textBox8", _deviceObj[chIndex].FTBObject.GET_VI_VOLT_RANGER()[1].ToString());
                     }
@@ -1498,7 +1498,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         _deviceObj[i].ServerId = NewDeviceList[i].ServerId;
                         _deviceObj[i].PowerDeviceIp = NewDeviceList[i].PowerDeviceIp;
                         _deviceObj[i].LocalIp = this.appConfig.LocalAddress;
-                        _deviceObj[i].PowerDeviceType = 0;//0：FTG
+                        _deviceObj[i].PowerDeviceType = FTEngineeringType.FTG;
                         _deviceObj[i].FTGObject = new FTGWapper();
                         _deviceObj[i].FTGObject.ServerId = NewDeviceList[i].ServerId;
                         _deviceObj[i].FTGObject.SetConnType(1);
@@ -1522,7 +1522,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                                 _deviceObj[i].FTGObject.DisConnection();
                                 _deviceObj[i].FTGObject.FreeObject();
                                 _deviceObj[i].FTBObject = new FTBWapper();
-                                _deviceObj[i].PowerDeviceType = 1;
+                                _deviceObj[i].PowerDeviceType = FTEngineeringType.FTB;
                                 _deviceObj[i].FTBObject.ServerId = NewDeviceList[i].ServerId;
                                 _deviceObj[i].FTBObject.SetConnType(1);
                                 _deviceObj[i].ConnType = 1;
@@ -1627,12 +1627,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = 0; i < _deviceObj.Length; i++)
                 {
                     _deviceObj[i].OnlineState = false;
-                    if (_deviceObj[i].PowerDeviceType == 0)
+                    if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTG)
                     {
                         _deviceObj[i].FTGObject.DisConnection();
                         _deviceObj[i].FTGObject.FreeObject();
                     }
-                    else if (_deviceObj[i].PowerDeviceType == 1)
+                    else if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTB)
                     {
                         _deviceObj[i].FTBObject.DisConnection();
                         _deviceObj[i].FTBObject.FreeObject();
@@ -1668,11 +1668,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                             if (_deviceObj[i].OnlineState)
                             {
                                 float[] displayValue = new float[5];
-                                if (_deviceObj[i].PowerDeviceType == 0)
+                                if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTG)
                                 {
                                     displayValue = _deviceObj[i].FTGObject.GET_DISPLAY_DATA();
                                 }
-                                else if (_deviceObj[i].PowerDeviceType == 1)
+                                else if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTB)
                                 {
                                     displayValue = _deviceObj[i].FTBObject.GET_DISPLAY_DATA();
                                 }
@@ -1681,11 +1681,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                                 // data; a first read that succeeds leaves it untouched.
                                 while (displayValue == null && _deviceObj[i].RetryTime < 5)
                                 {
-                                    if (_deviceObj[i].PowerDeviceType == 0)
+                                    if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTG)
                                     {
                                         displayValue = _deviceObj[i].FTGObject.GET_DISPLAY_DATA();
                                     }
-                                    else if (_deviceObj[i].PowerDeviceType == 1)
+                                    else if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTB)
                                     {
                                         displayValue = _deviceObj[i].FTBObject.GET_DISPLAY_DATA();
                                     }
@@ -1795,11 +1795,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                             if (_deviceObj[i].OnlineState)
                             {
                                 int stateData = 0;
-                                if (_deviceObj[i].PowerDeviceType == 0)
+                                if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTG)
                                 {
                                     stateData = _deviceObj[i].FTGObject.GET_STATE_REGSITER1();
                                 }
-                                else if (_deviceObj[i].PowerDeviceType == 1)
+                                else if (_deviceObj[i].PowerDeviceType == FTEngineeringType.FTB)
                                 {
                                     stateData = _deviceObj[i].FTBObject.GET_STATE_REGSITER1();
                                 }
@@ -1888,7 +1888,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 // on the device object before any dictionary lookup, so they stay current even
                 // when a lookup below throws.
                 _devObject.OnOffState = bit32.Substring(bit32.Length - 1, 1) == "1" ? true : false;
-                if (_devObject.PowerDeviceType == 0)
+                if (_devObject.PowerDeviceType == FTEngineeringType.FTG)
                 {
                     // FTG layout: characters 16–20 are bits 15–11 (protection code, 0–31), and
                     // characters 23–27 are bits 8–4 (test mode). Example: stateData 33 is binary
@@ -1918,7 +1918,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         FindConrolChangeDisplay(ch_titleControls[ch_index], "lb_capa1", "OFF");
                     }
                 }
-                else if (_devObject.PowerDeviceType == 1)
+                else if (_devObject.PowerDeviceType == FTEngineeringType.FTB)
                 {
                     // The FTB layout differs: characters 10–15 are bits 21–16 (protection code,
                     // 0–63), and characters 20–24 are bits 11–7 (test mode). Example: mode 5
