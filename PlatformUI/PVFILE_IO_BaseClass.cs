@@ -112,7 +112,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
         }
 
-        public byte[] Rrite_FIFO_DATA()
+        public byte[] Read_FIFO_DATA()
         {
             try
             {

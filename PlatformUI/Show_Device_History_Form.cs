@@ -712,7 +712,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 var tempTime = BeginTime;
                 while (true)
                 {
-                    byte[] DataBlockBuff = fifo_obj.Rrite_FIFO_DATA();
+                    byte[] DataBlockBuff = fifo_obj.Read_FIFO_DATA();
                     // A null or empty block marks the end of the stream; the file is closed and
                     // decoding stops.
                     if (DataBlockBuff == null)
@@ -1218,7 +1218,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             var tempTime = ConvertDateTime(arrStr[0]);
             while (true)
             {
-                byte[] DataBlockBuff = fifo_obj.Rrite_FIFO_DATA();
+                byte[] DataBlockBuff = fifo_obj.Read_FIFO_DATA();
                 // Stops on a null or empty block, the same end marker the loader uses.
                 if (DataBlockBuff == null || DataBlockBuff.Length == 0)
                 {

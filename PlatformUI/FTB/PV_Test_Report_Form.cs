@@ -1297,16 +1297,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 while (true)
                 {
                      //读取一帧数据
-                    byte[] Viscosity_Datas = pv_IO_Object.Rrite_FIFO_DATA();
+                    byte[] Frame_Datas = pv_IO_Object.Read_FIFO_DATA();
 
                     // A null or empty frame marks the end of the data.
-                    if (Viscosity_Datas == null)
+                    if (Frame_Datas == null)
                     {
                         //关闭文件
                         pv_IO_Object.CloseFile();
                         break;
                     }
-                    if (Viscosity_Datas.Length == 0)
+                    if (Frame_Datas.Length == 0)
                     {
                         //关闭文件
                         pv_IO_Object.CloseFile();
@@ -1319,7 +1319,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     byte[] Voltage_Data = new byte[4];
                     for (int i = 0; i < 4; ++i)
                     {
-                        Voltage_Data[i] = Viscosity_Datas[i];
+                        Voltage_Data[i] = Frame_Datas[i];
                     }
                     float Voltage_FloatData = DataConvert.ByteToFloat2(Voltage_Data);
                     Voltage.Add(Voltage_FloatData);
@@ -1327,7 +1327,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     byte[] Current_Data = new byte[4];
                     for (int i = 0; i < 4; ++i)
                     {
-                        Current_Data[i] = Viscosity_Datas[4 + i];
+                        Current_Data[i] = Frame_Datas[4 + i];
                     }
                     float Current_FloatData = DataConvert.ByteToFloat2(Current_Data);
                     Current.Add(Current_FloatData);
@@ -1402,9 +1402,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 
 
                     //读取一帧数据
-                    byte[] Viscosity_Datas = pv_IO_Object.Rrite_FIFO_DATA();
+                    byte[] Frame_Datas = pv_IO_Object.Read_FIFO_DATA();
 
-                    if (Viscosity_Datas == null)
+                    if (Frame_Datas == null)
                     {
                         //关闭文件
                         pv_IO_Object.CloseFile();
@@ -1413,7 +1413,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
 
 
 
-                    if (Viscosity_Datas.Length == 0)
+                    if (Frame_Datas.Length == 0)
                     {
                         //关闭文件
                         pv_IO_Object.CloseFile();
@@ -1426,14 +1426,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     byte[] Voltage_Data = new byte[4];
                     for (int i = 0; i < 4; ++i)
                     {
-                        Voltage_Data[i] = Viscosity_Datas[i];
+                        Voltage_Data[i] = Frame_Datas[i];
                     }
                     float Voltage_FloatData = DataConvert.ByteToFloat2(Voltage_Data);
 
                     byte[] Current_Data = new byte[4];
                     for (int i = 0; i < 4; ++i)
                     {
-                        Current_Data[i] = Viscosity_Datas[4 + i];
+                        Current_Data[i] = Frame_Datas[4 + i];
                     }
 
                     float Current_FloatData = DataConvert.ByteToFloat2(Current_Data);
@@ -1441,7 +1441,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     byte[] Power_Data = new byte[4];
                     for (int i = 0; i < 4; ++i)
                     {
-                        Power_Data[i] = Viscosity_Datas[8 + i];
+                        Power_Data[i] = Frame_Datas[8 + i];
                     }
 
                     float Power_FloatData = DataConvert.ByteToFloat2(Power_Data);

@@ -158,7 +158,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                                 // or empty record means the stream is exhausted: the file is
                                 // closed and the loop ends, so the row number has already been
                                 // advanced once past the last written row.
-                                byte[] results = pv_io.Rrite_FIFO_DATA();
+                                byte[] results = pv_io.Read_FIFO_DATA();
                                 if (results == null)
                                 {
                                     pv_io.CloseFile();

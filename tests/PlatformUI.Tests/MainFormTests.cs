@@ -161,7 +161,7 @@ namespace PlatformUI.Tests
                 byte[] first = null;
                 Pump(() =>
                 {
-                    if (reader.InitFIFO_Read_FILE_Stream(cap)) { first = reader.Rrite_FIFO_DATA(); reader.CloseFile(); }
+                    if (reader.InitFIFO_Read_FILE_Stream(cap)) { first = reader.Read_FIFO_DATA(); reader.CloseFile(); }
                     return first != null;
                 }, 8000);
                 Assert.NotNull(first);

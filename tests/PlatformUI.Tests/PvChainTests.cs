@@ -87,7 +87,7 @@ namespace PlatformUI.Tests
             PV_TestItem test = PV_TestListDBHelper.GetPVTestListItem().Last();
             var io = new PVFILE_IO_BaseClass();
             Assert.True(io.InitFIFO_Read_FILE_Stream(Path.Combine(dir, "PV_TEST_Data", test.LinkTestFileName + ".cap")));
-            byte[] record = io.Rrite_FIFO_DATA();
+            byte[] record = io.Read_FIFO_DATA();
             Assert.Equal(new[] { 20f, 2f, 40f }, new[] { 0, 4, 8 }.Select(k => BitConverter.ToSingle(record.Skip(k).Take(4).Reverse().ToArray(), 0)));
             io.CloseFile();
             using (var history = new PV_Test_History_Form())
