@@ -1367,22 +1367,21 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
             try
             {
-                float n = float.Parse(this.textBox32.Text);
-                float num5 = float.Parse(this.textBox33.Text);
-                float num = float.Parse(this.textBox29.Text);
-                float num6 = float.Parse(this.textBox30.Text);
-                // Despite its name, this holds the current limit from textBox28. It is written
-                // into the current step.
-                float voltage = float.Parse(this.textBox28.Text);
+                float startVoltage = float.Parse(this.textBox32.Text);
+                float lowVoltage = float.Parse(this.textBox33.Text);
+                float ratePerMinute = float.Parse(this.textBox29.Text);
+                float lowHoldMs = float.Parse(this.textBox30.Text);
+                // The current limit from textBox28. It is written into the current step.
+                float currentLimit = float.Parse(this.textBox28.Text);
 
                 // Only "zh-CN", "zh-CHT" and "en-US" write anything. Any other language setting
                 // leaves the database untouched and shows no message.
                 if (this.Language == "zh-CN")
                 {
-                    string str = string.Format("ISO16750_供电电压缓降和缓升_{0}_{1}", this.comboBox8.Text, (object)this.textBox32.Text);
+                    string projectName = string.Format("ISO16750_供电电压缓降和缓升_{0}_{1}", this.comboBox8.Text, this.textBox32.Text);
                     // Projects are looked up by name. A positive id means the project exists, so
                     // its old steps are deleted before the new ones are written.
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
@@ -1391,15 +1390,15 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     {
                         // A new name is inserted and its id read back by the same name, so project
                         // names must stay unique.
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                         // Only new projects are added to listBox2, at the top. An existing name is
                         // never listed twice by this form.
-                        this.listBox2.Items.Insert(0, str);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
  
                     string item = "设置电流";///////先设置电流再设置电压
-                    string attrib = string.Format("设置电流={0}A;延时=1ms", voltage);
+                    string attrib = string.Format("设置电流={0}A;延时=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
@@ -1412,16 +1411,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     // textBox29 is a rate per minute, so dividing by 60 gives V/s: 0.5 becomes
                     // 0.008333 V/s. float.Parse and ToString both use the current culture, so the
                     // stored decimal separator follows the Windows setting.
-                    attrib = string.Format("电压斜率={0}V/s", (num / 60f).ToString());
+                    attrib = string.Format("电压斜率={0}V/s", (ratePerMinute / 60f).ToString());
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
                     // The hold at the low voltage is textBox30 ms as entered.
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox33.Text, num6);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", this.textBox33.Text, lowHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
-                    attrib = string.Format("电压斜率={0}V/s", (num / 60f).ToString());
+                    attrib = string.Format("电压斜率={0}V/s", (ratePerMinute / 60f).ToString());
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
@@ -1429,24 +1428,24 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num7 = (int)MessageBox.Show("设置成功！");
+                    MessageBox.Show("设置成功！");
                 }
                 else if (this.Language == "zh-CHT")
                 {
-                    string str1 = string.Format("ISO16750_供电电压缓降和缓升_{0}_{1}", this.comboBox8.Text, (object)this.textBox32.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str1);
+                    string projectName = string.Format("ISO16750_供电电压缓降和缓升_{0}_{1}", this.comboBox8.Text, this.textBox32.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str1);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str1);
-                        this.listBox2.Items.Insert(0, str1);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "设置电流";
-                    string attrib = string.Format("设置电流={0}A;延時=1ms", voltage);
+                    string attrib = string.Format("设置电流={0}A;延時=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
@@ -1454,15 +1453,15 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
-                    attrib = string.Format("电压斜率={0}V/s", (num / 60f).ToString());
+                    attrib = string.Format("电压斜率={0}V/s", (ratePerMinute / 60f).ToString());
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox33.Text, num6);
+                    attrib = string.Format("设置电压={0}V;延時={1}ms", this.textBox33.Text, lowHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
-                    attrib = string.Format("电压斜率={0}V/s", (num / 60f).ToString());
+                    attrib = string.Format("电压斜率={0}V/s", (ratePerMinute / 60f).ToString());
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
@@ -1470,24 +1469,24 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num7 = (int)MessageBox.Show("设置成功！");
+                    MessageBox.Show("设置成功！");
                 }
                 else if (this.Language == "en-US")
                 {
-                    string str1 = string.Format("ISO16750_Slow drop and rise of power supply voltage_{0}_{1}", this.comboBox8.Text, (object)this.textBox32.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str1);
+                    string projectName = string.Format("ISO16750_Slow drop and rise of power supply voltage_{0}_{1}", this.comboBox8.Text, this.textBox32.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str1);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str1);
-                        this.listBox2.Items.Insert(0, str1);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = SET_CURRENT_STRING_US;
-                    string attrib = string.Format("Current={0}A;{1}=1ms", voltage, SET_DELAYED_STRING_US);
+                    string attrib = string.Format("Current={0}A;{1}=1ms", currentLimit, SET_DELAYED_STRING_US);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = SET_VOLTT_STRING_US;
@@ -1495,15 +1494,15 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = SET_VOLTT_SLOPE_STRING_US;
-                    attrib = string.Format("{1}={0}V/s", (num / 60f).ToString(), SET_VOLTT_SLOPE_STRING_US);
+                    attrib = string.Format("{1}={0}V/s", (ratePerMinute / 60f).ToString(), SET_VOLTT_SLOPE_STRING_US);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = SET_VOLTT_STRING_US;
-                    attrib = string.Format("{2}={0}V;{3}={1}ms", this.textBox33.Text, num6, SET_VOLTT_STRING_US, SET_DELAYED_STRING_US);
+                    attrib = string.Format("{2}={0}V;{3}={1}ms", this.textBox33.Text, lowHoldMs, SET_VOLTT_STRING_US, SET_DELAYED_STRING_US);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = SET_VOLTT_SLOPE_STRING_US;
-                    attrib = string.Format("{1}={0}V/s", (num / 60f).ToString(), SET_VOLTT_SLOPE_STRING_US);
+                    attrib = string.Format("{1}={0}V/s", (ratePerMinute / 60f).ToString(), SET_VOLTT_SLOPE_STRING_US);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = SET_VOLTT_STRING_US;
@@ -1511,7 +1510,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num7 = (int)MessageBox.Show(" Successfully set ！");
+                    MessageBox.Show(" Successfully set ！");
                 }
 
 
@@ -1520,7 +1519,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 // Parse and database errors end up here. Steps written before the failure stay in
                 // the database, and the list view is not reloaded.
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
            
         }
@@ -1533,19 +1532,19 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         /// </summary>
         private void LoadTestListByPid(int pId)
         {
-            int num = 1;
+            int rowNumber = 1;
             this.doubleBufferListView1.Items.Clear();
             foreach (TestListEntry testListDB in TestProjectDBHelper.GeTestListByProjectId(pId))
             {
                 // SubItems[0] is the row number; the step name and the attribute text follow as
                 // the next two columns.
                 ListViewItem listViewItem = new ListViewItem();
-                listViewItem.SubItems[0].Text = num.ToString();
+                listViewItem.SubItems[0].Text = rowNumber.ToString();
                 listViewItem.SubItems.Add(testListDB.StepName);
                 listViewItem.SubItems.Add(testListDB.StepAttrib);
-                listViewItem.Tag = (object)testListDB.ItemTag;
+                listViewItem.Tag = testListDB.ItemTag;
                 this.doubleBufferListView1.Items.Add(listViewItem);
-                ++num;
+                ++rowNumber;
             }
         }
 
@@ -1560,44 +1559,44 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 // comboBox4's text is parsed, so the lists filled by
                 // comboBox6_SelectedIndexChanged must hold plain numbers. With nothing selected
                 // the text is empty; Parse then throws, and the catch below reports it.
-                float voltage1 = float.Parse(this.comboBox4.Text);
-                float voltage2 = 0.0f;
-                float num1 = float.Parse(this.textBox37.Text);
-                float num2 = float.Parse(this.textBox35.Text);
-                float num3 = float.Parse(this.textBox36.Text);
-                float voltage3 = float.Parse(this.textBox34.Text);
+                float startVoltage = float.Parse(this.comboBox4.Text);
+                float dropVoltage = 0.0f;
+                float startHoldMs = float.Parse(this.textBox37.Text);
+                float dropTimeMs = float.Parse(this.textBox35.Text);
+                float recoveryHoldMs = float.Parse(this.textBox36.Text);
+                float currentLimit = float.Parse(this.textBox34.Text);
                 if (this.Language == "zh-CN")
                 {
-                    string str = string.Format("ISO16750_供电电压瞬间下降_{0}_{1}", (object)this.comboBox6.Text, (object)this.comboBox4.Text);
+                    string projectName = string.Format("ISO16750_供电电压瞬间下降_{0}_{1}", this.comboBox6.Text, this.comboBox4.Text);
                     // comboBox6 index 0 selects 4.5 V; any other index selects 9 V. All three
                     // language branches repeat this choice.
                     if (this.comboBox6.SelectedIndex == 0)
-                        voltage2 = 4.5f;
+                        dropVoltage = 4.5f;
                     else
-                        voltage2 = 9f;
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                        dropVoltage = 9f;
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "设置电流";
-                    string attrib = string.Format("设置电流={0}A;延时=1ms", voltage3);
+                    string attrib = string.Format("设置电流={0}A;延时=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
                     // Each level is written as (time − 1) ms plus a 1 ms step at the same voltage,
                     // so the total time at that level stays as entered: 1000 becomes 999 + 1.
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", voltage1, num1 - 1f);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", startVoltage, startHoldMs - 1f);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", voltage1, 1);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", startVoltage, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
@@ -1607,48 +1606,48 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", voltage2, num2 - 1f);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", dropVoltage, dropTimeMs - 1f);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", voltage2, 1);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", dropVoltage, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", voltage1, num3);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", startVoltage, recoveryHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num4 = (int)MessageBox.Show("设置成功！");
+                    MessageBox.Show("设置成功！");
                 }
                 else if (this.Language == "zh-CHT")
                 {
-                    string str = string.Format("ISO16750_供電電壓瞬間下降_{0}_{1}", (object)this.comboBox6.Text, (object)this.comboBox4.Text);
+                    string projectName = string.Format("ISO16750_供電電壓瞬間下降_{0}_{1}", this.comboBox6.Text, this.comboBox4.Text);
                     if (this.comboBox6.SelectedIndex == 0)
-                        voltage2 = 4.5f;
+                        dropVoltage = 4.5f;
                     else
-                        voltage2 = 9f;
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                        dropVoltage = 9f;
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "設定電流";
-                    string attrib = string.Format("設定電流={0}A;延時=1ms", voltage3);
+                    string attrib = string.Format("設定電流={0}A;延時=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", voltage1, num1 - 1f);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", startVoltage, startHoldMs - 1f);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", voltage1, 1);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", startVoltage, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓斜率";
@@ -1656,48 +1655,48 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", voltage2, num2 - 1f);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", dropVoltage, dropTimeMs - 1f);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", voltage2, 1);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", dropVoltage, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", voltage1, num3);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", startVoltage, recoveryHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num4 = (int)MessageBox.Show("設定成功！");
+                    MessageBox.Show("設定成功！");
                 }
                 else if (this.Language == "en-US")
                 {
-                    string str = string.Format("ISO16750_Instantaneous drop in power supply voltage_{0}_{1}", (object)this.comboBox6.Text, (object)this.comboBox4.Text);
+                    string projectName = string.Format("ISO16750_Instantaneous drop in power supply voltage_{0}_{1}", this.comboBox6.Text, this.comboBox4.Text);
                     if (this.comboBox6.SelectedIndex == 0)
-                        voltage2 = 4.5f;
+                        dropVoltage = 4.5f;
                     else
-                        voltage2 = 9f;
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                        dropVoltage = 9f;
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "Current";
-                    string attrib = string.Format("Current={0}A;Delayed=1ms", voltage3);
+                    string attrib = string.Format("Current={0}A;Delayed=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Set Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", voltage1, num1 - 1f);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", startVoltage, startHoldMs - 1f);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Set Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", voltage1, 1);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", startVoltage, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Voltage slope";
@@ -1705,30 +1704,31 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Set Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", voltage2, num2 - 1f);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", dropVoltage, dropTimeMs - 1f);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Set Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", voltage2, 1);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", dropVoltage, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Set Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", voltage1, num3);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", startVoltage, recoveryHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num4 = (int)MessageBox.Show(" Successfully set！");
+                    MessageBox.Show(" Successfully set！");
                 }
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
-        /// Writes the dip sequence: nominal for textBox44 ms, then 20 dips. Each dip is num1/20
-        /// deeper than the last, is held textBox43 ms and is followed by nominal for textBox24 ms.
+        /// Writes the dip sequence: nominal for textBox44 ms, then 20 dips. Each dip is
+        /// startVoltage/20 deeper than the last, is held textBox43 ms and is followed by nominal
+        /// for textBox24 ms.
         /// The sequence ends with nominal for textBox44 ms, 3 + 40 + 1 = 44 steps in all.
         /// </summary>
         private void button8_Click(object sender, EventArgs e)
@@ -1737,279 +1737,282 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 // Decimal keeps the 1/20 steps exact in the stored text: 12 V gives 0.6 V steps,
                 // 11.4, 10.8 and so on down to 0.6 and then 0.
-                Decimal num1 = Decimal.Parse(this.comboBox1.Text);
+                Decimal startVoltage = Decimal.Parse(this.comboBox1.Text);
                 // The three times are parsed as int, so they must be whole milliseconds; "1.5"
                 // throws and the catch reports it.
-                float num2 = (float)int.Parse(this.textBox44.Text);
-                float num3 = (float)int.Parse(this.textBox43.Text);
-                float num4 = (float)int.Parse(this.textBox24.Text);
-                float voltage = float.Parse(this.textBox42.Text);
+                float startHoldMs = (float)int.Parse(this.textBox44.Text);
+                float dropHoldMs = (float)int.Parse(this.textBox43.Text);
+                float recoveryHoldMs = (float)int.Parse(this.textBox24.Text);
+                float currentLimit = float.Parse(this.textBox42.Text);
                 if (this.Language == "zh-CN")
                 {
-                    string str = string.Format("ISO16750_电压骤降的复位性能_{0}_{1}", (object)this.comboBox2.Text, (object)this.comboBox1.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                    string projectName = string.Format("ISO16750_电压骤降的复位性能_{0}_{1}", this.comboBox2.Text, this.comboBox1.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "设置电流";
-                    string attrib = string.Format("设置电流={0}A;延时=1ms", voltage);
+                    string attrib = string.Format("设置电流={0}A;延时=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", (object)num1, (object)num2);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", startVoltage, startHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
                     attrib = string.Format("电压斜率={0}V/s", 10000);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
-                    Decimal num5 = num1 / new Decimal(20);
-                    // index runs from 1 to 20, so the last dip reaches num1 − 20 × num1/20 = 0 V.
-                    // For 10.5 V the steps are 0.525 V.
+                    Decimal dipStep = startVoltage / new Decimal(20);
+                    // index runs from 1 to 20, so the last dip reaches startVoltage − 20 ×
+                    // startVoltage/20 = 0 V. For 10.5 V the steps are 0.525 V.
                     for (int index = 1; index <= 20; ++index)
                     {
-                        Decimal num6 = num1 - num5 * (Decimal)index;
+                        Decimal dipVoltage = startVoltage - dipStep * (Decimal)index;
                         item = "设置电压";
-                        attrib = string.Format("设置电压={0}V;延时={1}ms", (object)num6, (object)num3);
+                        attrib = string.Format("设置电压={0}V;延时={1}ms", dipVoltage, dropHoldMs);
                         itemTag = 1;
                         TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         item = "设置电压";
-                        attrib = string.Format("设置电压={0}V;延时={1}ms", (object)num1, (object)num4);
+                        attrib = string.Format("设置电压={0}V;延时={1}ms", startVoltage, recoveryHoldMs);
                         itemTag = 1;
                         TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     }
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", (object)num1, (object)num2);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", startVoltage, startHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num7 = (int)MessageBox.Show("设置成功！");
+                    MessageBox.Show("设置成功！");
                 }
                 else if (this.Language == "zh-CHT")
                 {
-                    string str = string.Format("ISO16750_電壓驟降的復位效能_{0}_{1}", (object)this.comboBox2.Text, (object)this.comboBox1.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                    string projectName = string.Format("ISO16750_電壓驟降的復位效能_{0}_{1}", this.comboBox2.Text, this.comboBox1.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "設定電流";
-                    string attrib = string.Format("設定電流={0}A;延時=1ms", voltage);
+                    string attrib = string.Format("設定電流={0}A;延時=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)num1, (object)num2);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", startVoltage, startHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "電壓斜率";
                     attrib = string.Format("電壓斜率={0}V/s", 10000);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
-                    Decimal num5 = num1 / new Decimal(20);
+                    Decimal dipStep = startVoltage / new Decimal(20);
                     for (int index = 1; index <= 20; ++index)
                     {
-                        Decimal num6 = num1 - num5 * (Decimal)index;
+                        Decimal dipVoltage = startVoltage - dipStep * (Decimal)index;
                         item = "設定電壓";
-                        attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)num6, (object)num3);
+                        attrib = string.Format("設定電壓={0}V;延時={1}ms", dipVoltage, dropHoldMs);
                         itemTag = 1;
                         TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         item = "設定電壓";
-                        attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)num1, (object)num4);
+                        attrib = string.Format("設定電壓={0}V;延時={1}ms", startVoltage, recoveryHoldMs);
                         itemTag = 1;
                         TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     }
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)num1, (object)num2);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", startVoltage, startHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num7 = (int)MessageBox.Show("設定成功！");
+                    MessageBox.Show("設定成功！");
                 }
                 else if (this.Language == "en-US")
                 {
-                    string str = string.Format("ISO16750_Reset efficiency of voltage dips_{0}_{1}", (object)this.comboBox2.Text, (object)this.comboBox1.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                    string projectName = string.Format("ISO16750_Reset efficiency of voltage dips_{0}_{1}", this.comboBox2.Text, this.comboBox1.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "Current";
-                    string attrib = string.Format("Current={0}A;Delayed=1ms", voltage);
+                    string attrib = string.Format("Current={0}A;Delayed=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Set Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)num1, (object)num2);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", startVoltage, startHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Voltage slope";
                     attrib = string.Format("Voltage slope={0}V/s", 10000);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
-                    Decimal num5 = num1 / new Decimal(20);
+                    Decimal dipStep = startVoltage / new Decimal(20);
                     for (int index = 1; index <= 20; ++index)
                     {
-                        Decimal num6 = num1 - num5 * (Decimal)index;
+                        Decimal dipVoltage = startVoltage - dipStep * (Decimal)index;
                         item = "Set Volt";
-                        attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)num6, (object)num3);
+                        attrib = string.Format("Volt={0}V;Delayed={1}ms", dipVoltage, dropHoldMs);
                         itemTag = 1;
                         TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         item = "Set Volt";
-                        attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)num1, (object)num4);
+                        attrib = string.Format("Volt={0}V;Delayed={1}ms", startVoltage, recoveryHoldMs);
                         itemTag = 1;
                         TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     }
                     item = "Set Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)num1, (object)num2);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", startVoltage, startHoldMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num7 = (int)MessageBox.Show(" Successfully set ！");
+                    MessageBox.Show(" Successfully set ！");
                 }
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
-        /// Writes the engine-start profile for the selected system and class: current limit, hold n
-        /// for 1 s, fall to num1, hold, rise to num2 + 1 V, then one sine period of 1 ms samples
-        /// repeated by a loop jump. After that it rises back to n, holds 1 s and ends with a final
-        /// delay. With the fixed 2 Hz wave that is 7 + 500 + 4 = 511 steps.
+        /// Writes the engine-start profile for the selected system and class: current limit, hold
+        /// initialVoltage for 1 s, fall to minVoltage, hold, rise to voltageUa + 1 V, then one sine
+        /// period of 1 ms samples repeated by a loop jump. After that it rises back to
+        /// initialVoltage, holds 1 s and ends with a final delay. With the fixed 2 Hz wave that is
+        /// 7 + 500 + 4 = 511 steps.
         /// </summary>
         private void button9_Click(object sender, EventArgs e)
         {
             try
             {
-                float n = float.Parse(this.textBox55.Text);
-                float num1 = float.Parse(this.textBox54.Text);
-                float num2 = float.Parse(this.textBox50.Text);
-                // num3 is the sine's peak-to-peak swing in volts and num4 its frequency in hertz.
-                // Both are fixed here rather than read from the form, and button20_Click draws its
-                // preview with the same pair.
-                float num3 = 2f;
-                float num4 = 2f;
+                float initialVoltage = float.Parse(this.textBox55.Text);
+                float minVoltage = float.Parse(this.textBox54.Text);
+                float voltageUa = float.Parse(this.textBox50.Text);
+                // sinePeakToPeak is the sine's peak-to-peak swing in volts and sineFrequency its
+                // frequency in hertz. Both are fixed here rather than read from the form, and
+                // button20_Click draws its preview with the same pair.
+                float sinePeakToPeak = 2f;
+                float sineFrequency = 2f;
                 // textBox49, textBox51, textBox56, textBox57 and textBox1 are treated as
                 // milliseconds: the slope formulas divide by them and multiply by 1000. A zero
                 // gives an infinite slope rather than an exception, since float division does not
                 // throw.
-                float num5 = float.Parse(this.textBox49.Text);
-                float num6 = float.Parse(this.textBox51.Text);
-                float num7 = float.Parse(this.textBox56.Text);
-                float num8 = float.Parse(this.textBox57.Text);
-                float num9 = float.Parse(this.textBox1.Text);
-                float num10 = float.Parse(this.textBox60.Text);
+                float fallTimeMs = float.Parse(this.textBox49.Text);
+                float holdTimeMs = float.Parse(this.textBox51.Text);
+                float riseTimeMs = float.Parse(this.textBox56.Text);
+                float durationMs = float.Parse(this.textBox57.Text);
+                float returnTimeMs = float.Parse(this.textBox1.Text);
+                float currentLimit = float.Parse(this.textBox60.Text);
                 if (this.Language == "zh-CN")
                 {
                     // The project name embeds the language's own text plus both combo texts. The
                     // same test built under another language, system or class is therefore a
                     // separate project. Repeating identical selections reuses the project and
                     // rewrites its steps.
-                    string str = string.Format("ISO16750_启动特性_{0}_{1}", (object)this.comboBox5.Text, (object)this.comboBox3.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                    string projectName = string.Format("ISO16750_启动特性_{0}_{1}", this.comboBox5.Text, this.comboBox3.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "设置电流";
                     // The current limit comes from textBox60, which every preset sets to 60.
-                    string attrib = string.Format("设置电流={0}A;延时=1ms", (object)num10);
+                    string attrib = string.Format("设置电流={0}A;延时=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", (object)n, (object)1000);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", initialVoltage, 1000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
-                    attrib = string.Format("电压斜率={0}V/s", (object)((n - num1) / num5 * 1000f));
+                    attrib = string.Format("电压斜率={0}V/s", (initialVoltage - minVoltage) / fallTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    // Held at num1 for textBox51 ms (15 in the 12 V presets).
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", (object)num1, (object)num6);
+                    // Held at minVoltage for textBox51 ms (15 in the 12 V presets).
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", minVoltage, holdTimeMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
-                    // Rise from num1 to num2 + 1 V over textBox56 ms: (9.5 − 8 + 1) / 50 × 1000 =
-                    // 50 V/s for 12 V class I.
-                    attrib = string.Format("电压斜率={0}V/s", (object)((num2 - num1 + 1f) / num7 * 1000f));
+                    // Rise from minVoltage to voltageUa + 1 V over textBox56 ms:
+                    // (9.5 − 8 + 1) / 50 × 1000 = 50 V/s for 12 V class I.
+                    attrib = string.Format("电压斜率={0}V/s", (voltageUa - minVoltage + 1f) / riseTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    // This 1 ms step at num2 + 1 V is the centre value of the sine that follows,
-                    // so the wave starts from the level already reached.
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", (object)(num2 + 1f), (object)1);
+                    // This 1 ms step at voltageUa + 1 V is the centre value of the sine that
+                    // follows, so the wave starts from the level already reached.
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", voltageUa + 1f, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
                     // 10000 V/s is set ahead of the 1 ms samples; at that rate the full 2 V swing
                     // takes 0.2 ms, shorter than one sample.
-                    attrib = string.Format("电压斜率={0}V/s", (object)10000);
+                    attrib = string.Format("电压斜率={0}V/s", 10000);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
-                    double num11 = 0.0;
-                    if ((double)num4 < 10.0)
+                    double periodMs = 0.0;
+                    if (sineFrequency < 10.0)
                     {
-                        float num12 = 1000f / num4;
-                        // One period at num4 Hz is 1000 / num4 samples of 1 ms, which is 500 at 2
-                        // Hz. This loop writes exactly one period; further periods come from the
-                        // loop-jump step below. For a frequency that does not divide 1000, such as
-                        // 3 Hz (333.3), the < test rounds the sample count up to 334.
-                        for (int index = 0; (double)index < (double)num12; ++index)
+                        float samplesPerPeriod = 1000f / sineFrequency;
+                        // One period at sineFrequency Hz is 1000 / sineFrequency samples of 1 ms,
+                        // which is 500 at 2 Hz. This loop writes exactly one period; further
+                        // periods come from the loop-jump step below. For a frequency that does not
+                        // divide 1000, such as 3 Hz (333.3), the < test rounds the sample count up
+                        // to 334.
+                        for (int index = 0; index < (double)samplesPerPeriod; ++index)
                         {
                             item = "设置电压";
-                            // Each sample is num2 + num3/2 + num3/2 · sin(2π · num4/1000 · (index
-                            // + 125) + π/2), held 1 ms. With num3 = 2 and num4 = 2 the wave swings
-                            // between num2 and num2 + 2 V, centred on num2 + 1 V. At 2 Hz the
+                            // Each sample is voltageUa + sinePeakToPeak/2 + sinePeakToPeak/2 ·
+                            // sin(2π · sineFrequency/1000 · (index + 125) + π/2), held 1 ms. With
+                            // sinePeakToPeak = 2 and sineFrequency = 2 the wave swings between
+                            // voltageUa and voltageUa + 2 V, centred on voltageUa + 1 V. At 2 Hz the
                             // 125-sample offset adds π/2 of phase, so index 0 lands on sin(π) = 0.
-                            // The first value therefore equals the num2 + 1 V step written just
+                            // The first value therefore equals the voltageUa + 1 V step written just
                             // before, and the curve falls first. With textBox50 = 9.5 the samples
                             // run 10.5, 10.487 and so on, down to 9.5 and back.
-                            attrib = string.Format("设置电压={0}V;延时={1}ms", (object)((double)num2 + (double)num3 / 2.0 + (double)num3 / 2.0 * Math.Sin(6.28318530717959 * ((double)num4 / 1000.0) * ((double)index + 125.0) + 1.57079632679489)), (object)1);
+                            attrib = string.Format("设置电压={0}V;延时={1}ms", (double)voltageUa + (double)sinePeakToPeak / 2.0 + (double)sinePeakToPeak / 2.0 * Math.Sin(6.28318530717959 * ((double)sineFrequency / 1000.0) * ((double)index + 125.0) + 1.57079632679489), 1);
                             itemTag = 1;
                             TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         }
-                        // num11 holds the length of one written period in milliseconds (500 for 2
-                        // Hz). It turns textBox57's total time into the repeat count.
-                        num11 = (double)num12;
+                        // periodMs holds the length of one written period in milliseconds (500
+                        // for 2 Hz). It turns textBox57's total time into the repeat count.
+                        periodMs = (double)samplesPerPeriod;
                     }
                     else
                     {
-                        double num12 = 1000.0 / ((double)num4 * 0.05);
-                        for (int index = 0; (double)index < num12; ++index)
+                        double samplesPerPeriod = 1000.0 / ((double)sineFrequency * 0.05);
+                        for (int index = 0; index < samplesPerPeriod; ++index)
                         {
                             item = "打电压";
-                            attrib = string.Format("电压DAC={0}V", (object)((double)num2 + (double)num3 / 2.0 + (double)num3 / 2.0 * Math.Sin(6.28318530717959 * ((double)num4 / 20000.0) * (double)index - -1.57079632679489)));
+                            attrib = string.Format("电压DAC={0}V", (double)voltageUa + (double)sinePeakToPeak / 2.0 + (double)sinePeakToPeak / 2.0 * Math.Sin(6.28318530717959 * ((double)sineFrequency / 20000.0) * (double)index - -1.57079632679489));
                             itemTag = 7;
                             TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         }
-                        num11 = num12 * 0.05;
+                        periodMs = samplesPerPeriod * 0.05;
                     }
                     item = "循环跳转";
                     // Repeat count = total time / period − 1, because one period is already in the
@@ -2019,204 +2022,204 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     // step number tied to the seven steps written ahead of the sine block. Adding
                     // or removing any of those steps moves the block, and the target must move
                     // with it.
-                    attrib = string.Format("跳转工步={0};循环次数={1}", (object)7, (object)((double)num8 / num11 - 1.0));
+                    attrib = string.Format("跳转工步={0};循环次数={1}", 7, (double)durationMs / periodMs - 1.0);
                     itemTag = 5;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
-                    // The return slope uses n − num2 + 1 over textBox1 ms: (12 − 9.5 + 1) / 40 ×
-                    // 1000 = 87.5 V/s for 12 V class I.
-                    attrib = string.Format("电压斜率={0}V/s", (object)((n - num2 + 1f) / num9 * 1000f));
+                    // The return slope uses initialVoltage − voltageUa + 1 over textBox1 ms:
+                    // (12 − 9.5 + 1) / 40 × 1000 = 87.5 V/s for 12 V class I.
+                    attrib = string.Format("电压斜率={0}V/s", (initialVoltage - voltageUa + 1f) / returnTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压";
-                    attrib = string.Format("设置电压={0}V;延时={1}ms", (object)n, (object)1000);
+                    attrib = string.Format("设置电压={0}V;延时={1}ms", initialVoltage, 1000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "延时";
                     // textBox2 is stored as typed, in seconds, without being parsed.
                     // button20_Click parses the same box as an int.
-                    attrib = string.Format("延时={0}s", (object)this.textBox2.Text);
+                    attrib = string.Format("延时={0}s", this.textBox2.Text);
                     itemTag = 6;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num13 = (int)MessageBox.Show("写入成功！");
+                    MessageBox.Show("写入成功！");
                 }
                 else if (this.Language == "zh-CHT")
                 {
-                    string str = string.Format("ISO16750_啟動特性_{0}_{1}", (object)this.comboBox5.Text, (object)this.comboBox3.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                    string projectName = string.Format("ISO16750_啟動特性_{0}_{1}", this.comboBox5.Text, this.comboBox3.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "設定電流";
-                    string attrib = string.Format("設定電流={0}A;延時=1ms", (object)num10);
+                    string attrib = string.Format("設定電流={0}A;延時=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)n, (object)1000);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", initialVoltage, 1000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "電壓斜率";
-                    attrib = string.Format("電壓斜率={0}V/s", (object)((n - num1) / num5 * 1000f));
+                    attrib = string.Format("電壓斜率={0}V/s", (initialVoltage - minVoltage) / fallTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)num1, (object)num6);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", minVoltage, holdTimeMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "设置电压斜率";
-                    attrib = string.Format("电压斜率={0}V/s", (object)((num2 - num1 + 1f) / num7 * 1000f));
+                    attrib = string.Format("电压斜率={0}V/s", (voltageUa - minVoltage + 1f) / riseTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)(num2 + 1f), (object)1);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", voltageUa + 1f, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "電壓斜率";
-                    attrib = string.Format("電壓斜率={0}V/s", (object)10000);
+                    attrib = string.Format("電壓斜率={0}V/s", 10000);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
-                    double num11 = 0.0;
-                    if ((double)num4 < 10.0)
+                    double periodMs = 0.0;
+                    if (sineFrequency < 10.0)
                     {
-                        float num12 = 1000f / num4;
-                        for (int index = 0; (double)index < (double)num12; ++index)
+                        float samplesPerPeriod = 1000f / sineFrequency;
+                        for (int index = 0; index < (double)samplesPerPeriod; ++index)
                         {
                             item = "設定電壓";
-                            attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)((double)num2 + (double)num3 / 2.0 + (double)num3 / 2.0 * Math.Sin(6.28318530717959 * ((double)num4 / 1000.0) * ((double)index + 125.0) + 1.57079632679489)), (object)1);
+                            attrib = string.Format("設定電壓={0}V;延時={1}ms", (double)voltageUa + (double)sinePeakToPeak / 2.0 + (double)sinePeakToPeak / 2.0 * Math.Sin(6.28318530717959 * ((double)sineFrequency / 1000.0) * ((double)index + 125.0) + 1.57079632679489), 1);
                             itemTag = 1;
                             TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         }
-                        num11 = (double)num12;
+                        periodMs = (double)samplesPerPeriod;
                     }
                     else
                     {
-                        double num12 = 1000.0 / ((double)num4 * 0.05);
-                        for (int index = 0; (double)index < num12; ++index)
+                        double samplesPerPeriod = 1000.0 / ((double)sineFrequency * 0.05);
+                        for (int index = 0; index < samplesPerPeriod; ++index)
                         {
                             item = "電壓DAC";
-                            attrib = string.Format("電壓DAC={0}V", (object)((double)num2 + (double)num3 / 2.0 + (double)num3 / 2.0 * Math.Sin(6.28318530717959 * ((double)num4 / 20000.0) * (double)index - -1.57079632679489)));
+                            attrib = string.Format("電壓DAC={0}V", (double)voltageUa + (double)sinePeakToPeak / 2.0 + (double)sinePeakToPeak / 2.0 * Math.Sin(6.28318530717959 * ((double)sineFrequency / 20000.0) * (double)index - -1.57079632679489));
                             itemTag = 7;
                             TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         }
-                        num11 = num12 * 0.05;
+                        periodMs = samplesPerPeriod * 0.05;
                     }
                     item = "迴圈跳轉";
-                    attrib = string.Format("跳轉工步={0};迴圈次數={1}", (object)7, (object)((double)num8 / num11 - 1.0));
+                    attrib = string.Format("跳轉工步={0};迴圈次數={1}", 7, (double)durationMs / periodMs - 1.0);
                     itemTag = 5;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "電壓斜率";
-                    attrib = string.Format("電壓斜率={0}V/s", (object)((n - num2 + 1f) / num9 * 1000f));
+                    attrib = string.Format("電壓斜率={0}V/s", (initialVoltage - voltageUa + 1f) / returnTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "設定電壓";
-                    attrib = string.Format("設定電壓={0}V;延時={1}ms", (object)n, (object)1000);
+                    attrib = string.Format("設定電壓={0}V;延時={1}ms", initialVoltage, 1000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "延時";
-                    attrib = string.Format("延時={0}s", (object)this.textBox2.Text);
+                    attrib = string.Format("延時={0}s", this.textBox2.Text);
                     itemTag = 6;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num13 = (int)MessageBox.Show("寫入成功！");
+                    MessageBox.Show("寫入成功！");
                 }
                 else if (this.Language == "en-US")
                 {
-                    string str = string.Format("ISO16750_Start Characteristics_{0}_{1}", (object)this.comboBox5.Text, (object)this.comboBox3.Text);
-                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
+                    string projectName = string.Format("ISO16750_Start Characteristics_{0}_{1}", this.comboBox5.Text, this.comboBox3.Text);
+                    int pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
                     if (pId > 0)
                     {
                         TestProjectDBHelper.DeleteTestListByProjectId(pId);
                     }
                     else
                     {
-                        TestProjectDBHelper.InertTestProjectName(str);
-                        pId = TestProjectDBHelper.GetProjectIdByProjectName(str);
-                        this.listBox2.Items.Insert(0, (object)str);
+                        TestProjectDBHelper.InertTestProjectName(projectName);
+                        pId = TestProjectDBHelper.GetProjectIdByProjectName(projectName);
+                        this.listBox2.Items.Insert(0, projectName);
                     }
                     string item = "Current";
-                    string attrib = string.Format("Current={0}A;Delayed=1ms", (object)num10);
+                    string attrib = string.Format("Current={0}A;Delayed=1ms", currentLimit);
                     int itemTag = 2;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)n, (object)1000);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", initialVoltage, 1000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Voltage slope";
-                    attrib = string.Format("Voltage slope={0}V/s", (object)((n - num1) / num5 * 1000f));
+                    attrib = string.Format("Voltage slope={0}V/s", (initialVoltage - minVoltage) / fallTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)num1, (object)num6);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", minVoltage, holdTimeMs);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Voltage slope";
-                    attrib = string.Format("Voltage slope={0}V/s", (object)((num2 - num1 + 1f) / num7 * 1000f));
+                    attrib = string.Format("Voltage slope={0}V/s", (voltageUa - minVoltage + 1f) / riseTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)(num2 + 1f), (object)1);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", voltageUa + 1f, 1);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Voltage slope";
-                    attrib = string.Format("Voltage slope={0}V/s", (object)10000);
+                    attrib = string.Format("Voltage slope={0}V/s", 10000);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
-                    double num11 = 0.0;
-                    if ((double)num4 < 10.0)
+                    double periodMs = 0.0;
+                    if (sineFrequency < 10.0)
                     {
-                        float num12 = 1000f / num4;
-                        for (int index = 0; (double)index < (double)num12; ++index)
+                        float samplesPerPeriod = 1000f / sineFrequency;
+                        for (int index = 0; index < (double)samplesPerPeriod; ++index)
                         {
                             item = "Volt";
-                            attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)((double)num2 + (double)num3 / 2.0 + (double)num3 / 2.0 * Math.Sin(6.28318530717959 * ((double)num4 / 1000.0) * ((double)index + 125.0) + 1.57079632679489)), (object)1);
+                            attrib = string.Format("Volt={0}V;Delayed={1}ms", (double)voltageUa + (double)sinePeakToPeak / 2.0 + (double)sinePeakToPeak / 2.0 * Math.Sin(6.28318530717959 * ((double)sineFrequency / 1000.0) * ((double)index + 125.0) + 1.57079632679489), 1);
                             itemTag = 1;
                             TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         }
-                        num11 = (double)num12;
+                        periodMs = (double)samplesPerPeriod;
                     }
                     else
                     {
-                        double num12 = 1000.0 / ((double)num4 * 0.05);
-                        for (int index = 0; (double)index < num12; ++index)
+                        double samplesPerPeriod = 1000.0 / ((double)sineFrequency * 0.05);
+                        for (int index = 0; index < samplesPerPeriod; ++index)
                         {
                             item = "VoltDAC";
-                            attrib = string.Format("VoltDAC={0}V", (object)((double)num2 + (double)num3 / 2.0 + (double)num3 / 2.0 * Math.Sin(6.28318530717959 * ((double)num4 / 20000.0) * (double)index - -1.57079632679489)));
+                            attrib = string.Format("VoltDAC={0}V", (double)voltageUa + (double)sinePeakToPeak / 2.0 + (double)sinePeakToPeak / 2.0 * Math.Sin(6.28318530717959 * ((double)sineFrequency / 20000.0) * (double)index - -1.57079632679489));
                             itemTag = 7;
                             TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                         }
-                        num11 = num12 * 0.05;
+                        periodMs = samplesPerPeriod * 0.05;
                     }
                     item = "Jumo Loop";
-                    attrib = string.Format("Jump to={0};Loop={1}", (object)7, (object)((double)num8 / num11 - 1.0));
+                    attrib = string.Format("Jump to={0};Loop={1}", 7, (double)durationMs / periodMs - 1.0);
                     itemTag = 5;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Voltage slope";
-                    attrib = string.Format("Voltage slope={0}V/s", (object)((n - num2 + 1f) / num9 * 1000f));
+                    attrib = string.Format("Voltage slope={0}V/s", (initialVoltage - voltageUa + 1f) / returnTimeMs * 1000f);
                     itemTag = 3;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Volt";
-                    attrib = string.Format("Volt={0}V;Delayed={1}ms", (object)n, (object)1000);
+                    attrib = string.Format("Volt={0}V;Delayed={1}ms", initialVoltage, 1000);
                     itemTag = 1;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     item = "Delayed";
-                    attrib = string.Format("Delayed={0}s", (object)this.textBox2.Text);
+                    attrib = string.Format("Delayed={0}s", this.textBox2.Text);
                     itemTag = 6;
                     TestProjectDBHelper.InertTestList(pId, item, attrib, itemTag);
                     this.LoadTestListByPid(pId);
-                    int num13 = (int)MessageBox.Show(" Write successful ！");
+                    MessageBox.Show(" Write successful ！");
                 }
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -2281,16 +2284,16 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         {
             try
             {
-                string[] strArray = ISO16750Form.fthType.Split('/');
+                string[] ratingParts = ISO16750Form.fthType.Split('/');
                 // fthType "1000V/10A/50000W": the first part minus its last character gives 1000,
                 // the upper voltage.
-                double num1 = Convert.ToDouble(strArray[0].Substring(0, strArray[0].Length - 1));
+                double upperVoltage = Convert.ToDouble(ratingParts[0].Substring(0, ratingParts[0].Length - 1));
                 this.zedGraphControl1.GraphPane.YAxis.Title.Text = " Vol(V)";
                 // Returns early while t_volt is within 90 % of the current maximum. With max 10, a
                 // 9 V point keeps the axis, while 9.5 V widens it.
                 if (this.zedGraphControl1.GraphPane.YAxis.Scale.Max * 0.9 >= t_volt)
                     return;
-                if (num1 > t_volt * 1.1)
+                if (upperVoltage > t_volt * 1.1)
                 {
                     this.zedGraphControl1.GraphPane.YAxis.Scale.Min = 0.0;
                     // For t_volt = 12: 12 × 1.1 = 13.2, and GetNearInt turns that into 20, with a
@@ -2302,8 +2305,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 {
                     this.zedGraphControl1.GraphPane.YAxis.Scale.Min = 0.0;
                     // Above 1000 / 1.1 ≈ 909 V the axis is fixed at 1010 V with 101 V steps.
-                    this.zedGraphControl1.GraphPane.YAxis.Scale.Max = num1 + 10.0;
-                    this.zedGraphControl1.GraphPane.YAxis.Scale.MajorStep = (num1 + 10.0) / 10.0;
+                    this.zedGraphControl1.GraphPane.YAxis.Scale.Max = upperVoltage + 10.0;
+                    this.zedGraphControl1.GraphPane.YAxis.Scale.MajorStep = (upperVoltage + 10.0) / 10.0;
                 }
                 this.zedGraphControl1.GraphPane.YAxis.Title.Text = " Vol(V)";
             }
@@ -2320,17 +2323,17 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         /// </summary>
         private int GetNearInt(double number)
         {
-            int num1 = int.Parse(Math.Truncate(number * 1.2).ToString());
-            int num2 = 0;
+            int truncated = int.Parse(Math.Truncate(number * 1.2).ToString());
+            int roundedUp = 0;
             for (int index = 0; index < 10; ++index)
             {
-                if ((num1 + index) % 10 == 0)
+                if ((truncated + index) % 10 == 0)
                 {
-                    num2 = num1 + index;
+                    roundedUp = truncated + index;
                     break;
                 }
             }
-            return num2;
+            return roundedUp;
         }
 
         /// <summary>
@@ -2357,51 +2360,51 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
             this.list1.Clear();
             this.zedGraphControl1.GraphPane.XAxis.Scale.Max = 10.0;
-            float num1 = float.Parse(this.textBox32.Text);
-            float num2 = float.Parse(this.textBox33.Text);
-            float num3 = float.Parse(this.textBox29.Text);
-            float num4 = 1f;
+            float startVoltage = float.Parse(this.textBox32.Text);
+            float lowVoltage = float.Parse(this.textBox33.Text);
+            float ratePerMinute = float.Parse(this.textBox29.Text);
+            float lowHoldSeconds = 1f;
             // Ramp length in whole seconds, truncated: (16 − 10) / 0.5 × 60 = 720.
-            int num5 = (int)(((double)num1 - (double)num2) / (double)num3 * 60.0);
+            int rampSeconds = (int)(((double)startVoltage - (double)lowVoltage) / (double)ratePerMinute * 60.0);
             // The hold is converted to seconds only above 1000 ms; shorter holds are drawn as 1 s.
-            if ((double)float.Parse(this.textBox30.Text) > 1000.0)
-                num4 = float.Parse(this.textBox30.Text) / 1000f;
-            float num6 = float.Parse(this.textBox28.Text);
-            this.LineAutoFromSystem((double)num1);
-            this.list1.Add(0.0, (double)num1, "V");
-            this.LineAutoFromSystem((double)num1);
-            this.list1.Add(10.0, (double)num1, "V");
-            int num7 = 0;
-            float num8 = num1;
-            for (int index = 10; index <= num5 + 10; ++index)
+            if (float.Parse(this.textBox30.Text) > 1000.0)
+                lowHoldSeconds = float.Parse(this.textBox30.Text) / 1000f;
+            float currentLimit = float.Parse(this.textBox28.Text);
+            this.LineAutoFromSystem(startVoltage);
+            this.list1.Add(0.0, startVoltage, "V");
+            this.LineAutoFromSystem(startVoltage);
+            this.list1.Add(10.0, startVoltage, "V");
+            int lastX = 0;
+            float fallingVoltage = startVoltage;
+            for (int index = 10; index <= rampSeconds + 10; ++index)
             {
                 // The x axis doubles whenever a point passes max + 1: 10 becomes 20 at x = 11 and
                 // 40 at x = 21.
-                if ((double)index >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                if (index >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                 // Per-point step = rate per minute / 60, matching one point per second.
-                num8 -= num3 / 60f;
-                this.list1.Add((double)index, (double)num8, "V");
-                num7 = index;
+                fallingVoltage -= ratePerMinute / 60f;
+                this.list1.Add(index, fallingVoltage, "V");
+                lastX = index;
             }
-            int num10 = (int)((double)num7 + (double)num4);
-            this.list1.Add((double)num7 + (double)num4, (double)num2, "V");
-            float num11 = num2;
-            for (int index = num10 + 1; (double)index <= ((double)num1 - (double)num2) / (double)num3 * 60.0 + (double)num10; ++index)
+            int holdEndX = (int)((double)lastX + (double)lowHoldSeconds);
+            this.list1.Add((double)lastX + (double)lowHoldSeconds, lowVoltage, "V");
+            float risingVoltage = lowVoltage;
+            for (int index = holdEndX + 1; index <= ((double)startVoltage - (double)lowVoltage) / (double)ratePerMinute * 60.0 + (double)holdEndX; ++index)
             {
-                if ((double)index >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                if (index >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
-                num11 += num3 / 60f;
-                this.list1.Add((double)index, (double)num11, "V");
-                num7 = index;
+                risingVoltage += ratePerMinute / 60f;
+                this.list1.Add(index, risingVoltage, "V");
+                lastX = index;
             }
-            this.list1.Add((double)num7 + 10.0, (double)num1, "V");
+            this.list1.Add((double)lastX + 10.0, startVoltage, "V");
             this.zedGraphControl1.AxisChange();
             this.zedGraphControl1.Invalidate();
             }
             catch (Exception ex)
             {
-                int num1 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -2415,40 +2418,40 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 this.zedGraphControl1.GraphPane.XAxis.Scale.Max = 10.0;
                 this.list1.Clear();
-                float num1 = float.Parse(this.comboBox4.Text);
-                float num2 = 0.0f;
-                float num3 = 1f;
-                if ((double)float.Parse(this.textBox37.Text) > 1000.0)
-                    num3 = float.Parse(this.textBox37.Text) / 1000f;
-                float num4 = 1f;
-                if ((double)float.Parse(this.textBox35.Text) > 1000.0)
-                    num4 = float.Parse(this.textBox35.Text) / 1000f;
-                float num5 = 1f;
-                if ((double)float.Parse(this.textBox36.Text) > 1000.0)
-                    num5 = float.Parse(this.textBox36.Text) / 1000f;
-                this.LineAutoFromSystem((double)num1);
-                this.list1.Add(0.0, (double)num1, "V");
+                float startVoltage = float.Parse(this.comboBox4.Text);
+                float dropVoltage = 0.0f;
+                float startHoldSeconds = 1f;
+                if (float.Parse(this.textBox37.Text) > 1000.0)
+                    startHoldSeconds = float.Parse(this.textBox37.Text) / 1000f;
+                float dropTimeSeconds = 1f;
+                if (float.Parse(this.textBox35.Text) > 1000.0)
+                    dropTimeSeconds = float.Parse(this.textBox35.Text) / 1000f;
+                float recoveryHoldSeconds = 1f;
+                if (float.Parse(this.textBox36.Text) > 1000.0)
+                    recoveryHoldSeconds = float.Parse(this.textBox36.Text) / 1000f;
+                this.LineAutoFromSystem(startVoltage);
+                this.list1.Add(0.0, startVoltage, "V");
                 // Whenever a point passes max + 1, the axis is set to 1.2 × that point's x.
-                if ((double)num3 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)num3 * 1.2;
-                this.LineAutoFromSystem((double)num1);
-                this.list1.Add((double)num3, (double)num1, "V");
-                this.LineAutoFromSystem((double)num2);
-                this.list1.Add((double)num3 + 1f, (double)num2, "V");
-                if ((double)num3 + (double)num4 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)num3 + (double)num4) * 1.2;
-                this.LineAutoFromSystem((double)num2);
-                this.list1.Add((double)num3 + (double)num4 - 1f, (double)num2, "V");
-                if ((double)num3 + (double)num4 + (double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)num3 + (double)num4 + (double)num5) * 1.2;
-                this.LineAutoFromSystem((double)num2);
-                this.list1.Add((double)num3 + (double)num4 - 1f + (double)num5, (double)num1, "V");
+                if (startHoldSeconds >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)startHoldSeconds * 1.2;
+                this.LineAutoFromSystem(startVoltage);
+                this.list1.Add(startHoldSeconds, startVoltage, "V");
+                this.LineAutoFromSystem(dropVoltage);
+                this.list1.Add((double)startHoldSeconds + 1f, dropVoltage, "V");
+                if ((double)startHoldSeconds + (double)dropTimeSeconds >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)startHoldSeconds + (double)dropTimeSeconds) * 1.2;
+                this.LineAutoFromSystem(dropVoltage);
+                this.list1.Add((double)startHoldSeconds + (double)dropTimeSeconds - 1f, dropVoltage, "V");
+                if ((double)startHoldSeconds + (double)dropTimeSeconds + (double)recoveryHoldSeconds >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)startHoldSeconds + (double)dropTimeSeconds + (double)recoveryHoldSeconds) * 1.2;
+                this.LineAutoFromSystem(dropVoltage);
+                this.list1.Add((double)startHoldSeconds + (double)dropTimeSeconds - 1f + (double)recoveryHoldSeconds, startVoltage, "V");
                 this.zedGraphControl1.AxisChange();
                 this.zedGraphControl1.Invalidate();
             }
             catch (Exception ex)
             {
-                int num1 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -2461,46 +2464,47 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 this.zedGraphControl1.GraphPane.XAxis.Scale.Max = 10.0;
                 this.list1.Clear();
-                float num1 = float.Parse(this.comboBox1.Text);
-                float num2 = (float)(int.Parse(this.textBox44.Text) / 1000);
-                float num3 = (float)(int.Parse(this.textBox43.Text) / 1000);
-                float num4 = (float)(int.Parse(this.textBox24.Text) / 1000);
-                this.LineAutoFromSystem((double)num1);
-                this.list1.Add(0.0, (double)num1, "V");
-                this.LineAutoFromSystem((double)num1);
-                this.list1.Add((double)num2, (double)num1, "V");
-                if ((double)num3 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)num2 * 1.2;
-                float num5 = num1 / 20f;
-                int num6 = 0;
+                float startVoltage = float.Parse(this.comboBox1.Text);
+                float startHoldSeconds = (float)(int.Parse(this.textBox44.Text) / 1000);
+                float dropHoldSeconds = (float)(int.Parse(this.textBox43.Text) / 1000);
+                float recoveryHoldSeconds = (float)(int.Parse(this.textBox24.Text) / 1000);
+                this.LineAutoFromSystem(startVoltage);
+                this.list1.Add(0.0, startVoltage, "V");
+                this.LineAutoFromSystem(startVoltage);
+                this.list1.Add(startHoldSeconds, startVoltage, "V");
+                if (dropHoldSeconds >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)startHoldSeconds * 1.2;
+                float dipStep = startVoltage / 20f;
+                int afterLastReturnX = 0;
                 for (int index = 1; index <= 20; ++index)
                 {
-                    float num7 = num1 - num5 * (float)index;
-                    this.LineAutoFromSystem((double)num7);
-                    // Dip i is drawn at num2 + i·num3 + (i − 1)·num4 and its return at num2 +
-                    // i·(num3 + num4). With 1, 1 and 2 s, dip 1 falls at 2 s and returns at 4 s,
-                    // and dip 2 falls at 5 s.
-                    this.list1.Add((double)num2 + (double)num3 * (double)index + (double)num4 * (double)(index - 1), (double)num7, "V");
-                    if ((double)num2 + (double)num3 * (double)index + (double)num4 * (double)(index - 1) >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                        this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)num2 + (double)num3 * (double)index + (double)num4 * (double)(index - 1)) * 1.2;
-                    this.LineAutoFromSystem((double)num1);
-                    this.list1.Add((double)num2 + (double)num3 * (double)index + (double)num4 * (double)index, (double)num1, "V");
-                    if ((double)num2 + (double)num3 * (double)index + (double)num4 * (double)index >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                        this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)num2 + (double)num3 * (double)index + (double)num4 * (double)index) * 1.2;
-                    // The closing point lands num2 seconds after the last return plus 1 s,
-                    // truncated to whole seconds.
-                    num6 = (int)((double)num2 + (double)num3 * (double)index + (double)num4 * (double)index + 1.0);
+                    float dipVoltage = startVoltage - dipStep * (float)index;
+                    this.LineAutoFromSystem(dipVoltage);
+                    // Dip i is drawn at startHoldSeconds + i·dropHoldSeconds +
+                    // (i − 1)·recoveryHoldSeconds and its return at startHoldSeconds +
+                    // i·(dropHoldSeconds + recoveryHoldSeconds). With 1, 1 and 2 s, dip 1 falls at
+                    // 2 s and returns at 4 s, and dip 2 falls at 5 s.
+                    this.list1.Add((double)startHoldSeconds + (double)dropHoldSeconds * (double)index + (double)recoveryHoldSeconds * (double)(index - 1), dipVoltage, "V");
+                    if ((double)startHoldSeconds + (double)dropHoldSeconds * (double)index + (double)recoveryHoldSeconds * (double)(index - 1) >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                        this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)startHoldSeconds + (double)dropHoldSeconds * (double)index + (double)recoveryHoldSeconds * (double)(index - 1)) * 1.2;
+                    this.LineAutoFromSystem(startVoltage);
+                    this.list1.Add((double)startHoldSeconds + (double)dropHoldSeconds * (double)index + (double)recoveryHoldSeconds * (double)index, startVoltage, "V");
+                    if ((double)startHoldSeconds + (double)dropHoldSeconds * (double)index + (double)recoveryHoldSeconds * (double)index >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                        this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)startHoldSeconds + (double)dropHoldSeconds * (double)index + (double)recoveryHoldSeconds * (double)index) * 1.2;
+                    // The closing point lands startHoldSeconds seconds after the last return plus
+                    // 1 s, truncated to whole seconds.
+                    afterLastReturnX = (int)((double)startHoldSeconds + (double)dropHoldSeconds * (double)index + (double)recoveryHoldSeconds * (double)index + 1.0);
                 }
-                this.LineAutoFromSystem((double)num1);
-                this.list1.Add((double)num6 + (double)num2, (double)num1, "V");
-                if ((double)num6 + (double)num2 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)num6 + (double)num2) * 1.2;
+                this.LineAutoFromSystem(startVoltage);
+                this.list1.Add((double)afterLastReturnX + (double)startHoldSeconds, startVoltage, "V");
+                if ((double)afterLastReturnX + (double)startHoldSeconds >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    this.zedGraphControl1.GraphPane.XAxis.Scale.Max = ((double)afterLastReturnX + (double)startHoldSeconds) * 1.2;
                 this.zedGraphControl1.AxisChange();
                 this.zedGraphControl1.Invalidate();
             }
             catch (Exception ex)
             {
-                int num1 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -2513,74 +2517,74 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             {
                 this.zedGraphControl1.GraphPane.XAxis.Scale.Max = 10.0;
                 this.list1.Clear();
-                float num1 = float.Parse(this.textBox55.Text);
-                float num2 = float.Parse(this.textBox54.Text);
-                float num3 = float.Parse(this.textBox50.Text);
-                float num4 = 2f;
-                float num5 = 2f;
-                float num6 = float.Parse(this.textBox49.Text);
-                float num7 = float.Parse(this.textBox51.Text);
-                float num8 = float.Parse(this.textBox56.Text);
-                float num9 = float.Parse(this.textBox57.Text);
-                float num10 = float.Parse(this.textBox1.Text);
-                this.LineAutoFromSystem((double)num1);
-                this.list1.Add(0.0, (double)num1, "V");
-                this.LineAutoFromSystem((double)num1);
-                this.list1.Add(1.0, (double)num1, "V");
-                this.LineAutoFromSystem((double)num2);
-                this.list1.Add((double)num7 + 1.0, (double)num2, "V");
-                this.LineAutoFromSystem((double)num3 + 1f);
-                this.list1.Add((double)num7 + 2.0, (double)num3 + 1f, "V");
-                float num11 = num7 + 2f;
-                float num12 = num11;
-                if ((double)num5 < 10.0)
+                float initialVoltage = float.Parse(this.textBox55.Text);
+                float minVoltage = float.Parse(this.textBox54.Text);
+                float voltageUa = float.Parse(this.textBox50.Text);
+                float sinePeakToPeak = 2f;
+                float sineFrequency = 2f;
+                float fallTimeMs = float.Parse(this.textBox49.Text);
+                float holdTimeMs = float.Parse(this.textBox51.Text);
+                float riseTimeMs = float.Parse(this.textBox56.Text);
+                float durationMs = float.Parse(this.textBox57.Text);
+                float returnTimeMs = float.Parse(this.textBox1.Text);
+                this.LineAutoFromSystem(initialVoltage);
+                this.list1.Add(0.0, initialVoltage, "V");
+                this.LineAutoFromSystem(initialVoltage);
+                this.list1.Add(1.0, initialVoltage, "V");
+                this.LineAutoFromSystem(minVoltage);
+                this.list1.Add((double)holdTimeMs + 1.0, minVoltage, "V");
+                this.LineAutoFromSystem((double)voltageUa + 1f);
+                this.list1.Add((double)holdTimeMs + 2.0, (double)voltageUa + 1f, "V");
+                float passStartX = holdTimeMs + 2f;
+                float lastX = passStartX;
+                if (sineFrequency < 10.0)
                 {
                     // At 2 Hz a period is 500 points.
-                    float num13 = 1000f / num5;
-                    // num14 equals the loop count that button9_Click stores: 1000 / 500 − 1 = 1,
-                    // so one pass is drawn.
-                    double num14 = (double)(num9 / num13 - 1f);
-                    for (int index1 = 1; (double)index1 <= num14; ++index1)
+                    float samplesPerPeriod = 1000f / sineFrequency;
+                    // passCount equals the loop count that button9_Click stores: 1000 / 500 − 1 =
+                    // 1, so one pass is drawn.
+                    double passCount = (double)(durationMs / samplesPerPeriod - 1f);
+                    for (int pass = 1; pass <= passCount; ++pass)
                     {
                         // Each pass starts at the x where the previous pass ended, so x rises by
                         // 499 per pass.
-                        num11 = num12;
-                        for (int index2 = 0; (double)index2 < (double)num13; ++index2)
+                        passStartX = lastX;
+                        for (int sample = 0; sample < (double)samplesPerPeriod; ++sample)
                         {
-                            if ((double)(num11 + (float)index2) >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                                this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)(num11 + (float)index2) * 1.2;
+                            if (passStartX + (float)sample >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                                this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)(passStartX + (float)sample) * 1.2;
                             // This is the same sine as the stored steps. Here x advances by 1 per
                             // sample.
-                            double num15 = (double)(num3 + num4 / 2f) + (double)(num4 / 2f) * Math.Sin(6.283185307179586 * (double)num5 / 1000.0 * (double)(index2 + 125) + 1.5707963267948966);
-                            this.LineAutoFromSystem(num15);
-                            this.list1.Add((double)(num11 + (float)index2), num15, "V");
-                            num12 = num11 + (float)index2;
+                            double sineVoltage = (double)(voltageUa + sinePeakToPeak / 2f) + (double)(sinePeakToPeak / 2f) * Math.Sin(6.283185307179586 * (double)sineFrequency / 1000.0 * (double)(sample + 125) + 1.5707963267948966);
+                            this.LineAutoFromSystem(sineVoltage);
+                            this.list1.Add(passStartX + (float)sample, sineVoltage, "V");
+                            lastX = passStartX + (float)sample;
                         }
                     }
                 }
                 else
                 {
-                    double num13 = 1000.0 / ((double)num5 * 0.05);
-                    for (int index = 0; (double)index < num13; ++index)
+                    double samplesPerPeriod = 1000.0 / ((double)sineFrequency * 0.05);
+                    for (int index = 0; index < samplesPerPeriod; ++index)
                     {
-                        if ((double)(num7 + 2f + (float)index) >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
-                            this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)(num7 + 2f + (float)index) * 1.2;
-                        double num15 = (double)(num3 + num4 / 2f) + (double)(num4 / 2f) * Math.Sin(6.283185307179586 * (double)num5 / 20000.0 * (double)index - -1.5707963267948966);
-                        this.LineAutoFromSystem(num15);
-                        this.list1.Add((double)(num7 + 2f + (float)index), num15, "V");
-                        num12 = num7 + 2f + (float)index;
+                        if (holdTimeMs + 2f + (float)index >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                            this.zedGraphControl1.GraphPane.XAxis.Scale.Max = (double)(holdTimeMs + 2f + (float)index) * 1.2;
+                        double sineVoltage = (double)(voltageUa + sinePeakToPeak / 2f) + (double)(sinePeakToPeak / 2f) * Math.Sin(6.283185307179586 * (double)sineFrequency / 20000.0 * (double)index - -1.5707963267948966);
+                        this.LineAutoFromSystem(sineVoltage);
+                        this.list1.Add(holdTimeMs + 2f + (float)index, sineVoltage, "V");
+                        lastX = holdTimeMs + 2f + (float)index;
                     }
                 }
-                this.LineAutoFromSystem((double)num1);
+                this.LineAutoFromSystem(initialVoltage);
                 // The end point sits 2 plus textBox2 units after the last sample. textBox2 must
                 // hold a whole number here.
-                this.list1.Add((double)(num12 + 2f + (float)int.Parse(this.textBox2.Text)), (double)num1, "V");
+                this.list1.Add(lastX + 2f + (float)int.Parse(this.textBox2.Text), initialVoltage, "V");
                 this.zedGraphControl1.AxisChange();
                 this.zedGraphControl1.Invalidate();
             }
             catch (Exception ex)
             {
-                int num1 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
