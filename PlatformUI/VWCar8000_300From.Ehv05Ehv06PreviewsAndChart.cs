@@ -16,9 +16,10 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         // 波形按钮点击事件 1000V/10A/50000W
         private void button8_Click(object sender, EventArgs e)
         {
-            // Plots a fixed 15-segment stepped profile between num (textBox43) and num2
-            // (textBox42). Each segment lasts num4 X units. As fractions of the span, the levels
-            // run 0, 1, 0.2, 0.8, 0.2, 0.4, 1, 0.4, 0.8, 0.4, 0.6, 0, 0.4, 0.2, 0.
+            // Plots a fixed 15-segment stepped profile between lowVoltage (textBox43) and
+            // highVoltage (textBox42). Each segment lasts segmentLength X units. As fractions of
+            // the span, the levels run 0, 1, 0.2, 0.8, 0.2, 0.4, 1, 0.4, 0.8, 0.4, 0.6, 0, 0.4,
+            // 0.2, 0.
             try
             {
                 // X is reset to 10 on every run so a shorter profile isn't drawn on a range
@@ -27,27 +28,27 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 this.zedGraphControl1.GraphPane.XAxis.Scale.Max = 10;
                 // All fields are parsed before list1.Clear, so bad input shows the message and
                 // leaves the previous curve drawn. Parsing follows the current culture.
-                float num = float.Parse(this.textBox43.Text);
-                float num2 = float.Parse(this.textBox42.Text);
-                // This is one tenth of the span. With 100 and 600 it is 50, so num3 * 2f is 100
-                // and num3 * 8f is 400 above num.
-                float num3 = (num2 - num) / 10f;
+                float lowVoltage = float.Parse(this.textBox43.Text);
+                float highVoltage = float.Parse(this.textBox42.Text);
+                // This is one tenth of the span. With 100 and 600 it is 50, so spanTenth * 2f is
+                // 100 and spanTenth * 8f is 400 above lowVoltage.
+                float spanTenth = (highVoltage - lowVoltage) / 10f;
                 // Integer division by 100: 250 gives 2 units. Anything under 100 gives 0, and
                 // every segment then collapses onto X = 0.
-                int num4 = int.Parse(this.textBox39.Text) / 100;
+                int segmentLength = int.Parse(this.textBox39.Text) / 100;
                 this.list1.Clear();
-                for (int i = 0; i <= num4; i++)
+                for (int i = 0; i <= segmentLength; i++)
                 {
                     // X advances by exactly 1 per point, so one doubling per point is enough to
                     // keep it on the axis: 10 becomes 20 at X = 11, then 40 at X = 21.
-                    if ((double)i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
                     // The Y rescale runs before the point is added, so the axis already fits the
                     // new value when it is drawn.
-                    this.LineAutoFromSystem((double)num);
-                    this.list1.Add((double)i, (double)num, "V");
+                    this.LineAutoFromSystem(lowVoltage);
+                    this.list1.Add(i, lowVoltage, "V");
                     // The chart is recalculated and a repaint queued after every point, not once
                     // at the end.
                     this.zedGraphControl1.AxisChange();
@@ -55,160 +56,160 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 }
                 // Each later loop starts at the X where the previous loop ended, so every boundary
                 // X gets two points, one at each level, and the line draws a vertical edge there.
-                // With num4 = 5 the profile spans X 0 to 75 with 15 × 6 points. Changing one
-                // segment's length means shifting every later bound.
-                for (int j = num4; j <= num4 * 2; j++)
+                // With segmentLength = 5 the profile spans X 0 to 75 with 15 × 6 points. Changing
+                // one segment's length means shifting every later bound.
+                for (int i = segmentLength; i <= segmentLength * 2; i++)
                 {
-                    if ((double)j >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num2);
-                    this.list1.Add((double)j, (double)num2, "V");
+                    this.LineAutoFromSystem(highVoltage);
+                    this.list1.Add(i, highVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int k = num4 * 2; k <= num4 * 3; k++)
+                for (int i = segmentLength * 2; i <= segmentLength * 3; i++)
                 {
-                    if ((double)k >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 2f));
-                    this.list1.Add((double)k, (double)(num + num3 * 2f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 2f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 2f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int l = num4 * 3; l <= num4 * 4; l++)
+                for (int i = segmentLength * 3; i <= segmentLength * 4; i++)
                 {
-                    if ((double)l >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 8f));
-                    this.list1.Add((double)l, (double)(num + num3 * 8f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 8f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 8f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int n = num4 * 4; n <= num4 * 5; n++)
+                for (int i = segmentLength * 4; i <= segmentLength * 5; i++)
                 {
-                    if ((double)n >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 2f));
-                    this.list1.Add((double)n, (double)(num + num3 * 2f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 2f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 2f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 5; num5 <= num4 * 6; num5++)
+                for (int i = segmentLength * 5; i <= segmentLength * 6; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 4f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 4f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 4f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 4f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 6; num5 <= num4 * 7; num5++)
+                for (int i = segmentLength * 6; i <= segmentLength * 7; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    // num3 * 10f equals num2 up to float rounding.
-                    this.LineAutoFromSystem((double)(num + num3 * 10f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 10f), "V");
+                    // lowVoltage + spanTenth * 10f equals highVoltage up to float rounding.
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 10f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 10f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 7; num5 <= num4 * 8; num5++)
+                for (int i = segmentLength * 7; i <= segmentLength * 8; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 4f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 4f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 4f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 4f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 8; num5 <= num4 * 9; num5++)
+                for (int i = segmentLength * 8; i <= segmentLength * 9; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 8f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 8f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 8f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 8f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 9; num5 <= num4 * 10; num5++)
+                for (int i = segmentLength * 9; i <= segmentLength * 10; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 4f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 4f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 4f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 4f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 10; num5 <= num4 * 11; num5++)
+                for (int i = segmentLength * 10; i <= segmentLength * 11; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 6f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 6f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 6f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 6f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 11; num5 <= num4 * 12; num5++)
+                for (int i = segmentLength * 11; i <= segmentLength * 12; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num);
-                    this.list1.Add((double)num5, (double)num, "V");
+                    this.LineAutoFromSystem(lowVoltage);
+                    this.list1.Add(i, lowVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 12; num5 <= num4 * 13; num5++)
+                for (int i = segmentLength * 12; i <= segmentLength * 13; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 4f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 4f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 4f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 4f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 13; num5 <= num4 * 14; num5++)
+                for (int i = segmentLength * 13; i <= segmentLength * 14; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num3 * 2f));
-                    this.list1.Add((double)num5, (double)(num + num3 * 2f), "V");
+                    this.LineAutoFromSystem(lowVoltage + spanTenth * 2f);
+                    this.list1.Add(i, lowVoltage + spanTenth * 2f, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num5 = num4 * 14; num5 <= num4 * 15; num5++)
+                for (int i = segmentLength * 14; i <= segmentLength * 15; i++)
                 {
-                    if ((double)num5 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num);
-                    this.list1.Add((double)num5, (double)num, "V");
+                    this.LineAutoFromSystem(lowVoltage);
+                    this.list1.Add(i, lowVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
@@ -220,229 +221,233 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         }
 
         /// <summary>
-        /// Plots a ramped profile. Base level num (textBox33) alternates with num4 (textBox6), num2
-        /// (textBox31), num5 (textBox87) and num3 (textBox30). Every hold lasts num6 and each
-        /// excursion ramps out over num7, num8, num9 or num10 and back over the same length. The
-        /// whole profile spans 9 × num6 + 2 × (num7 + num8 + num9 + num10) X units.
+        /// Plots a ramped profile. Base level highVoltage (textBox33) alternates with disVoltage
+        /// (textBox6), startVoltage (textBox31), dropVoltage (textBox87) and endVoltage
+        /// (textBox30). Every hold lasts holdLength and each excursion ramps out over
+        /// disRampLength, startRampLength, dropRampLength or endRampLength and back over the same
+        /// length. The whole profile spans 9 × holdLength + 2 × (disRampLength + startRampLength +
+        /// dropRampLength + endRampLength) X units.
         /// </summary>
         private void button17_Click(object sender, EventArgs e)
         {
             try
             {
                 this.zedGraphControl1.GraphPane.XAxis.Scale.Max = 10.0;
-                float num = float.Parse(this.textBox33.Text);
-                float num2 = float.Parse(this.textBox31.Text);
-                float num3 = float.Parse(this.textBox30.Text);
-                float num4 = float.Parse(this.textBox6.Text);
-                float num5 = float.Parse(this.textBox87.Text);
+                float highVoltage = float.Parse(this.textBox33.Text);
+                float startVoltage = float.Parse(this.textBox31.Text);
+                float endVoltage = float.Parse(this.textBox30.Text);
+                float disVoltage = float.Parse(this.textBox6.Text);
+                float dropVoltage = float.Parse(this.textBox87.Text);
                 // All durations use integer division by 100, the same as the stepped profile.
-                int num6 = int.Parse(this.textBox32.Text) / 100;
-                int num7 = int.Parse(this.textBox82.Text) / 100;
-                int num8 = int.Parse(this.textBox29.Text) / 100;
-                int num9 = int.Parse(this.textBox28.Text) / 100;
-                int num10 = int.Parse(this.textBox86.Text) / 100;
+                int holdLength = int.Parse(this.textBox32.Text) / 100;
+                int disRampLength = int.Parse(this.textBox82.Text) / 100;
+                int startRampLength = int.Parse(this.textBox29.Text) / 100;
+                int dropRampLength = int.Parse(this.textBox28.Text) / 100;
+                int endRampLength = int.Parse(this.textBox86.Text) / 100;
                 this.list1.Clear();
                 // A seed point at X = 0 lets the first hold start at 1 without duplicating X = 0.
-                this.LineAutoFromSystem((double)num);
-                this.list1.Add(0.0, (double)num, "V");
+                this.LineAutoFromSystem(highVoltage);
+                this.list1.Add(0.0, highVoltage, "V");
                 this.zedGraphControl1.AxisChange();
                 this.zedGraphControl1.Invalidate();
                 // These are the slopes per X unit, each used once going down and once coming back
-                // up. For example, num = 100, num4 = 50 and textBox82 = 500 give num7 = 5 and
-                // num11 = 10, so the ramp plots 100, 90, 80, 70, 60, 50. Each ramp field must
-                // parse to at least 100, or its divisor becomes 0.
-                float num11 = (num - num4) / (float)num7;
-                float num12 = (num2 - num4) / (float)num8;
-                float num13 = (num - num5) / (float)num9;
-                float num14 = (num3 - num) / (float)num10;
-                for (int i = 1; i <= num6; i++)
+                // up. For example, highVoltage = 100, disVoltage = 50 and textBox82 = 500 give
+                // disRampLength = 5 and disSlope = 10, so the ramp plots 100, 90, 80, 70, 60, 50.
+                // Each ramp field must parse to at least 100, or its divisor becomes 0.
+                float disSlope = (highVoltage - disVoltage) / (float)disRampLength;
+                float startSlope = (startVoltage - disVoltage) / (float)startRampLength;
+                float dropSlope = (highVoltage - dropVoltage) / (float)dropRampLength;
+                float endSlope = (endVoltage - highVoltage) / (float)endRampLength;
+                for (int i = 1; i <= holdLength; i++)
                 {
-                    if ((double)i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num);
-                    this.list1.Add((double)i, (double)num, "V");
+                    this.LineAutoFromSystem(highVoltage);
+                    this.list1.Add(i, highVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                // The offset j - num6 runs from 0 to num7, so the ramp begins exactly at num and
-                // ends at num - num11 * num7 = num4, up to float rounding. The other ramps follow
-                // the same pattern with their own offsets.
-                for (int j = num6; j <= num6 + num7; j++)
+                // The offset i - holdLength runs from 0 to disRampLength, so the ramp begins
+                // exactly at highVoltage and ends at highVoltage - disSlope * disRampLength =
+                // disVoltage, up to float rounding. The other ramps follow the same pattern with
+                // their own offsets.
+                for (int i = holdLength; i <= holdLength + disRampLength; i++)
                 {
-                    if ((double)j >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num - num11 * (float)(j - num6)));
-                    this.list1.Add((double)j, (double)(num - num11 * (float)(j - num6)), "V");
+                    this.LineAutoFromSystem(highVoltage - disSlope * (float)(i - holdLength));
+                    this.list1.Add(i, highVoltage - disSlope * (float)(i - holdLength), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num15 = num6 + num7; num15 <= num6 * 2 + num7; num15++)
+                for (int i = holdLength + disRampLength; i <= holdLength * 2 + disRampLength; i++)
                 {
-                    if ((double)num15 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num4);
-                    this.list1.Add((double)num15, (double)num4, "V");
+                    this.LineAutoFromSystem(disVoltage);
+                    this.list1.Add(i, disVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 2 + num7; num16 <= num6 * 2 + num8 + num7; num16++)
+                for (int i = holdLength * 2 + disRampLength; i <= holdLength * 2 + startRampLength + disRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num4 + num12 * (float)(num16 - num6 * 2 - num7)));
-                    this.list1.Add((double)num16, (double)(num4 + num12 * (float)(num16 - num6 * 2 - num7)), "V");
+                    this.LineAutoFromSystem(disVoltage + startSlope * (float)(i - holdLength * 2 - disRampLength));
+                    this.list1.Add(i, disVoltage + startSlope * (float)(i - holdLength * 2 - disRampLength), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 2 + num8 + num7; num16 <= num6 * 3 + num8 + num7; num16++)
+                for (int i = holdLength * 2 + startRampLength + disRampLength; i <= holdLength * 3 + startRampLength + disRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num2);
-                    this.list1.Add((double)num16, (double)num2, "V");
+                    this.LineAutoFromSystem(startVoltage);
+                    this.list1.Add(i, startVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 3 + num8 + num7; num16 <= num6 * 3 + num8 * 2 + num7; num16++)
+                for (int i = holdLength * 3 + startRampLength + disRampLength; i <= holdLength * 3 + startRampLength * 2 + disRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num2 - num12 * (float)(num16 - num6 * 3 - num8 - num7)));
-                    this.list1.Add((double)num16, (double)(num2 - num12 * (float)(num16 - num6 * 3 - num8 - num7)), "V");
+                    this.LineAutoFromSystem(startVoltage - startSlope * (float)(i - holdLength * 3 - startRampLength - disRampLength));
+                    this.list1.Add(i, startVoltage - startSlope * (float)(i - holdLength * 3 - startRampLength - disRampLength), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 3 + num8 * 2 + num7; num16 <= num6 * 4 + num8 * 2 + num7; num16++)
+                for (int i = holdLength * 3 + startRampLength * 2 + disRampLength; i <= holdLength * 4 + startRampLength * 2 + disRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num4);
-                    this.list1.Add((double)num16, (double)num4, "V");
+                    this.LineAutoFromSystem(disVoltage);
+                    this.list1.Add(i, disVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 4 + num8 * 2 + num7; num16 <= num6 * 4 + num8 * 2 + num7 * 2; num16++)
+                for (int i = holdLength * 4 + startRampLength * 2 + disRampLength; i <= holdLength * 4 + startRampLength * 2 + disRampLength * 2; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num4 + num11 * (float)(num16 - num6 * 4 - num8 * 2 - num7)));
-                    this.list1.Add((double)num16, (double)(num4 + num11 * (float)(num16 - num6 * 4 - num8 * 2 - num7)), "V");
+                    this.LineAutoFromSystem(disVoltage + disSlope * (float)(i - holdLength * 4 - startRampLength * 2 - disRampLength));
+                    this.list1.Add(i, disVoltage + disSlope * (float)(i - holdLength * 4 - startRampLength * 2 - disRampLength), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 4 + num8 * 2 + num7 * 2; num16 <= num6 * 5 + num8 * 2 + num7 * 2; num16++)
+                for (int i = holdLength * 4 + startRampLength * 2 + disRampLength * 2; i <= holdLength * 5 + startRampLength * 2 + disRampLength * 2; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num);
-                    this.list1.Add((double)num16, (double)num, "V");
+                    this.LineAutoFromSystem(highVoltage);
+                    this.list1.Add(i, highVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 5 + num8 * 2 + num7 * 2; num16 <= num6 * 5 + num8 * 2 + num7 * 2 + num9; num16++)
+                for (int i = holdLength * 5 + startRampLength * 2 + disRampLength * 2; i <= holdLength * 5 + startRampLength * 2 + disRampLength * 2 + dropRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num - num13 * (float)(num16 - num6 * 5 - num8 * 2 - num7 * 2)));
-                    this.list1.Add((double)num16, (double)(num - num13 * (float)(num16 - num6 * 5 - num8 * 2 - num7 * 2)), "V");
+                    this.LineAutoFromSystem(highVoltage - dropSlope * (float)(i - holdLength * 5 - startRampLength * 2 - disRampLength * 2));
+                    this.list1.Add(i, highVoltage - dropSlope * (float)(i - holdLength * 5 - startRampLength * 2 - disRampLength * 2), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 5 + num8 * 2 + num7 * 2 + num9; num16 <= num6 * 6 + num8 * 2 + num7 * 2 + num9; num16++)
+                for (int i = holdLength * 5 + startRampLength * 2 + disRampLength * 2 + dropRampLength; i <= holdLength * 6 + startRampLength * 2 + disRampLength * 2 + dropRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num5);
-                    this.list1.Add((double)num16, (double)num5, "V");
+                    this.LineAutoFromSystem(dropVoltage);
+                    this.list1.Add(i, dropVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 6 + num8 * 2 + num7 * 2 + num9; num16 <= num6 * 6 + num8 * 2 + num7 * 2 + num9 * 2; num16++)
+                for (int i = holdLength * 6 + startRampLength * 2 + disRampLength * 2 + dropRampLength; i <= holdLength * 6 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num5 + num13 * (float)(num16 - num6 * 6 - num8 * 2 - num7 * 2 - num9)));
-                    this.list1.Add((double)num16, (double)(num5 + num13 * (float)(num16 - num6 * 6 - num8 * 2 - num7 * 2 - num9)), "V");
+                    this.LineAutoFromSystem(dropVoltage + dropSlope * (float)(i - holdLength * 6 - startRampLength * 2 - disRampLength * 2 - dropRampLength));
+                    this.list1.Add(i, dropVoltage + dropSlope * (float)(i - holdLength * 6 - startRampLength * 2 - disRampLength * 2 - dropRampLength), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 6 + num8 * 2 + num7 * 2 + num9 * 2; num16 <= num6 * 7 + num8 * 2 + num7 * 2 + num9 * 2; num16++)
+                for (int i = holdLength * 6 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2; i <= holdLength * 7 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num);
-                    this.list1.Add((double)num16, (double)num, "V");
+                    this.LineAutoFromSystem(highVoltage);
+                    this.list1.Add(i, highVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                // The sign is carried by num14, so if num3 is below num this ramp runs downward.
-                for (int num16 = num6 * 7 + num8 * 2 + num7 * 2 + num9 * 2; num16 <= num6 * 7 + num8 * 2 + num7 * 2 + num9 * 2 + num10; num16++)
+                // The sign is carried by endSlope, so if endVoltage is below highVoltage this ramp
+                // runs downward.
+                for (int i = holdLength * 7 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2; i <= holdLength * 7 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2 + endRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num + num14 * (float)(num16 - num6 * 7 - num8 * 2 - num7 * 2 - num9 * 2)));
-                    this.list1.Add((double)num16, (double)(num + num14 * (float)(num16 - num6 * 7 - num8 * 2 - num7 * 2 - num9 * 2)), "V");
+                    this.LineAutoFromSystem(highVoltage + endSlope * (float)(i - holdLength * 7 - startRampLength * 2 - disRampLength * 2 - dropRampLength * 2));
+                    this.list1.Add(i, highVoltage + endSlope * (float)(i - holdLength * 7 - startRampLength * 2 - disRampLength * 2 - dropRampLength * 2), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 7 + num8 * 2 + num7 * 2 + num9 * 2 + num10; num16 <= num6 * 8 + num8 * 2 + num7 * 2 + num9 * 2 + num10; num16++)
+                for (int i = holdLength * 7 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2 + endRampLength; i <= holdLength * 8 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2 + endRampLength; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num3);
-                    this.list1.Add((double)num16, (double)num3, "V");
+                    this.LineAutoFromSystem(endVoltage);
+                    this.list1.Add(i, endVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 8 + num8 * 2 + num7 * 2 + num9 * 2 + num10; num16 <= num6 * 8 + num8 * 2 + num7 * 2 + num9 * 2 + num10 * 2; num16++)
+                for (int i = holdLength * 8 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2 + endRampLength; i <= holdLength * 8 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2 + endRampLength * 2; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)(num3 - num14 * (float)(num16 - num6 * 8 - num8 * 2 - num7 * 2 - num9 * 2 - num10)));
-                    this.list1.Add((double)num16, (double)(num3 - num14 * (float)(num16 - num6 * 8 - num8 * 2 - num7 * 2 - num9 * 2 - num10)), "V");
+                    this.LineAutoFromSystem(endVoltage - endSlope * (float)(i - holdLength * 8 - startRampLength * 2 - disRampLength * 2 - dropRampLength * 2 - endRampLength));
+                    this.list1.Add(i, endVoltage - endSlope * (float)(i - holdLength * 8 - startRampLength * 2 - disRampLength * 2 - dropRampLength * 2 - endRampLength), "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
-                for (int num16 = num6 * 8 + num8 * 2 + num7 * 2 + num9 * 2 + num10 * 2; num16 <= num6 * 9 + num8 * 2 + num7 * 2 + num9 * 2 + num10 * 2; num16++)
+                for (int i = holdLength * 8 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2 + endRampLength * 2; i <= holdLength * 9 + startRampLength * 2 + disRampLength * 2 + dropRampLength * 2 + endRampLength * 2; i++)
                 {
-                    if ((double)num16 >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
+                    if (i >= this.zedGraphControl1.GraphPane.XAxis.Scale.Max + 1.0)
                     {
                         this.zedGraphControl1.GraphPane.XAxis.Scale.Max = this.zedGraphControl1.GraphPane.XAxis.Scale.Max * 2.0;
                     }
-                    this.LineAutoFromSystem((double)num);
-                    this.list1.Add((double)num16, (double)num, "V");
+                    this.LineAutoFromSystem(highVoltage);
+                    this.list1.Add(i, highVoltage, "V");
                     this.zedGraphControl1.AxisChange();
                     this.zedGraphControl1.Invalidate();
                 }
@@ -490,7 +495,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 graphPane.YAxis.MajorGrid.IsVisible = true;
                 graphPane.YAxis.MajorGrid.Color = Color.Black;
                 graphPane.YAxis.MajorGrid.DashOff = 3f;
-                double num = new XDate(DateTime.Now);
+                double now = new XDate(DateTime.Now);
                 this.zedGraphControl1.AxisChange();
                 // Point values must be shown for MyPointValueHandler to be raised at all.
                 this.zedGraphControl1.IsShowPointValues = true;
@@ -512,7 +517,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 // The rated maximum is taken from fthType's first field minus its last character,
                 // so "1000V" gives 1000. If the field doesn't parse, the exception is swallowed
                 // and the axis is left as it is.
-                double num = Convert.ToDouble(array[0].Substring(0, array[0].Length - 1));
+                double ratedVoltage = Convert.ToDouble(array[0].Substring(0, array[0].Length - 1));
                 this.zedGraphControl1.GraphPane.YAxis.Title.Text = " 电压(V)";
                 // The Y axis only ever grows: it rescales only when a value is above 90% of the
                 // current maximum, and nothing here lowers it. Values are added one at a time, so
@@ -523,19 +528,19 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     // For 500 V: 550 → GetNearInt → 660, step 66. For 12 V: 13.2 → 20, step 2.
                     // GetNearInt always returns a multiple of 10, so the integer division by 10 is
                     // exact.
-                    if (num > t_volt * 1.1)
+                    if (ratedVoltage > t_volt * 1.1)
                     {
                         this.zedGraphControl1.GraphPane.YAxis.Scale.Min = 0.0;
-                        this.zedGraphControl1.GraphPane.YAxis.Scale.Max = (double)this.GetNearInt(t_volt * 1.1);
-                        this.zedGraphControl1.GraphPane.YAxis.Scale.MajorStep = (double)(this.GetNearInt(t_volt * 1.1) / 10);
+                        this.zedGraphControl1.GraphPane.YAxis.Scale.Max = this.GetNearInt(t_volt * 1.1);
+                        this.zedGraphControl1.GraphPane.YAxis.Scale.MajorStep = this.GetNearInt(t_volt * 1.1) / 10;
                     }
                     else
                     {
                         // Once t_volt × 1.1 reaches the rated value (about 909.1 V and above for
                         // 1000), the axis is pinned at rated + 10 with ten steps, 1010 and 101.
                         this.zedGraphControl1.GraphPane.YAxis.Scale.Min = 0.0;
-                        this.zedGraphControl1.GraphPane.YAxis.Scale.Max = num + 10.0;
-                        this.zedGraphControl1.GraphPane.YAxis.Scale.MajorStep = (num + 10.0) / 10.0;
+                        this.zedGraphControl1.GraphPane.YAxis.Scale.Max = ratedVoltage + 10.0;
+                        this.zedGraphControl1.GraphPane.YAxis.Scale.MajorStep = (ratedVoltage + 10.0) / 10.0;
                     }
                     this.zedGraphControl1.GraphPane.YAxis.Title.Text = " 电压(V)";
                 }
@@ -554,15 +559,15 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             // Scales by 1.2, truncates, then rounds up to the next multiple of 10, or keeps the
             // value if it already is one. 660.0 stays 660; 15.84 → 15 → 20. With the caller's 1.1
             // factor, the axis top is about 1.32 times the value.
-            int num = int.Parse(Math.Truncate(number * 1.2).ToString());
+            int truncated = int.Parse(Math.Truncate(number * 1.2).ToString());
             int result = 0;
             // Ten consecutive integers always contain a multiple of 10, so the loop always finds
             // one. The initial 0 is returned only when that multiple is 0.
             for (int i = 0; i < 10; i++)
             {
-                if ((num + i) % 10 == 0)
+                if ((truncated + i) % 10 == 0)
                 {
-                    result = num + i;
+                    result = truncated + i;
                     break;
                 }
             }
