@@ -21,7 +21,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 //设定坐标系的起始点，使波形能都显示
-                ((ZedGraph.Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = 10;
+                zedGraphControl1.GraphPane.XAxis.Scale.Max = 10;
 
 
                 // All inputs are parsed before list1 is cleared, so a parse error leaves the
@@ -67,9 +67,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = 1; i <= Th1; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     //起始的是Th1的时间
                     LineAutoFromSystem(nVcc);
@@ -85,9 +85,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1; i <= Th1 + Th3; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // Each phase starts at the x where the previous one ended, so every boundary x
                     // gets two points. The pair meets at one voltage only when the slope lands
@@ -103,9 +103,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th3; i <= Th1 + Th3 + Th2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVCL);
                     list1.Add(i, nVCL, "V");
@@ -117,9 +117,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th3 + Th2; i <= Th1 + Th3 + Th2 + Tr1; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // The offset restarts at 0 at this phase's first x, so the first point equals
                     // nVCL.
@@ -133,9 +133,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th3 + Th1 + Th2 + Tr1; i <= Th2 + Th3 + Th1 + Tr1 + Th2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // The plateau after the nVSL fall reuses Th2 as its length, not a separate
                     // input.
@@ -147,9 +147,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th3 + Th1 + Th2 + Tr1 + Th2; i <= Th3 + Th1 + Th2 + Tr1 + Th2 + Tf1; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // This falls from nVSL to 0 over Tf1 steps; the offset subtracts Th2 once
                     // because one Th2 hold lies before this phase.
@@ -162,9 +162,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th3 + Th1 + Th2 + Tr1 + Th2 + Tf1; i <= Th3 + Th1 + Th2 + Tr1 + Th2 + Tf1 + Th2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(0);
                     list1.Add(i, 0, "V");
@@ -175,9 +175,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 3 + Th3 + Tr1 + Tf1; i <= Th1 + Th2 * 3 + Th3 + Tr1 + Tf1 * 2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // The start x, Th1 + 3*Th2 + Th3 + Tr1 + Tf1, equals the end of the 0 V hold.
                     // DDV3 is reused upward, so this reaches nVSL after Tf1 steps.
@@ -191,9 +191,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 3 + Th3 + Tr1 + Tf1 * 2; i <= Th1 + Th2 * 4 + Th3 + Tr1 + Tf1 * 2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVSL);
                     list1.Add(i, nVSL, "V");
@@ -204,9 +204,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 4 + Th3 + Tr1 + Tf1 * 2; i <= Th1 + Th2 * 4 + Th3 + Tr1 * 2 + Tf1 * 2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // DDV2 is reused with the opposite sign, so this returns from nVSL to nVCL
                     // over Tr1 steps.
@@ -219,9 +219,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 4 + Th3 + Tr1 * 2 + Tf1 * 2; i <= Th1 + Th2 * 5 + Th3 + Tr1 * 2 + Tf1 * 2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVCL);
                     list1.Add(i, nVCL, "V");
@@ -232,9 +232,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 5 + Th3 + Tr1 * 2 + Tf1 * 2; i <= Th1 + Th2 * 5 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // The result reaches nVH when the offset equals Th4.
                     LineAutoFromSystem(nVCL + DDV4 * (i - Th1 - Th2 * 5 - Th3 - Tr1 * 2 - Tf1 * 2));
@@ -246,9 +246,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 5 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4; i <= Th1 + Th2 * 6 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVH);
                     list1.Add(i, nVH, "V");
@@ -259,9 +259,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 6 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4; i <= Th1 + Th2 * 6 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVH + DDV5 * (i - Th1 - Th2 * 6 - Th3 - Tr1 * 2 - Tf1 * 2 - Th4));
                     list1.Add(i, nVH + DDV5 * (i - Th1 - Th2 * 6 - Th3 - Tr1 * 2 - Tf1 * 2 - Th4), "V");
@@ -272,9 +272,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 6 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2; i <= Th1 + Th2 * 7 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVDD);
                     list1.Add(i, nVDD, "V");
@@ -285,9 +285,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 7 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2; i <= Th1 + Th2 * 7 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2 * 2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // DDV5 is reused for the fall from nVDD, so this descent lasts Tr2 steps. Tf2
                     // is not involved here.
@@ -300,9 +300,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 7 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2 * 2; i <= Th1 + Th2 * 8 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2 * 2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVH);
                     list1.Add(i, nVH, "V");
@@ -313,9 +313,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 8 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2 * 2; i <= Th1 + Th2 * 8 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2 * 2 + Tf2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // DDV6 is (nVH - nVcc) / Tf2, so subtracting it Tf2 times ends exactly at
                     // nVcc.
@@ -328,9 +328,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Th2 * 8 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2 * 2 + Tf2; i <= Th1 + Th2 * 9 + Th3 + Tr1 * 2 + Tf1 * 2 + Th4 + Tr2 * 2 + Tf2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // The last point is at x = Th1 + 9*Th2 + Th3 + 2*Tr1 + 2*Tf1 + Th4 + 2*Tr2 +
                     // Tf2. All these sums are plain int arithmetic.
@@ -361,7 +361,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             try
             {
                 //设定坐标系的起始点，使波形能都显示
-                ((ZedGraph.Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = 10;
+                zedGraphControl1.GraphPane.XAxis.Scale.Max = 10;
 
                 //电压设置
                 float nVcc = float.Parse(textBox81.Text);
@@ -406,9 +406,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = 1; i <= Th1; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVcc);
                     list1.Add(i, nVcc, "V");
@@ -419,9 +419,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1; i <= Th1 + Tr1; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // At i = Th1 the offset is 0, so the rise starts exactly at nVcc. It reaches
                     // nVH after Tr1 steps.
@@ -434,9 +434,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Tr1; i <= Th1 + Tr1 + Th2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVH);
                     list1.Add(i, nVH, "V");
@@ -447,9 +447,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Tr1 + Th2; i <= Th1 + Tr1 + Th2 + Tf1; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // This lands on nVCL when the offset reaches Tf1.
                     LineAutoFromSystem(nVH - DDV2 * (i - Th1 - Tr1 - Th2));
@@ -461,9 +461,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Tr1 + Th2 + Tf1; i <= Th1 + Tr1 + Th2 + Tf1 + Th3; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     LineAutoFromSystem(nVCL);
                     list1.Add(i, nVCL, "V");
@@ -473,9 +473,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Tr1 + Th2 + Tf1 + Th3; i <= Th1 + Tr1 + Th2 + Tf1 + Th3 + Trp2; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // The ramp goes from nVCL up to nVcc; at offset Trp2 it is exactly nVcc.
                     // Example: nVCL 6, nVcc 12, Trp2 3 gives DDV = 2, so the points are 6, 8, 10,
@@ -488,9 +488,9 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 for (int i = Th1 + Tr1 + Th2 + Tf1 + Th3 + Trp2; i <= Th1 + Tr1 + Th2 + Tf1 + Th3 + Trp2 + Th4; i++)
                 {
                     //边界的扩大
-                    if (i >= ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max + 1)
+                    if (i >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
                     {
-                        ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max = ((Axis)zedGraphControl1.GraphPane.XAxis).Scale.Max * 2;
+                        zedGraphControl1.GraphPane.XAxis.Scale.Max = zedGraphControl1.GraphPane.XAxis.Scale.Max * 2;
                     }
                     // The final hold is at the starting level nVcc, and its length is Th4.
                     LineAutoFromSystem(nVcc);
