@@ -1527,7 +1527,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
         private void button3_Click(object sender, EventArgs e)
         {
             // Export shares the file reader with playback, so it is allowed only once StopFlag is
-            // set and the playback thread has ended.
+            // set and the playback thread has closed the file.
             if (StopFlag && PlayBackDone)
             {
                 //停止回放才能够开始记录数据
