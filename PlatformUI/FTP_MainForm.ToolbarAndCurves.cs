@@ -22,18 +22,26 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 int modadd = int.Parse(textBox50.Text);
 
                 // Settings are written one by one. If a later call throws, the earlier ones stay
-                // written on the device and only the error is reported.
-                devObject.FTGObject.SET_DEVICE_IPADDRESS(this.textBox47.Text);
-                devObject.FTGObject.SET_DEVICE_SUBNETMASK(this.textBox49.Text);
+                // written on the device and only the error is reported; a rejected one is reported
+                // instead of the completion text.
+                bool ok = true;
+                ok &= devObject.FTGObject.SET_DEVICE_IPADDRESS(this.textBox47.Text);
+                ok &= devObject.FTGObject.SET_DEVICE_SUBNETMASK(this.textBox49.Text);
                 // The combo's SelectedIndex is sent as the setting code, so the item order must
                 // not change. With nothing selected, -1 is sent.
-                devObject.FTGObject.SET_DEVICE_SERIALBAUDRATE((int)this.comboBox6.SelectedIndex);
-                devObject.FTGObject.SET_DEVICE_SERIAL_VERIFICATION((int)this.comboBox2.SelectedIndex);
-                devObject.FTGObject.SET_DEVICE_GPIB_ADDRESS(gpibadd);
-                devObject.FTGObject.SET_DEVICE_COMMUNICATION_PROTOCOL((int)this.comboBox3.SelectedIndex);
-                devObject.FTGObject.SET_DEVICE_MODBUS_ADDRESS(modadd);
+                ok &= devObject.FTGObject.SET_DEVICE_SERIALBAUDRATE((int)this.comboBox6.SelectedIndex) == CommEnumClass.ModBusReturnResult.ReturnOK;
+                ok &= devObject.FTGObject.SET_DEVICE_SERIAL_VERIFICATION((int)this.comboBox2.SelectedIndex) == CommEnumClass.ModBusReturnResult.ReturnOK;
+                ok &= devObject.FTGObject.SET_DEVICE_GPIB_ADDRESS(gpibadd) == CommEnumClass.ModBusReturnResult.ReturnOK;
+                ok &= devObject.FTGObject.SET_DEVICE_COMMUNICATION_PROTOCOL((int)this.comboBox3.SelectedIndex) == CommEnumClass.ModBusReturnResult.ReturnOK;
+                ok &= devObject.FTGObject.SET_DEVICE_MODBUS_ADDRESS(modadd) == CommEnumClass.ModBusReturnResult.ReturnOK;
 
-                if (Language == "zh-CN")
+                if (!ok)
+                {
+                    string failMsg = Language == "zh-CN" ? "写入通讯配置失败!" : Language == "zh-CHT" ? "寫入通訊配置失敗!" : " Failed to write communication settings! ";
+                    this.SetrichTextBox(failMsg);
+                    this.SetTextLighColor(failMsg, Color.Red);
+                }
+                else if (Language == "zh-CN")
                 {
                     this.SetrichTextBox("设置完成,请重新启动设备");
                 }

@@ -705,8 +705,21 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void button14_Click(object sender, EventArgs e)
         {
-            // The combo index is sent to the device unchanged.
-            devObject.FTGObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex);
+            // The combo index is sent to the device unchanged; a rejection or error is reported.
+            try
+            {
+                if (devObject.FTGObject.SET_OUT_VOLT_CURRENT_FIRST(comboBox7.SelectedIndex) != CommEnumClass.ModBusReturnResult.ReturnOK)
+                {
+                    string failMsg = Language == "zh-CN" ? "设置失败!" : Language == "zh-CHT" ? "設定失敗!" : " Setup failed! ";
+                    SetrichTextBox(failMsg);
+                    SetTextLighColor(failMsg, Color.Red);
+                }
+            }
+            catch (Exception er)
+            {
+                SetrichTextBox(er.Message);
+                SetTextLighColor(er.Message, Color.Red);
+            }
         }
 
         #endregion
