@@ -2412,9 +2412,7 @@ namespace Zalterel.Power.ProductManagementPlatform.FTBSDK
         //P384 #Bit:12609 保存特征数据的ID值
         public float GET_BASI_EDIT_FRATURES_SAVE_FILEID()
         {
-            // This register is written as an int by its setter but read here as a float, so the
-            // two do not use the same encoding.
-            return GetFloatDataByAddess(ServerId, 384);
+            return GetIntDataByAddess(ServerId, 384);
         }
         public CommEnumClass.ModBusReturnResult SET_BASI_EDIT_FRATURES_SAVE_FILEID(int fValue)
         {

@@ -1765,13 +1765,11 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
         //滤波选择
         public int GET_PV_FITERING_SPEED()
         {
-            // Reads address 286 as an int, while GET_PV_RUN_MAX_VOLTAGE reads the same address as
-            // a float.
-            return this.GetIntDataByAddess(this.ServerId, 286);
+            return this.GetIntDataByAddess(this.ServerId, 288);
         }
         public CommEnumClass.ModBusReturnResult SET_PV_FITERING_SPEED(int fValue)
         {
-            return this.SetIntValue(this.ServerId, 286,fValue);
+            return this.SetIntValue(this.ServerId, 288,fValue);
         }
         #endregion
     }

@@ -179,9 +179,6 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
         public const int PV自定义短路电流 = 280;            //自定义短路电流
         public const int PV运行模式 = 284;
         public const int PV运行最高电压 = 286;
-        /// <summary>
-        /// Shares address 286 with the maximum run voltage, so both names write the same register.
-        /// </summary>
-        public const int PV运行滤波速度 = 286;
+        public const int PV运行滤波速度 = 288;
     }
 }

@@ -66,5 +66,21 @@ namespace PlatformUI.Tests
             Assert.Equal(b.GET_STATE_REGSITER1().ToString(), state[1]);
             b.DisConnection();
         }
+
+        // Settings that share no register read back as written: the FTG PV filter speed beside the
+        // PV maximum run voltage, and the FTB battery save id written as an int.
+        [Fact]
+        public void SettingsReadBackAsWritten()
+        {
+            var g = Ftg(47106);
+            g.SET_PV_RUN_MAX_VOLTAGE(50.5f);
+            g.SET_PV_FITERING_SPEED(2);
+            Assert.Equal(new[] { 50.5f, 2f }, new[] { g.GET_PV_RUN_MAX_VOLTAGE(), g.GET_PV_FITERING_SPEED() });
+            g.DisConnection();
+            var b = Ftb(47107);
+            b.SET_BASI_EDIT_FRATURES_SAVE_FILEID(3);
+            Assert.Equal(3f, b.GET_BASI_EDIT_FRATURES_SAVE_FILEID());
+            b.DisConnection();
+        }
     }
 }
