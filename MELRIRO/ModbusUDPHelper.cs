@@ -56,7 +56,7 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
             {
                 if (server != null)
                 {
-                    server.Shutdown(SocketShutdown.Both);
+                    if (server.Connected) server.Shutdown(SocketShutdown.Both);
                     server.Close();
                     server = null;
                 }
@@ -82,7 +82,7 @@ namespace Zalterel.Power.ProductManagementPlatform.MELRIRO
             {
                 try
                 {
-                    server.Shutdown(SocketShutdown.Both);
+                    if (server.Connected) server.Shutdown(SocketShutdown.Both);
                     server.Close();
                     server = null;
                 }

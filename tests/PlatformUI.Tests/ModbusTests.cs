@@ -43,6 +43,16 @@ namespace PlatformUI.Tests
             }
         }
 
+        // The UDP socket is never connected: opening again and closing both release it.
+        [Fact]
+        public void UdpReopenAndCloseSucceed()
+        {
+            var m = new ModbusUDPHelper();
+            Assert.True(m.Open("127.0.0.1", 0, "127.0.0.1", 7));
+            Assert.True(m.Open("127.0.0.1", 0, "127.0.0.1", 7));
+            Assert.True(m.Close());
+        }
+
         [Fact]
         public void SerialFrameIsBuiltWithoutPort()
         {
