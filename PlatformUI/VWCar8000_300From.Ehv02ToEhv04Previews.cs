@@ -466,7 +466,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 // This is parsed after the first segment is drawn, so a bad entry here throws with
                 // only that segment on the chart.
                 float V3 = float.Parse(textBox26.Text);
-                i = 10;
+                // The rise starts at x = 1010, after the hold at V1.
+                i = 1010;
                 for (int i2 = i; i2 < (j + i); i2++)
                 {
                     if (i2 >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
@@ -484,8 +485,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     zedGraphControl1.Invalidate();
                 }
                 // textBox25 is parsed again instead of reusing k. The hold starts at x = j + k +
-                // 20.
-                i = int.Parse(textBox25.Text) + 20;
+                // 1020.
+                i = int.Parse(textBox25.Text) + 1020;
                 for (int i3 = (j + i); i3 <= (j + i + k); i3++)
                 {
                     if (i3 >= zedGraphControl1.GraphPane.XAxis.Scale.Max + 1)
@@ -499,7 +500,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     zedGraphControl1.Invalidate();
                 }
 
-                // This runs 2*j points starting at x = j + 2k + 20.
+                // This runs 2*j points starting at x = j + 2k + 1020.
                 for (int zdk = (j + i + k); zdk < j * 3 + i + k; zdk++)
                 {
 

@@ -66,5 +66,20 @@ namespace PlatformUI.Tests
                 Assert.DoesNotContain(points, p => double.IsNaN(p.Y));
             }
         }
+
+        // The start-up curve's rise, hold and decay follow the first hold at V1 along the time axis.
+        [Fact]
+        public void VwStartUpPreviewRunsForwardInTime()
+        {
+            using (var form = new VWCar8000_300From(new ListBox(), new DoubleBufferListView()))
+            {
+                form.Show();
+                const System.Reflection.BindingFlags own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(VWCar8000_300From).GetMethod("button16_Click", own).Invoke(form, new object[] { null, EventArgs.Empty });
+                var points = (ZedGraph.PointPairList)typeof(VWCar8000_300From).GetField("list1", own).GetValue(form);
+                Assert.True(points.Count > 1001);
+                Assert.All(points.Skip(1).Zip(points, (p, before) => p.X - before.X), step => Assert.True(step >= 0));
+            }
+        }
     }
 }
