@@ -385,6 +385,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     }
                     else
                     {
+                        lb_StateProtect.Visible = false;
                         // The ON/OFF label is only updated while no protection code is active.
                         if (_devObject.OnOffState)
                         {

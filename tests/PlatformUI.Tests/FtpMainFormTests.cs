@@ -92,6 +92,24 @@ namespace PlatformUI.Tests
             Assert.DoesNotContain(threads, t => t.IsAlive);
         }
 
+        // A protection code shows its label; the code clearing back to 0 hides it again.
+        [Fact]
+        public void ProtectionLabelHidesWhenTheCodeClears()
+        {
+            Open();
+            // The polling threads idle first, so only these state words reach the labels.
+            typeof(FTP_MainForm).GetField("GetDisplaySwitch", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, false);
+            Thread.Sleep(1200);
+            var show = typeof(FTP_MainForm).GetMethod("ChangeDisply", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int state in new[] { 2 << 11, 0 })
+            {
+                show.Invoke(f, new object[] { state, F<DeviceObject>("devObject") });
+                Application.DoEvents();
+                Assert.Equal(state != 0, F<Control>("lb_StateProtect").Visible);
+            }
+            Assert.Equal("OP", Text("lb_StateProtect"));
+        }
+
         [Fact]
         public void ClearsProtectionAndTriggers()
         {
