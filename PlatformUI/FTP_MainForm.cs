@@ -92,8 +92,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
         }
 
         /// <summary>
-        /// This is the display polling loop. It runs on its own thread and writes form controls
-        /// directly, which works because CheckForIllegalCrossThreadCalls is turned off in Load.
+        /// This is the display polling loop. It runs on its own thread and posts its changes to
+        /// the form's controls to the UI thread (BeginInvoke), so it never waits for that thread.
         /// </summary>
         public void ThreadGetDispalyFunction()
         {
@@ -128,32 +128,43 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         if (devObject.RetryTime >= 5)
                         {
                             string display = string.Format("系统提示: [与设备{0}通信多次失败,现在断开与设备的连接]", devObject.PowerDeviceIp);
-                            SetrichTextBox(display);
-                            SetTextLighColor(display, Color.Red);
+                            this.BeginInvoke((MethodInvoker)delegate
+                            {
+                                SetrichTextBox(display);
+                                SetTextLighColor(display, Color.Red);
+                            });
                             devObject.OnlineState = false;
+                            // With no data, the rest of this pass is skipped, as in MainForm.
+                            if (result == null)
+                            {
+                                continue;
+                            }
                         }
                         #endregion
 
                         #region 更新界面显示数据
-                        lbVolt.Text = result[0].ToString("f3");
-                        lbCurrent.Text = result[1].ToString("f3");
-                        // Mode 3 is RESI and 7 is CHAR in FTG_testModeDic.
-                        if (devObject.TestMode == 3)//RESI
+                        this.BeginInvoke((MethodInvoker)delegate
                         {
-                            lbPower.Text = devObject.FTGObject.GET_CR_DISPLAY_RISE().ToString("f3");
-                            label73.Text = "Ω";
-                        }
-                        else if (devObject.TestMode == 7)
-                        {
-                            lbPower.Text = result[4].ToString("f3");
-                            label73.Text = "Ah";
-                        }
-                        else
-                        {
-                            lbPower.Text = result[2].ToString("f3");
+                            lbVolt.Text = result[0].ToString("f3");
+                            lbCurrent.Text = result[1].ToString("f3");
+                            // Mode 3 is RESI and 7 is CHAR in FTG_testModeDic.
+                            if (devObject.TestMode == 3)//RESI
+                            {
+                                lbPower.Text = devObject.FTGObject.GET_CR_DISPLAY_RISE().ToString("f3");
+                                label73.Text = "Ω";
+                            }
+                            else if (devObject.TestMode == 7)
+                            {
+                                lbPower.Text = result[4].ToString("f3");
+                                label73.Text = "Ah";
+                            }
+                            else
+                            {
+                                lbPower.Text = result[2].ToString("f3");
 
-                            label73.Text = "W";
-                        }
+                                label73.Text = "W";
+                            }
+                        });
                         #endregion
                         // The state register is also polled by ThreadGetDeviceStateFunction, so
                         // ChangeDisply runs from both threads.
@@ -161,7 +172,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                         ChangeDisply(state, devObject);
                         //如果运行 绘制线条
                         if (devObject.OnOffState)
-                            ShowLine(result[0], result[1], result[2]);
+                            this.BeginInvoke((MethodInvoker)delegate { ShowLine(result[0], result[1], result[2]); });
                         DateTime endDateTime = DateTime.Now;
                         //判断是否要休眠
                         int milliseconds = (int)(endDateTime - startDateTime).TotalMilliseconds;
@@ -373,33 +384,48 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     // range is 0–31. For example, a state of 49 is binary 110001: these five bits
                     // are 00011, so the mode is 3 (RESI), and bit 0 is 1, so the output is ON.
                     _devObject.TestMode = int.Parse(Zalterel.Power.ProductManagementPlatform.MELRIRO.DataConvert.ConvertString(str_convert.Substring(str_convert.Length - 9, 5), 2, 10));
-                    // A mode with no entry in FTG_testModeDic (8–31) throws here. The catch below
-                    // only writes to the console, so the labels keep their previous text.
-                    lb_StateTestMode.Text = FTG_testModeDic[_devObject.TestMode];
-                    if (_devObject.ProctedState > 0)
+                    // The labels are set on the UI thread, after the fields above: a wait on the
+                    // UI thread for OnOffState still sees them.
+                    this.BeginInvoke((MethodInvoker)delegate
                     {
-                        lb_StateProtect.Visible = true;
-                        // A protection code with no entry (for example 1, 8 or 15) throws here in
-                        // the same way, after the label has already been made visible.
-                        lb_StateProtect.Text = FTG_protectedState[_devObject.ProctedState];
-                    }
-                    else
-                    {
-                        lb_StateProtect.Visible = false;
-                        // The ON/OFF label is only updated while no protection code is active.
-                        if (_devObject.OnOffState)
+                        try
                         {
-                            lb_StateInput.Text = "ON";
-                            lb_StateInput.BackColor = Color.Lime;
-                        }
-                        else
-                        {
-                            lb_StateInput.Text = "OFF";
-                            lb_StateInput.BackColor = Color.FromArgb(255, 255, 128);
-                        }
+                            // A mode with no entry in FTG_testModeDic (8–31) throws here. The catch
+                            // below only writes to the console, so the labels keep their previous
+                            // text.
+                            lb_StateTestMode.Text = FTG_testModeDic[_devObject.TestMode];
+                            if (_devObject.ProctedState > 0)
+                            {
+                                lb_StateProtect.Visible = true;
+                                // A protection code with no entry (for example 1, 8 or 15) throws
+                                // here in the same way, after the label has already been made
+                                // visible.
+                                lb_StateProtect.Text = FTG_protectedState[_devObject.ProctedState];
+                            }
+                            else
+                            {
+                                lb_StateProtect.Visible = false;
+                                // The ON/OFF label is only updated while no protection code is
+                                // active.
+                                if (_devObject.OnOffState)
+                                {
+                                    lb_StateInput.Text = "ON";
+                                    lb_StateInput.BackColor = Color.Lime;
+                                }
+                                else
+                                {
+                                    lb_StateInput.Text = "OFF";
+                                    lb_StateInput.BackColor = Color.FromArgb(255, 255, 128);
+                                }
 
 
-                    }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine(ex.Message);
+                        }
+                    });
                 }
             }
             catch (Exception ex)
@@ -445,7 +471,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             //初始化图形   
             ShowZedLine();
 
-            // This has to be off because both polling threads assign label text without Invoke.
+            // Both polling threads post their label and chart changes to the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             lb_StateProtect.Visible = false;
             this.Text = devObject.FTGObject.GET_MACHINE_VERSION() + "   " + devObject.FTGObject.GET_MACHINE_VOLT_CURRENT_POWER_SPECIFICATIONS();

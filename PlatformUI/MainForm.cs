@@ -238,9 +238,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                 InitFTG_TestModeDictionary();
                 InitFTG_ProtectedStateDictionary();
                 this.panel3.Visible = false;
-                // Turned off so the poll threads and the UDP receive thread can set label text and
-                // control properties directly. Those threads write to controls without Invoke
-                // throughout this form.
+                // The poll threads and the UDP receive thread hand their control changes to the UI
+                // thread (Invoke, or the log and tile helpers' BeginInvoke).
                 Control.CheckForIllegalCrossThreadCalls = false;
                 appConfig = ConfigSerialzation.GetAppConfig();
 
@@ -309,6 +308,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void FindConrolChangeDisplay(CH_TitleDisplayControl chDispCtl, string ctlName, string value)
         {
+            // From another thread the change is posted to the UI thread, as in SetrichTextBox.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<CH_TitleDisplayControl, string, string>(FindConrolChangeDisplay), chDispCtl, ctlName, value);
+                return;
+            }
             // With searchAllChildren false, Controls.Find looks only at direct children of the
             // title control. A name with no match gives an empty array, and [0] then throws.
             Control[] chCTl = chDispCtl.Controls.Find(ctlName, false);
@@ -372,6 +377,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void FindConrolChangeColor(CH_TitleDisplayControl chDispCtl, string ctlName, Color foreColor)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<CH_TitleDisplayControl, string, Color>(FindConrolChangeColor), chDispCtl, ctlName, foreColor);
+                return;
+            }
             Control[] chCTl = chDispCtl.Controls.Find(ctlName, false);
             if (chCTl != null)
             {
@@ -712,8 +722,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
             }
             catch (Exception ex)
             {
-                this.toolStripButton6.Enabled = false;
-                this.toolStripButton1.Enabled = true;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.toolStripButton6.Enabled = false;
+                    this.toolStripButton1.Enabled = true;
+                });
                 FormSysMessage.ShowException(ex);
 
             }
@@ -1443,20 +1456,23 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                             lc.ServerId = tBuff[0];
                             lc.PowerDeviceIp = iep.Address.ToString();
                             NewDeviceList.Add(lc);
-                            if (Language == "zh-CN")
+                            this.Invoke((MethodInvoker)delegate
                             {
-                                // label1 here is the form's search-panel label, not the
-                                // title-control child of the same name.
-                                label1.Text = string.Format("找到设备{0}", lc.PowerDeviceIp);
-                            }
-                            else if (Language == "zh-CHT")
-                            {
-                                label1.Text = string.Format("找到設備{0}", lc.PowerDeviceIp);
-                            }
-                            else if (Language == "en-US")
-                            {
-                                label1.Text = string.Format(" Find device {0}", lc.PowerDeviceIp);
-                            }
+                                if (Language == "zh-CN")
+                                {
+                                    // label1 here is the form's search-panel label, not the
+                                    // title-control child of the same name.
+                                    label1.Text = string.Format("找到设备{0}", lc.PowerDeviceIp);
+                                }
+                                else if (Language == "zh-CHT")
+                                {
+                                    label1.Text = string.Format("找到設備{0}", lc.PowerDeviceIp);
+                                }
+                                else if (Language == "en-US")
+                                {
+                                    label1.Text = string.Format(" Find device {0}", lc.PowerDeviceIp);
+                                }
+                            });
 
                         }
                     }
@@ -1536,15 +1552,18 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                             _deviceObj[i].OnlineState = false;
                         }
                     }
-                    // This runs on the receive thread. LoadDeviceToForm marshals only the
-                    // Controls.Add through Invoke.
+                    // This runs on the receive thread. LoadDeviceToForm adds the title controls
+                    // through Invoke, and the tile helpers post their changes to the UI thread.
                     this.LoadDeviceToForm();//将控制器添加进来
-                    this.panel3.Visible = false;
-                    this.toolStripButton6.Enabled = true;
-                    this.toolStripButton2.Enabled = true;
-                    this.toolStripButton5.Enabled = true;
-                    this.断开DToolStripMenuItem.Enabled = true;
-                    this.打开OToolStripMenuItem.Enabled = false;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this.panel3.Visible = false;
+                        this.toolStripButton6.Enabled = true;
+                        this.toolStripButton2.Enabled = true;
+                        this.toolStripButton5.Enabled = true;
+                        this.断开DToolStripMenuItem.Enabled = true;
+                        this.打开OToolStripMenuItem.Enabled = false;
+                    });
                     GetDisplaySwitch = true;//打开读取开关
                 }
                 else
@@ -1563,9 +1582,12 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                     }
                     this.SetrichTextBox(errorMsg);
                     this.SetTextLighColor(errorMsg, Color.Red);
-                    this.toolStripButton1.Enabled = true;
-                    this.toolStripButton6.Enabled = false;
-                    this.panel3.Visible = false;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this.toolStripButton1.Enabled = true;
+                        this.toolStripButton6.Enabled = false;
+                        this.panel3.Visible = false;
+                    });
                 }
             }
             catch (Exception ex)
@@ -1576,6 +1598,14 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void SetrichTextBox(string value)
         {
+            // Called from the poll and receive threads too: those post it to the UI thread and
+            // go on without waiting, so a start that waits on the UI thread for the state poll
+            // still sees it.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string>(SetrichTextBox), value);
+                return;
+            }
             // Once the log holds more than 30 lines, it is cleared entirely, not trimmed, before
             // the next message.
             if (this.richTextBox1.Lines.Length > 30)
@@ -1591,6 +1621,11 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
 
         private void SetTextLighColor(string strKey, Color disColor)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string, Color>(SetTextLighColor), strKey, disColor);
+                return;
+            }
             try
             {
                 int nStart = 0;
@@ -1720,7 +1755,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI
                                     this.SetrichTextBox(retryStr);
                                     this.SetTextLighColor(retryStr, Color.Red);
                                     _deviceObj[i].OnlineState = false;
-                                    ch_titleControls[i].Enabled = false;
+                                    this.Invoke((MethodInvoker)delegate { ch_titleControls[i].Enabled = false; });
                                     // A device whose count already stood at five is marked offline
                                     // even when this read succeeded, and that value is still shown
                                     // once. With no data, the rest of this device's pass is

@@ -103,9 +103,8 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                     break;
             }
             ShowZedLine();
-            // The display thread writes labels, the chart and the log box directly. This turns off
-            // the cross-thread check that would otherwise throw InvalidOperationException under a
-            // debugger. It has to run before LoadSystemData starts that thread.
+            // The display thread posts its label, chart and log box changes to the UI thread
+            // (BeginInvoke), so it never waits for that thread.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             lb_StateProtect.Visible = false;
@@ -221,16 +220,27 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                             {
                                 errorMsg = string.Format(" System prompt: [Communication with device {0} has failed multiple times, now disconnect from the device] ", devObject.PowerDeviceIp);
                             }
-                            SetrichTextBox(errorMsg);
-                            SetTextLighColor(errorMsg, Color.Red);
+                            this.BeginInvoke((MethodInvoker)delegate
+                            {
+                                SetrichTextBox(errorMsg);
+                                SetTextLighColor(errorMsg, Color.Red);
+                            });
                             devObject.OnlineState = false;
+                            // With no data, the rest of this pass is skipped, as in MainForm.
+                            if (floatArray == null)
+                            {
+                                continue;
+                            }
                         }
 
                         // The layout of floatArray is [0] volts, [1] amps and [2] watts. In
                         // CHAR/DISC mode [4] is shown as Ah, so the array must then hold at least
                         // 5 values.
-                        lbVolt.Text = floatArray[0].ToString("f3");//保持3位小数
-                        lbCurrent.Text = floatArray[1].ToString("f3");
+                        this.BeginInvoke((MethodInvoker)delegate
+                        {
+                            lbVolt.Text = floatArray[0].ToString("f3");//保持3位小数
+                            lbCurrent.Text = floatArray[1].ToString("f3");
+                        });
 
 
                         int stateData = this.devObject.FTBObject.GET_STATE_REGSITER1();
@@ -240,50 +250,60 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                         #region 按试样模式显示
                         // The TestMode and OnOffState fields tested from here on were just updated
                         // by ChangeDisply from the same state register read.
-                        if (this.devObject.TestMode == (int)FTBConst.FTB_testMode.CHAR ||
-                            this.devObject.TestMode == (int)FTBConst.FTB_testMode.DISC)
+                        this.BeginInvoke((MethodInvoker)delegate
                         {
-                            label56.Visible = true;
-                            label132.Visible = false;
-                            label133.Visible = false;
-                            label136.Visible = false;
-                            lbPower.Text = floatArray[4].ToString("f3");
-                            label73.Text = "Ah";
+                            try
+                            {
+                                if (this.devObject.TestMode == (int)FTBConst.FTB_testMode.CHAR ||
+                                    this.devObject.TestMode == (int)FTBConst.FTB_testMode.DISC)
+                                {
+                                    label56.Visible = true;
+                                    label132.Visible = false;
+                                    label133.Visible = false;
+                                    label136.Visible = false;
+                                    lbPower.Text = floatArray[4].ToString("f3");
+                                    label73.Text = "Ah";
 
-                            int runtimers = this.devObject.FTBObject.GET_DISPLAY_RUNTIMES();
-                            label56.Text = GetHHMMSSString(runtimers);
-                        }
-                        else if (this.devObject.TestMode == (int)FTBConst.FTB_testMode.SEQ)
-                        {
-                            label56.Visible = true;
-                            label132.Visible = false;
-                            label133.Visible = false;
-                            label136.Visible = false;
-                            lbPower.Text = floatArray[2].ToString("f3");
-                            label73.Text = "W";
-                            int[] seqInfo = this.devObject.FTBObject.GET_SEQ_RUN_SETPINFO();
-                            label56.Text = string.Format("Cycle:{0}  Step:{1}", seqInfo[0], seqInfo[1]);
-                        }
-                        else if (this.devObject.TestMode == (int)FTBConst.FTB_testMode.BATINIT)
-                        {
-                            label56.Visible = false;
-                            label132.Visible = true;
-                            label133.Visible = true;
-                            label136.Visible = true;
-                            float[] batData = this.devObject.FTBObject.GET_BASI_DISPLAY();
-                            label132.Text = string.Format("SOC:{0}%", batData[0].ToString("f1"));
-                            label133.Text = string.Format("CAPA:{0}Ah", batData[1].ToString("f3"));
-                            label136.Text = string.Format("RISE:{0}mΩ", batData[2].ToString("f3"));
-                        }
-                        else
-                        {
-                            label56.Visible = false;
-                            label132.Visible = false;
-                            label133.Visible = false;
-                            label136.Visible = false;
-                            lbPower.Text = floatArray[2].ToString("f3");
-                            label73.Text = "W";
-                        }
+                                    int runtimers = this.devObject.FTBObject.GET_DISPLAY_RUNTIMES();
+                                    label56.Text = GetHHMMSSString(runtimers);
+                                }
+                                else if (this.devObject.TestMode == (int)FTBConst.FTB_testMode.SEQ)
+                                {
+                                    label56.Visible = true;
+                                    label132.Visible = false;
+                                    label133.Visible = false;
+                                    label136.Visible = false;
+                                    lbPower.Text = floatArray[2].ToString("f3");
+                                    label73.Text = "W";
+                                    int[] seqInfo = this.devObject.FTBObject.GET_SEQ_RUN_SETPINFO();
+                                    label56.Text = string.Format("Cycle:{0}  Step:{1}", seqInfo[0], seqInfo[1]);
+                                }
+                                else if (this.devObject.TestMode == (int)FTBConst.FTB_testMode.BATINIT)
+                                {
+                                    label56.Visible = false;
+                                    label132.Visible = true;
+                                    label133.Visible = true;
+                                    label136.Visible = true;
+                                    float[] batData = this.devObject.FTBObject.GET_BASI_DISPLAY();
+                                    label132.Text = string.Format("SOC:{0}%", batData[0].ToString("f1"));
+                                    label133.Text = string.Format("CAPA:{0}Ah", batData[1].ToString("f3"));
+                                    label136.Text = string.Format("RISE:{0}mΩ", batData[2].ToString("f3"));
+                                }
+                                else
+                                {
+                                    label56.Visible = false;
+                                    label132.Visible = false;
+                                    label133.Visible = false;
+                                    label136.Visible = false;
+                                    lbPower.Text = floatArray[2].ToString("f3");
+                                    label73.Text = "W";
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                FormSysMessage.ShowException(ex);
+                            }
+                        });
                         #endregion
 
                         #region 绘制曲线
@@ -292,7 +312,7 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                         if (this.devObject.OnOffState)//是开状态
                         {
                             //绘制3个参数的曲线
-                            ShowLine(floatArray[0], floatArray[1], floatArray[2]);
+                            this.BeginInvoke((MethodInvoker)delegate { ShowLine(floatArray[0], floatArray[1], floatArray[2]); });
                         }
                         #endregion
 
@@ -446,33 +466,44 @@ namespace Zalterel.Power.ProductManagementPlatform.PlatformUI.FTB
                 _devObject.OnOffState = _state;
                 _devObject.ProctedState = _proctSta;
                 _devObject.TestMode = _TestMode; //试样模式传直到窗体
-                #region
-                //判断操作模式
-                lb_StateTestMode.Text = FTB_testModeDic[_devObject.TestMode];
-                //判断保护标识
-                if (_devObject.ProctedState > 0)
+                // The labels are set on the UI thread, after the fields above.
+                this.BeginInvoke((MethodInvoker)delegate
                 {
-                    // A nonzero protection code takes priority, and the ON/OFF label is then left
-                    // as it was.
-                    lb_StateProtect.Visible = true;
-                    lb_StateProtect.Text = FTB_protectedState[_devObject.ProctedState];
-                }
-                else
-                {
-                    if (_devObject.OnOffState)
+                    try
                     {
-                        lb_StateProtect.Visible = false;
-                        lb_StateInput.Text = "ON";
-                        lb_StateInput.BackColor = Color.Lime;
+                        #region
+                        //判断操作模式
+                        lb_StateTestMode.Text = FTB_testModeDic[_devObject.TestMode];
+                        //判断保护标识
+                        if (_devObject.ProctedState > 0)
+                        {
+                            // A nonzero protection code takes priority, and the ON/OFF label is
+                            // then left as it was.
+                            lb_StateProtect.Visible = true;
+                            lb_StateProtect.Text = FTB_protectedState[_devObject.ProctedState];
+                        }
+                        else
+                        {
+                            if (_devObject.OnOffState)
+                            {
+                                lb_StateProtect.Visible = false;
+                                lb_StateInput.Text = "ON";
+                                lb_StateInput.BackColor = Color.Lime;
+                            }
+                            else
+                            {
+                                lb_StateProtect.Visible = false;
+                                lb_StateInput.Text = "OFF";
+                                lb_StateInput.BackColor = Color.FromArgb(255, 255, 128);
+                            }
+                        }
+                        #endregion
                     }
-                    else
+                    catch (Exception ex)
                     {
-                        lb_StateProtect.Visible = false;
-                        lb_StateInput.Text = "OFF";
-                        lb_StateInput.BackColor = Color.FromArgb(255, 255, 128);
+                        Console.WriteLine(ex.Message);
                     }
-                }
-                #endregion
+                });
             }
             catch (Exception ex)
             {

@@ -53,6 +53,11 @@ namespace PlatformUI.Tests
             w.SET_VI_VOLT(12.5f);
             w.SET_VI_CURRENT(2f);
             var f = Open();
+            // The display thread changes the window's labels on the UI thread only.
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            var offUi = new System.Collections.Generic.List<string>();
+            foreach (var name in new[] { "lbVolt", "lbPower", "lb_StateInput" })
+                F<Control>(f, name).TextChanged += (s, e) => { if (Thread.CurrentThread.ManagedThreadId != ui) offUi.Add(name); };
             Assert.Contains("FTB", F<Control>(f, "lb_Type").Text);
             Assert.Equal("127.0.0.3", F<TextBox>(f, "textBox47").Text);
             Assert.Equal("12.500", F<TextBox>(f, "textBox15").Text);
@@ -66,6 +71,7 @@ namespace PlatformUI.Tests
             var t = F<Thread>(f, "GetDeviceDisplayThread");
             f.Close();
             Assert.False(t.IsAlive);
+            Assert.Empty(offUi);
             w.SET_TEST_ON_OFF(0);
             w.DisConnection();
         }

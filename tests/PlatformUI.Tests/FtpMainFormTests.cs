@@ -69,6 +69,11 @@ namespace PlatformUI.Tests
             w.SET_VI_VOLT(12f);
             w.SET_VI_CURRENT(2f);
             Open();
+            // Both polling threads change the window's labels on the UI thread only.
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            var offUi = new List<string>();
+            foreach (var name in new[] { "lbVolt", "lbPower", "lb_StateInput", "lb_StateTestMode", "label10" })
+                F<Control>(name).TextChanged += (s, e) => { if (Thread.CurrentThread.ManagedThreadId != ui) offUi.Add(name); };
             Assert.Contains("FTG", Text("lb_Type"));
             Assert.Equal(7, F<TabControl>("tabControl2").SelectedIndex);
             F<ToolStripButton>("toolStripButton2").PerformClick();
@@ -90,6 +95,7 @@ namespace PlatformUI.Tests
             var threads = new[] { F<Thread>("GetDeviceDisplayThread"), F<Thread>("GetDeviceStateThread") };
             f.Close();
             Assert.DoesNotContain(threads, t => t.IsAlive);
+            Assert.Empty(offUi);
         }
 
         // A protection code shows its label; the code clearing back to 0 hides it again.

@@ -86,9 +86,14 @@ namespace PlatformUI.Tests
             g.SET_TEST_ON_OFF(0); g.SET_TEST_FUNCTION(4); g.DisConnection();
             b.SET_TEST_ON_OFF(0); b.SET_TEST_FUNCTION(7); b.DisConnection();
             var form = new MainForm();
+            // The search, display and state threads change the window's texts on the UI thread only.
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            var offUi = new System.Collections.Generic.List<string>();
+            void Watch(Control c) => c.TextChanged += (s, e) => { if (Thread.CurrentThread.ManagedThreadId != ui) offUi.Add(c.Name); };
             try
             {
                 form.Show();
+                Watch((Control)Field(form, "label1"));
                 // The search button asks for the server id in a modal dialog first: close it unchanged.
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += delegate { Application.OpenForms.OfType<Search_ServerID_Set_Form>().FirstOrDefault()?.Close(); };
@@ -104,6 +109,9 @@ namespace PlatformUI.Tests
                 // item: none is selected, the mode label names it); a pick on the FTB tile sends
                 // the FTB code (Wave = 6), which the mode label then reads.
                 var tiles = (CH_TitleDisplayControl[])Field(form, "ch_titleControls");
+                foreach (var tile in tiles)
+                    foreach (var name in new[] { "lb_Volt1", "lb_temp2", "lb_capa1" })
+                        Watch(tile.Controls.Find(name, false)[0]);
                 var ftgModes = (ComboBox)tiles[0].Controls.Find("comboBox3", false)[0];
                 var ftbModes = (ComboBox)tiles[1].Controls.Find("comboBox3", false)[0];
                 var ftbMode = tiles[1].Controls.Find("lb_temp2", false)[0];
@@ -174,6 +182,7 @@ namespace PlatformUI.Tests
                 Call(form, "toolStripButton6_Click", form, EventArgs.Empty);
                 Assert.All(units, u => Assert.False(u.OnlineState));
                 Assert.Empty(form.Controls.Find("lb_Volt1", true));
+                Assert.Empty(offUi);
             }
             finally
             {
